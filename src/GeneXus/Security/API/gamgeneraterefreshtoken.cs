@@ -1,0 +1,109 @@
+using GeneXus;
+using System;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Metadata;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API
+{
+	/// <summary>
+	/// Builds a refresh token as a three-digit refresh number followed by the first 36 characters
+	/// of a token from gamgeneratetoken.
+	/// </summary>
+	public class gamgeneraterefreshtoken : GXProcedure
+	{
+		public gamgeneraterefreshtoken( )
+		{
+			context = new GxContext( ) ;
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("Modern", false);
+		}
+
+		public gamgeneraterefreshtoken(IGxContext context)
+		{
+			this.context = context;	
+			IsMain = false;
+		}
+
+		/// <summary>
+		/// Only the refresh number and the repository are inputs; the token text comes from the
+		/// generated token on every call.
+		/// </summary>
+		public void execute( SdtCacheRepository aP0_CacheRepository ,
+                             short aP1_RefreshNro ,
+                             out string aP2_RefreshToken )
+		{
+			this.AV11CacheRepository = aP0_CacheRepository;
+			this.AV8RefreshNro = aP1_RefreshNro;
+			this.AV9RefreshToken = "" ;
+			initialize();
+			ExecutePrivate();
+			aP2_RefreshToken=this.AV9RefreshToken;
+		}
+
+		public string executeUdp( SdtCacheRepository aP0_CacheRepository ,
+                                  short aP1_RefreshNro )
+		{
+			execute(aP0_CacheRepository, aP1_RefreshNro, out aP2_RefreshToken);
+			return AV9RefreshToken ;
+		}
+
+		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
+                                   short aP1_RefreshNro ,
+                                   out string aP2_RefreshToken )
+		{
+			this.AV11CacheRepository = aP0_CacheRepository;
+			this.AV8RefreshNro = aP1_RefreshNro;
+			this.AV9RefreshToken = "" ;
+			SubmitImpl();
+			aP2_RefreshToken=this.AV9RefreshToken;
+		}
+
+		protected override void ExecutePrivate( )
+		{
+			GXt_char1 = AV10Token;
+			GXt_dtime2 = AV12Now;
+			// The 40 passed here is forwarded to gamgeneratetoken as is; AV12Now is passed by ref,
+			// so whatever it writes back is kept.
+			new gamgeneratetoken(context ).execute(  AV11CacheRepository, 40, ref  GXt_dtime2, out  GXt_char1) ;
+			AV12Now = GXt_dtime2;
+			AV10Token = GXt_char1;
+			// StringUtil.Str gives a width of 4, so PadL to 3 does not cut it; for 7 the prefix is
+			// "   7" and the token part follows. A token shorter than 36 characters gives a
+			// shorter result.
+			AV9RefreshToken = StringUtil.PadL( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0), 3, "0")+StringUtil.Substring( AV10Token, 1, 36);
+			cleanup();
+		}
+		public override void cleanup( )
+		{
+			CloseCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		public override void initialize( )
+		{
+			AV9RefreshToken = "";
+			AV10Token = "";
+			GXt_char1 = "";
+			AV12Now = (DateTime)(DateTime.MinValue);
+			GXt_dtime2 = (DateTime)(DateTime.MinValue);
+		}
+
+		private short AV8RefreshNro ;
+		private string AV9RefreshToken ;
+		private string AV10Token ;
+		private string GXt_char1 ;
+		private DateTime AV12Now ;
+		private DateTime GXt_dtime2 ;
+		private SdtCacheRepository AV11CacheRepository ;
+		private string aP2_RefreshToken ;
+	}
+
+}
