@@ -76,7 +76,7 @@ namespace GeneXus.Security.API
                AV8Error = new SdtErrorSDT(context);
                AV8Error.gxTpr_Code = 42;
                AV8Error.gxTpr_Message = StringUtil.Trim( AV11Message.gxTpr_Description);
-               AV9Errors.Add(AV8Error, 1);
+               AV9Errors.Add(AV8Error, 0);
             }
             AV12GXV1 = (int)(AV12GXV1+1);
          }
