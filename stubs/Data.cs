@@ -74,9 +74,8 @@ namespace GeneXus.Data
             {
                if (!File.Exists(file))
                   throw new FileNotFoundException("The database file of the data store " + Name + " does not exist", file);
-               connection = new SqliteConnection("Data Source=" + file + ";Version=3;");
+               connection = new SqliteConnection("Data Source=" + file + ";Version=3;Journal Mode=WAL;");
                connection.Open();
-               Run("PRAGMA journal_mode=WAL");
                Run("PRAGMA busy_timeout=10000");
                Run("ATTACH DATABASE '" + file.Replace("'", "''") + "' AS gam");
                connections[file] = connection;
