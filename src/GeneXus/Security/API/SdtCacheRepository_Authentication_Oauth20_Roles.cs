@@ -1,0 +1,80 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+using Newtonsoft.Json;
+namespace GeneXus.Security.API
+{
+   /// <summary>
+   /// The OAuth 2.0 settings of a cached authentication type: part Oauth20.Roles.
+   /// </summary>
+   [Serializable]
+   public class SdtCacheRepository_Authentication_Oauth20_Roles : GxUserType
+   {
+      public SdtCacheRepository_Authentication_Oauth20_Roles( )
+      {
+      }
+
+      public SdtCacheRepository_Authentication_Oauth20_Roles( IGxContext context )
+      {
+      }
+
+      [JsonProperty("Accesstoken_include")]
+      public bool gxTpr_Accesstoken_include { get; set; }
+
+      [JsonProperty("Accesstoken_name")]
+      public string gxTpr_Accesstoken_name { get; set; } = "";
+
+      [JsonProperty("Additionalparameters")]
+      public string gxTpr_Additionalparameters { get; set; } = "";
+
+      [JsonProperty("Clientid_include")]
+      public bool gxTpr_Clientid_include { get; set; }
+
+      [JsonProperty("Clientid_name")]
+      public string gxTpr_Clientid_name { get; set; } = "";
+
+      [JsonProperty("Clientsecret_include")]
+      public bool gxTpr_Clientsecret_include { get; set; }
+
+      [JsonProperty("Clientsecret_name")]
+      public string gxTpr_Clientsecret_name { get; set; } = "";
+
+      [JsonProperty("Header_authorization_include")]
+      public bool gxTpr_Header_authorization_include { get; set; }
+
+      [JsonProperty("Header_key")]
+      public string gxTpr_Header_key { get; set; } = "";
+
+      [JsonProperty("Header_userid_include")]
+      public bool gxTpr_Header_userid_include { get; set; }
+
+      [JsonProperty("Header_value")]
+      public string gxTpr_Header_value { get; set; } = "";
+
+      [JsonProperty("Method")]
+      public string gxTpr_Method { get; set; } = "";
+
+      [JsonProperty("Responseerrordescription_name")]
+      public string gxTpr_Responseerrordescription_name { get; set; } = "";
+
+      [JsonProperty("Responserole_externalid_name")]
+      public string gxTpr_Responserole_externalid_name { get; set; } = "";
+
+      [JsonProperty("Responseroleproperties")]
+      public GXBaseCollection<SdtPropertySimpleSDT> gxTpr_Responseroleproperties { get; set; } = new GXBaseCollection<SdtPropertySimpleSDT>();
+
+      [JsonProperty("Uri_userid_include")]
+      public bool gxTpr_Uri_userid_include { get; set; }
+
+      [JsonProperty("Url")]
+      public string gxTpr_Url { get; set; } = "";
+
+      [JsonProperty("Userid_include")]
+      public bool gxTpr_Userid_include { get; set; }
+
+      [JsonProperty("Userid_name")]
+      public string gxTpr_Userid_name { get; set; } = "";
+
+   }
+
+}
