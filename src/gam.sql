@@ -105,6 +105,7 @@ CREATE TABLE "AuthenticationType" (
   "RepId" INTEGER,
   "AutTypeName" TEXT,
   "AutTypeFunc" TEXT,
+  "AutTypeType" TEXT,
   PRIMARY KEY ("RepId", "AutTypeName")
 );
 CREATE TABLE "AuthenticationTypeProp" (
@@ -154,13 +155,64 @@ CREATE TABLE "Repository" (
   "RepGUID" TEXT,
   "RepDefRoleId" INTEGER,
   "RepAnoUserSDRoleId" INTEGER,
+  "RepVer" TEXT,
+  "RepUpg" INTEGER,
+  "RepNameSpace" TEXT,
+  "RepName" TEXT,
+  "RepDsc" TEXT,
+  "RepDefAutTypeName" TEXT,
+  "RepUserIdentification" TEXT,
+  "RepUserTimeToUnblock" INTEGER,
+  "RepUserEmailUnique" INTEGER,
+  "RepAllowOauthAccess" INTEGER,
+  "RepGenAud" TEXT,
+  "RepGenSesSta" TEXT,
+  "RepUserActType" TEXT,
+  "RepUserActTimeOut" INTEGER,
+  "RepUserRemMeType" TEXT,
+  "RepUserRemMeTimeOut" INTEGER,
+  "RepUserRecPwdKeyTimeOut" INTEGER,
+  "RepUserChrMinLog" INTEGER,
+  "RepUserAttLogLockUser" INTEGER,
+  "RepUserAttLogLockSession" INTEGER,
+  "RepUserSessionCacheTimeout" INTEGER,
+  "RepUserEmailSecAdm" TEXT,
+  "RepCanRegUser" INTEGER,
+  "RepGiveAnoSes" INTEGER,
+  "RepKeepSesOnlyOriIP" INTEGER,
+  "RepAnoUserGUID" TEXT,
+  "RepDefSecPolId" INTEGER,
+  "RepUserReqPwd" INTEGER,
+  "RepUserReqEmail" INTEGER,
+  "RepUserReqFirstName" INTEGER,
+  "RepUserReqLastName" INTEGER,
+  "RepUserReqBir" INTEGER,
+  "RepUserReqGen" INTEGER,
+  "RepUserReqPhone" INTEGER,
+  "RepUserReqAddress" INTEGER,
+  "RepUserReqCity" INTEGER,
+  "RepUserReqState" INTEGER,
+  "RepUserReqCountry" INTEGER,
+  "RepUserReqPostCode" INTEGER,
+  "RepUserReqLng" INTEGER,
+  "RepUserReqTimeZone" INTEGER,
+  "RepUserReqPhoto" INTEGER,
   PRIMARY KEY ("RepId")
 );
 CREATE TABLE "RepositoryConnection" (
   "RepId" INTEGER,
   "RepConName" TEXT,
   "RepConLng" TEXT,
+  "RepConUser" TEXT,
+  "RepConPwd" TEXT,
   PRIMARY KEY ("RepId", "RepConName")
+);
+CREATE TABLE "RepositoryProperty" (
+  "RepId" INTEGER,
+  "RepPropId" TEXT,
+  "RepPropToken" TEXT,
+  "RepPropVal" TEXT,
+  PRIMARY KEY ("RepId", "RepPropId", "RepPropToken")
 );
 CREATE TABLE "RepositoryCountry" (
   "RepId" INTEGER,

@@ -14,7 +14,8 @@ namespace GeneXus.Procedure
       public bool IsMain { get; set; }
       public bool DisconnectAtCleanup { get; set; }
 
-      protected abstract void ExecutePrivate();
+      /// <summary>The body of a procedure; procedures written in the older form run their own executePrivate instead.</summary>
+      protected virtual void ExecutePrivate() { }
       public virtual void initialize() { }
       public virtual void cleanup() { }
       protected virtual void CloseCursors() { }

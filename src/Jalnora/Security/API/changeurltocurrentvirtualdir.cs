@@ -4,6 +4,7 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Security.API;
 namespace Jalnora.Security.API
 {
    public class changeurltocurrentvirtualdir : GXProcedure
