@@ -74,7 +74,7 @@ namespace GeneXus.Data
             {
                if (!File.Exists(file))
                   throw new FileNotFoundException("The database file of the data store " + Name + " does not exist", file);
-               connection = new SqliteConnection("Data Source=" + file + ";Version=3;");
+               connection = new SqliteConnection("Data Source=" + file + ";Version=3;Journal Mode=WAL;");
                connection.Open();
                Run("PRAGMA journal_mode=WAL");
                Run("PRAGMA busy_timeout=10000");

@@ -24,7 +24,7 @@ namespace Security.Tests
 
       public static void Execute(string sql)
       {
-         using (SqliteConnection connection = new SqliteConnection("Data Source=" + FileName + ";Version=3;"))
+         using (SqliteConnection connection = new SqliteConnection("Data Source=" + FileName + ";Version=3;Journal Mode=WAL;"))
          {
             connection.Open();
             using (SqliteCommand command = connection.CreateCommand())
@@ -37,7 +37,7 @@ namespace Security.Tests
 
       public static object Scalar(string sql)
       {
-         using (SqliteConnection connection = new SqliteConnection("Data Source=" + FileName + ";Version=3;"))
+         using (SqliteConnection connection = new SqliteConnection("Data Source=" + FileName + ";Version=3;Journal Mode=WAL;"))
          {
             connection.Open();
             using (SqliteCommand command = connection.CreateCommand())

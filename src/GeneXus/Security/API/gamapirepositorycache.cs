@@ -105,7 +105,7 @@ namespace GeneXus.Security.API
                   {
                      AV9Error = new SdtErrorSDT(context);
                      AV9Error.gxTpr_Code = 2;
-                     AV9Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code);
+                     AV9Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code), StringUtil.Trim( AV14CacheRepository.gxTpr_Guid), "", "", "", "", "", "", "", "");
                      AV15Errors.Add(AV9Error, 0);
                   }
                }
@@ -113,7 +113,7 @@ namespace GeneXus.Security.API
                {
                   AV9Error = new SdtErrorSDT(context);
                   AV9Error.gxTpr_Code = 2;
-                  AV9Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code);
+                  AV9Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code), StringUtil.Trim( AV14CacheRepository.gxTpr_Guid), "", "", "", "", "", "", "", "");
                   AV15Errors.Add(AV9Error, 0);
                }
             }
@@ -121,7 +121,7 @@ namespace GeneXus.Security.API
             {
                AV9Error = new SdtErrorSDT(context);
                AV9Error.gxTpr_Code = 2;
-               AV9Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code);
+               AV9Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code), StringUtil.Trim( AV14CacheRepository.gxTpr_Guid), "", "", "", "", "", "", "", "");
                AV15Errors.Add(AV9Error, 0);
             }
          }
@@ -145,7 +145,7 @@ namespace GeneXus.Security.API
             {
                AV9Error = new SdtErrorSDT(context);
                AV9Error.gxTpr_Code = 2;
-               AV9Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code);
+               AV9Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code), StringUtil.Trim( AV14CacheRepository.gxTpr_Guid), "", "", "", "", "", "", "", "");
                AV15Errors.Add(AV9Error, 0);
             }
          }

@@ -64,12 +64,12 @@ namespace GeneXus.Security.API
             // Only the environment value is trimmed. The file value is used exactly as returned.
             AV8SysConnCfgKey = StringUtil.Trim( AV8SysConnCfgKey);
          }
-         // When neither source gives a key, the migration procedure runs. Its output is discarded,
-         // so this call still returns an empty key.
+         // When neither source gives a key, the migration procedure runs and gives the key.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8SysConnCfgKey)) )
          {
             GXt_char1 = "";
             new migraconnectiongamfileto405(context ).execute( out  GXt_char1) ;
+            AV8SysConnCfgKey = GXt_char1;
          }
          cleanup();
       }
