@@ -24,14 +24,20 @@ namespace Security.Tests
             "INSERT INTO RepositoryConnection(RepId, RepConName, RepConUser, RepConPwd) VALUES(7, 'conn', 'admin', '" + Crypto.Encrypt64("pw", key) + "')");
       }
 
+      private GXBaseCollection<SdtErrorSDT> Load(string guid, bool saveCache, out SdtCacheRepository repository)
+      {
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamloadrepositorycache(context).execute(guid, saveCache, out repository, out errors);
+         return errors;
+      }
+
       [Fact]
       public void RepositoryIsLoadedIntoTheCacheAndReadBack()
       {
          string guid = Guid.NewGuid().ToString();
          CreateRepository(guid);
          SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(guid, true, out repository, out errors);
+         GXBaseCollection<SdtErrorSDT> errors = Load(guid, true, out repository);
          Assert.Empty(errors);
          Assert.Equal("Main", repository.gxTpr_Name);
          Assert.Equal("None", repository.gxTpr_Userremembermetype);
@@ -59,8 +65,7 @@ namespace Security.Tests
       {
          TestDatabase.Create();
          SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute("nowhere", true, out repository, out errors);
+         GXBaseCollection<SdtErrorSDT> errors = Load("nowhere", true, out repository);
          Assert.Equal(2, errors.Item(1).gxTpr_Code);
          Assert.Equal("Repository nowhere not found.", errors.Item(1).gxTpr_Message);
          Assert.Equal(0, repository.gxTpr_Id);
@@ -72,8 +77,7 @@ namespace Security.Tests
          string guid = Guid.NewGuid().ToString();
          CreateRepository(guid);
          SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(guid, false, out repository, out errors);
+         Load(guid, false, out repository);
          SdtCacheConnectionCli client = new SdtCacheConnectionCli(context) { gxTpr_Name = "CONN", gxTpr_Repository = guid, gxTpr_Username = "admin", gxTpr_Userpassword = "pw" };
          Assert.Empty(new gamvalidconnecioninrepository(context).executeUdp(repository, client));
          client.gxTpr_Userpassword = "bad";
@@ -104,7 +108,7 @@ namespace Security.Tests
             Assert.Equal("eng", connection.gxTpr_Language);
 
             SdtCacheRepository repository;
-            new gamloadrepositorycache(context).execute(guid, true, out repository, out errors);
+            Load(guid, true, out repository);
             string name;
             new gamgetconnectionnamebyrepositoryguid(context).execute(repository, true, out name, out errors);
             Assert.Equal("conn", name);
@@ -157,6 +161,34 @@ namespace Security.Tests
          Assert.True(new gamisemailregexp(context).executeUdp("ann@x.org"));
          Assert.False(new gamisemailregexp(context).executeUdp("ann@y.org"));
          new clearconnectioncache(context).execute();
+      }
+
+      [Fact]
+      public void TracingWritesTheGeneralLogAndTheErrorPageIsTakenFromTheWebSession()
+      {
+         TestDatabase.Create("INSERT INTO SysPar VALUES('EnableTracing', '1')");
+         new clearconnectioncache(context).execute();
+         StringWriter output = new StringWriter();
+         TextWriter console = Console.Out;
+         Console.SetOut(output);
+         try
+         {
+            new gamgenerategenerallog(context).execute("pgm", "went wrong");
+         }
+         finally
+         {
+            Console.SetOut(console);
+            new clearconnectioncache(context).execute();
+         }
+         Assert.Contains("pgm", output.ToString());
+         Assert.Contains("went wrong", output.ToString());
+
+         context.GetSession().Set("GAMErrorURL", "https://host/error");
+         Assert.Equal("https://host/error", new repositorygetlasterrorsurl_internal(context).executeUdp(0, true));
+         Assert.Equal("", new repositorygetlasterrorsurl_internal(context).executeUdp(0, true));
+         string url = "https://host/oauth/path";
+         new Jalnora.Security.API.changeurltocurrentvirtualdir(context).execute(new SdtCacheRepository(context), ref url);
+         Assert.Equal("https://host/oauth/path", url);
       }
 
       [Fact]
