@@ -265,6 +265,13 @@ CREATE TABLE "RoleMemRole" (
 CREATE TABLE "SecurityPolicy" (
   "RepId" INTEGER,
   "SecPolId" INTEGER,
+  "SecPolWebSesTimeout" INTEGER,
+  "SecPolOauthTknExp" INTEGER,
+  "SecPolOauthTknMaxRenew" INTEGER,
+  "SecPolOauthRefreshTknExp" INTEGER,
+  "SecPolOauthAccessCodeExp" INTEGER,
+  "SecPolPeriodChgPwd" INTEGER,
+  "SecPolAllowMultConcurrentWebSes" INTEGER,
   PRIMARY KEY ("RepId", "SecPolId")
 );
 CREATE TABLE "Session" (
@@ -306,6 +313,15 @@ CREATE TABLE "Session" (
   "SesOTPExpire" TEXT,
   "SesEndedByOtherLogin" INTEGER,
   PRIMARY KEY ("RepId", "SesToken")
+);
+CREATE TABLE "SessionLog" (
+  "RepId" INTEGER,
+  "SesToken" TEXT,
+  "SesLogGuid" TEXT,
+  "SesLogDateTime" TEXT,
+  "SesLogType" TEXT,
+  "SesLogDetail" TEXT,
+  PRIMARY KEY ("RepId", "SesToken", "SesLogGuid")
 );
 CREATE TABLE "SessionLogAtt" (
   "RepId" INTEGER,

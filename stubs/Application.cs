@@ -40,10 +40,10 @@ namespace GeneXus.Application
 
    public class GxContext : IGxContext
    {
-      private readonly Dictionary<string, GxDataStore> stores = new Dictionary<string, GxDataStore>(StringComparer.OrdinalIgnoreCase);
-      private readonly Dictionary<string, SqliteConnection> connections = new Dictionary<string, SqliteConnection>();
-      private readonly InMemorySession memorySession = new InMemorySession();
-      private readonly Dictionary<string, string> cookies = new Dictionary<string, string>();
+      private Dictionary<string, GxDataStore> stores = new Dictionary<string, GxDataStore>(StringComparer.OrdinalIgnoreCase);
+      private Dictionary<string, SqliteConnection> connections = new Dictionary<string, SqliteConnection>();
+      private InMemorySession memorySession = new InMemorySession();
+      private Dictionary<string, string> cookies = new Dictionary<string, string>();
 
       public GxContext()
       {
@@ -132,9 +132,12 @@ namespace GeneXus.Application
       public IGxContext UtlClone()
       {
          GxContext clone = new GxContext();
-         clone.memorySession.CopyFrom(memorySession);
-         foreach (KeyValuePair<string, string> cookie in cookies)
-            clone.cookies[cookie.Key] = cookie.Value;
+         // A clone serves the same request: it shares the data stores, web session and cookies of
+         // its original.
+         clone.stores = stores;
+         clone.connections = connections;
+         clone.memorySession = memorySession;
+         clone.cookies = cookies;
          return clone;
       }
 

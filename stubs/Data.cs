@@ -322,6 +322,7 @@ namespace GeneXus.Data.NTier
       private readonly object[][] buffers;
       private readonly ICursor[] cursors;
       private readonly Dictionary<int, SqliteDataReader> readers = new Dictionary<int, SqliteDataReader>();
+      private readonly Dictionary<int, SqliteCommand> commands = new Dictionary<int, SqliteCommand>();
       private readonly Dictionary<int, object[]> dynConstraints = new Dictionary<int, object[]>();
       private readonly Dictionary<int, int> status = new Dictionary<int, int>();
 
@@ -360,6 +361,7 @@ namespace GeneXus.Data.NTier
          {
             SqliteDataReader reader = command.ExecuteReader();
             readers[cursor] = reader;
+            commands[cursor] = command;
             Fetch(cursor, reader);
          }
          else
@@ -388,7 +390,11 @@ namespace GeneXus.Data.NTier
             helper.getResults(cursor, new FieldGetter(reader), buffers[cursor]);
          }
          else
+         {
+            // At the end of its rows a cursor lets go of the database, as the runtime's does.
             status[cursor] = EndOfCursor;
+            close(cursor);
+         }
       }
 
       public int getStatus(int cursor) => status.TryGetValue(cursor, out int value) ? value : EndOfCursor;
@@ -407,6 +413,8 @@ namespace GeneXus.Data.NTier
          {
             reader.Dispose();
             readers.Remove(cursor);
+            commands[cursor].Dispose();
+            commands.Remove(cursor);
          }
       }
    }

@@ -63,7 +63,7 @@ namespace GeneXus.Security.API {
 				// A token with no "!" gives a single element, so the result stays empty instead of
 				// indexing past the end.
 				if (AV13aTokenSplit.Count>1) {
-					AV8RepositoryGUID = AV13aTokenSplit.GetString(1);
+					AV8RepositoryGUID = AV13aTokenSplit.GetString(2);
 				}
 			}
 			cleanup();

@@ -10,12 +10,10 @@ using GeneXus.Cryptography;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Http.Client;
-using GeneXus.Security.Api;
 using GeneXus.Security.API;
 using GeneXus.Core.genexus.client;
 using GeneXus.Programs.genexussecuritycommon;
 using GeneXus.Programs;
-using GeneXus.Programs.dorvotor;
 using GeneXus.Mail;
 namespace GeneXus.Security.API {
    public partial class gamsessionapi : GXProcedure
@@ -27,7 +25,7 @@ namespace GeneXus.Security.API {
             this.context.StatusMessage( "GAMTrace-==+++GAMSessionAPI ====== START  ---");
             this.context.StatusMessage( "GAMTrace-Parm1:" + StringUtil.Trim( StringUtil.Str( (decimal)(AV13CacheRepository.gxTpr_Id), 9, 0)));
             this.context.StatusMessage( "GAMTrace-Parm2:" + AV43SessionPar.ToJSonString(false, true) + ":");
-            new GeneXus.Programs.gamgetstacktrace(context ).execute( ) ;
+            new gamgetstacktrace(context ).execute( ) ;
          }
          // The two flags are the inverse of the parameter options: web-session saving and role
          // loading are both on unless the caller turns them off.
@@ -50,21 +48,21 @@ namespace GeneXus.Security.API {
          AV64doCommit = false;
          AV35RepositoryId = AV13CacheRepository.gxTpr_Id;
          GXt_char1 = AV20IPAddress;
-         new GeneXus.Programs.gamreturncurrentipaddress(context).execute( out  GXt_char1) ;
+         new gamreturncurrentipaddress(context).execute( out  GXt_char1) ;
          AV20IPAddress = GXt_char1;
          GXt_int2 = AV12BrowserId;
-         new GeneXus.Programs.gamreturncurrentbrowserid(context).execute( out  GXt_int2) ;
+         new gamreturncurrentbrowserid(context).execute( out  GXt_int2) ;
          AV12BrowserId = GXt_int2;
          AV29OpeSystemId = 0;
          AV27Now = DateTimeUtil.Now( context);
-         new GeneXus.Programs.gamreturncurrenturl(context).execute( out  AV8CurrentURL) ;
+         new gamreturncurrenturl(context).execute( out  AV8CurrentURL) ;
          AV66SessionType = AV43SessionPar.gxTpr_Type;
          // LOGINFROMADMIN and CHKGIVTOKEN skip device detection and the session type defaults, so
          // their session type stays exactly as passed in.
          if ( ( StringUtil.StrCmp(AV43SessionPar.gxTpr_Mode, "LOGINFROMADMIN") != 0 ) && ( StringUtil.StrCmp(AV43SessionPar.gxTpr_Mode, "CHKGIVTOKEN") != 0 ) )
          {
             GXt_boolean3 = AV80isFromDevice;
-            new GeneXus.Programs.gamaccessfromdevice(context).execute( out  AV78OauthToken, out  AV132AppClientID, out  GXt_boolean3) ;
+            new gamaccessfromdevice(context).execute( out  AV78OauthToken, out  AV132AppClientID, out  GXt_boolean3) ;
             AV80isFromDevice = GXt_boolean3;
             // A device (OAuth) access always forces session type 3. Otherwise a missing type (0)
             // becomes 1, the web session; any other value passed in is kept.
@@ -251,7 +249,7 @@ namespace GeneXus.Security.API {
             // is returned unchanged.
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
             {
-               new GeneXus.Programs.gamvalidwebsessionsession(context ).execute(  AV13CacheRepository, false, AV137isSaveWebSession, ref  AV39Session, out  AV15Errors) ;
+               new gamvalidwebsessionsession(context ).execute(  AV13CacheRepository, false, AV137isSaveWebSession, ref  AV39Session, out  AV15Errors) ;
             }
          }
          else if ( StringUtil.StrCmp(AV43SessionPar.gxTpr_Mode, "VALID") == 0 )
@@ -330,7 +328,7 @@ namespace GeneXus.Security.API {
                      cleanup();
                      return;
                   }
-                  new GeneXus.Programs.gamsavewebsessionsession(context ).execute(  AV13CacheRepository, AV137isSaveWebSession, AV39Session, out  AV16Errors2) ;
+                  new gamsavewebsessionsession(context ).execute(  AV13CacheRepository, AV137isSaveWebSession, AV39Session, out  AV16Errors2) ;
                }
             }
          }
@@ -354,7 +352,7 @@ namespace GeneXus.Security.API {
                   AV95ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                   AV95ExecuteEventSubscriptions_IN.gxTpr_Event = "repository-login";
                   AV95ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV39Session.ToJSonString(false, true);
-                  new GeneXus.Programs.executeeventsubscriptions(context ).execute(  AV13CacheRepository, AV95ExecuteEventSubscriptions_IN, out  AV105EventOutput, out  AV96isEventOK) ;
+                  new executeeventsubscriptions(context ).execute(  AV13CacheRepository, AV95ExecuteEventSubscriptions_IN, out  AV105EventOutput, out  AV96isEventOK) ;
                   // When the event call reports failure nothing further happens here: the session
                   // stays committed and no error is added.
                   if ( AV96isEventOK )
@@ -402,7 +400,7 @@ namespace GeneXus.Security.API {
                               cleanup();
                               return;
                            }
-                           new GeneXus.Programs.gamdeletewebsessionandcookie(context ).execute(  AV13CacheRepository, false) ;
+                           new gamdeletewebsessionandcookie(context ).execute(  AV13CacheRepository, false) ;
                            // The subscriber's error is appended only after the web session and
                            // cookie are removed, so the caller receives it alongside the fresh
                            // anonymous session.
@@ -434,7 +432,7 @@ namespace GeneXus.Security.API {
                   AV95ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                   AV95ExecuteEventSubscriptions_IN.gxTpr_Event = "repository-logout";
                   AV95ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV39Session.ToJSonString(false, true);
-                  new GeneXus.Programs.executeeventsubscriptions(context ).execute(  AV13CacheRepository, AV95ExecuteEventSubscriptions_IN, out  AV105EventOutput, out  AV96isEventOK) ;
+                  new executeeventsubscriptions(context ).execute(  AV13CacheRepository, AV95ExecuteEventSubscriptions_IN, out  AV105EventOutput, out  AV96isEventOK) ;
                   if ( AV96isEventOK )
                   {
                      context.CommitDataStores( "gamsessionapi", pr_default);
@@ -477,7 +475,7 @@ namespace GeneXus.Security.API {
             {
                if ( AV39Session.gxTpr_Sessionindb )
                {
-                  new GeneXus.Programs.gamvalidalivesessionbytokenindb(context ).execute( ref  AV13CacheRepository, AV136isLoadUserRoles, AV137isSaveWebSession, false, AV49Token, ref  AV64doCommit, ref  AV39Session, out  AV15Errors) ;
+                  new gamvalidalivesessionbytokenindb(context ).execute( ref  AV13CacheRepository, AV136isLoadUserRoles, AV137isSaveWebSession, false, AV49Token, ref  AV64doCommit, ref  AV39Session, out  AV15Errors) ;
                }
             }
             else if ( AV66SessionType == 3 )
@@ -493,7 +491,7 @@ namespace GeneXus.Security.API {
                }
                if ( AV15Errors.Count == 0 )
                {
-                  new GeneXus.Programs.gamvalidalivesessionbytokenindb(context ).execute( ref  AV13CacheRepository, AV136isLoadUserRoles, AV137isSaveWebSession, false, AV49Token, ref  AV64doCommit, ref  AV39Session, out  AV15Errors) ;
+                  new gamvalidalivesessionbytokenindb(context ).execute( ref  AV13CacheRepository, AV136isLoadUserRoles, AV137isSaveWebSession, false, AV49Token, ref  AV64doCommit, ref  AV39Session, out  AV15Errors) ;
                }
             }
          }
@@ -507,7 +505,7 @@ namespace GeneXus.Security.API {
       {
          returnInSub = false;
          GXt_boolean3 = AV43SessionPar.gxTpr_Isloginfromgamremote;
-         new GeneXus.Programs.gamantifixationinit(context ).execute(  AV13CacheRepository, ref  GXt_boolean3) ;
+         new gamantifixationinit(context ).execute(  AV13CacheRepository, ref  GXt_boolean3) ;
          AV43SessionPar.gxTpr_Isloginfromgamremote = GXt_boolean3;
          AV139SesSharedData = AV43SessionPar.gxTpr_Shareddata;
          // A web login is built only if the session check reports no errors; roles are read before
@@ -520,7 +518,7 @@ namespace GeneXus.Security.API {
             {
                AV52User = AV43SessionPar.gxTpr_User;
                AV39Session.gxTpr_Idtoken = AV43SessionPar.gxTpr_Idtoken;
-               new GeneXus.Programs.gamgetuserroles(context ).execute(  AV13CacheRepository, AV52User, out  AV37Roles) ;
+               new gamgetuserroles(context ).execute(  AV13CacheRepository, AV52User, out  AV37Roles) ;
                AV39Session.gxTpr_Initialproperties = AV43SessionPar.gxTpr_Sessionjson.gxTpr_Initialproperties;
                // A non-empty REST SSO token from the session JSON selects the server-side
                // generator, tied to this session's token and the parent token. Otherwise the
@@ -528,13 +526,13 @@ namespace GeneXus.Security.API {
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
                {
                   GXt_char1 = "";
-                  new GeneXus.Programs.gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
+                  new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
                else
                {
                   GXt_char1 = "";
-                  new GeneXus.Programs.gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
+                  new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
                S141 ();
@@ -546,7 +544,7 @@ namespace GeneXus.Security.API {
                   // current list.
                   if ( AV13CacheRepository.gxTpr_Integratedsecuritybydomainenable && ( StringUtil.StrCmp(AV13CacheRepository.gxTpr_Integratedsecuritybydomainmode, "server") == 0 ) )
                   {
-                     new GeneXus.Programs.gamintegratedsecuritybydomaingenerate(context ).execute(  AV13CacheRepository, AV39Session, out  AV15Errors) ;
+                     new gamintegratedsecuritybydomaingenerate(context ).execute(  AV13CacheRepository, AV39Session, out  AV15Errors) ;
                   }
                }
                // S151 runs even when S141 or the domain step reported errors.
@@ -571,7 +569,7 @@ namespace GeneXus.Security.API {
                   if ( String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
                   {
                      GXt_char1 = AV49Token;
-                     new GeneXus.Programs.gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  GXt_char1) ;
+                     new gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  GXt_char1) ;
                      AV49Token = GXt_char1;
                   }
                   else
@@ -592,13 +590,13 @@ namespace GeneXus.Security.API {
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
                   {
                      GXt_char1 = "";
-                     new GeneXus.Programs.gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
+                     new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
                      AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                   }
                   else
                   {
                      GXt_char1 = "";
-                     new GeneXus.Programs.gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
+                     new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
                      AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                   }
                   S141 ();
@@ -611,7 +609,7 @@ namespace GeneXus.Security.API {
          // before.
          if ( AV15Errors.Count == 0 )
          {
-            new GeneXus.Programs.gamupdateuserlastauthentication(context ).execute(  AV52User.gxTpr_Guid, AV27Now) ;
+            new gamupdateuserlastauthentication(context ).execute(  AV52User.gxTpr_Guid, AV27Now) ;
          }
       }
 

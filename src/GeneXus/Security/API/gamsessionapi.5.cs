@@ -293,7 +293,7 @@ namespace GeneXus.Security.API
 					}
 					else
 					{
-						AV160UserFailedLoginAttempts = (int)(AV160UserFailedLoginAttempts+1);
+						AV160UserFailedLoginAttempts = (short)(AV160UserFailedLoginAttempts+1);
 					}
 					// The last-failure stamp moves forward on every counted failure, so the window
 					// slides and does not run from the first failure.

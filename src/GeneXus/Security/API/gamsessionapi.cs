@@ -1,3 +1,4 @@
+using System;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -433,7 +434,7 @@ namespace GeneXus.Security.API {
       /// result.
       /// </summary>
       public void execute( SdtCacheRepository aP0_CacheRepository ,
-                           SdtAPISessionParSDT aP1_SessionPar ,
+                           ref SdtAPISessionParSDT aP1_SessionPar ,
                            ref SdtSessionSDT aP2_Session ,
                            out GXBaseCollection<SdtErrorSDT> aP3_Errors )
       {
@@ -451,6 +452,7 @@ namespace GeneXus.Security.API {
          // Outputs are copied back only after ExecutePrivate returns. Any change the body makes to
          // AV39Session, including replacing it with a new object, reaches the caller only through
          // this assignment.
+         aP1_SessionPar=this.AV43SessionPar;
          aP2_Session=this.AV39Session;
          aP3_Errors=this.AV15Errors;
       }
@@ -461,10 +463,10 @@ namespace GeneXus.Security.API {
       /// once execute finishes.
       /// </summary>
       public GXBaseCollection<SdtErrorSDT> executeUdp( SdtCacheRepository aP0_CacheRepository ,
-                                                       SdtAPISessionParSDT aP1_SessionPar ,
+                                                       ref SdtAPISessionParSDT aP1_SessionPar ,
                                                        ref SdtSessionSDT aP2_Session )
       {
-         execute(aP0_CacheRepository, aP1_SessionPar, ref aP2_Session, out aP3_Errors);
+         execute(aP0_CacheRepository, ref aP1_SessionPar, ref aP2_Session, out aP3_Errors);
          return AV15Errors ;
       }
 
@@ -474,7 +476,7 @@ namespace GeneXus.Security.API {
       /// SubmitImpl returns.
       /// </summary>
       public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtAPISessionParSDT aP1_SessionPar ,
+                                 ref SdtAPISessionParSDT aP1_SessionPar ,
                                  ref SdtSessionSDT aP2_Session ,
                                  out GXBaseCollection<SdtErrorSDT> aP3_Errors )
       {
@@ -484,6 +486,7 @@ namespace GeneXus.Security.API {
          // As in execute, the error collection starts empty on every call.
          AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
          SubmitImpl();
+         aP1_SessionPar=this.AV43SessionPar;
          aP2_Session=this.AV39Session;
          aP3_Errors=this.AV15Errors;
       }

@@ -1,0 +1,32 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+using Newtonsoft.Json;
+namespace GeneXus.Security.API
+{
+   /// <summary>
+   /// An authentication type as logout needs it: its type and logout URL.
+   /// </summary>
+   [Serializable]
+   public class SdtAuthenticationTypeGenericSDT : GxUserType
+   {
+      public SdtAuthenticationTypeGenericSDT( )
+      {
+      }
+
+      public SdtAuthenticationTypeGenericSDT( IGxContext context )
+      {
+      }
+
+      [JsonProperty("Type")]
+      public string gxTpr_Type { get; set; } = "";
+
+      [JsonProperty("Logouturl")]
+      public string gxTpr_Logouturl { get; set; } = "";
+
+      [JsonProperty("Logoutendpoint")]
+      public string gxTpr_Logoutendpoint { get; set; } = "";
+
+   }
+
+}

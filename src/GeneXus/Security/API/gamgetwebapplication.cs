@@ -1,0 +1,134 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier.ADO;
+namespace GeneXus.Security.API {
+   /// <summary>
+   /// The web application of the repository: its first application (error 39 when there is none).
+   /// </summary>
+   public class gamgetwebapplication : GXProcedure
+   {
+      public gamgetwebapplication( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("Modern", false);
+      }
+
+      public gamgetwebapplication( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( SdtCacheRepository aP0_CacheRepository ,
+                           out SdtApplicationSDT aP1_pplication ,
+                           out GXBaseCollection<SdtErrorSDT> aP2_Errors )
+      {
+         this.AV8CacheRepository = aP0_CacheRepository;
+         this.AV11Application = new SdtApplicationSDT(context);
+         this.AV9Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "GeneXus.Security.API");
+         initialize();
+         ExecutePrivate();
+         aP1_pplication=this.AV11Application;
+         aP2_Errors=this.AV9Errors;
+      }
+
+      protected override void ExecutePrivate( )
+      {
+         pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id});
+         if ( pr_default.getStatus(0) != 101 )
+         {
+            AV11Application.gxTpr_Id = P00W2_AppId[0];
+            AV11Application.gxTpr_Guid = StringUtil.Trim( P00W2_AppGUID[0]);
+         }
+         else
+         {
+            AV10Error = new SdtErrorSDT(context);
+            AV10Error.gxTpr_Code = 39;
+            AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
+            AV9Errors.Add(AV10Error, 0);
+         }
+         pr_default.close(0);
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      public override void initialize( )
+      {
+         AV10Error = new SdtErrorSDT(context);
+         P00W2_AppId = new long[1];
+         P00W2_AppGUID = new string[] {""};
+         pr_default = new DataStoreProvider(context, new gamgetwebapplication__default(), new Object[][] {
+            new Object[] {P00W2_AppId, P00W2_AppGUID}
+         }
+         );
+      }
+
+      private SdtCacheRepository AV8CacheRepository ;
+      private SdtApplicationSDT AV11Application ;
+      private GXBaseCollection<SdtErrorSDT> AV9Errors ;
+      private SdtErrorSDT AV10Error ;
+      private long[] P00W2_AppId ;
+      private string[] P00W2_AppGUID ;
+      private IDataStoreProvider pr_default ;
+   }
+
+   public class gamgetwebapplication__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00W2 = new Object[] {
+            new ParDef("RepId",GXType.Int32,9,0)
+            } ;
+            def = new CursorDef[] {
+                new CursorDef("P00W2", "SELECT AppId, AppGUID FROM Application WHERE RepId = ? ORDER BY AppId",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00W2,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+         }
+      }
+
+      public override string getDataStoreName( )
+      {
+         return "GAM";
+      }
+   }
+
+}
