@@ -122,7 +122,19 @@ CREATE TABLE "Browser" (
 );
 CREATE TABLE "Country" (
   "CountryId" TEXT,
+  "CountryName" TEXT,
+  "Country_ISO_3" TEXT,
+  "CountryCreDate" TEXT,
+  "CountryCreUser" TEXT,
+  "CountryUpdDate" TEXT,
+  "CountryUpdUser" TEXT,
   PRIMARY KEY ("CountryId")
+);
+CREATE TABLE "CountryLng" (
+  "CountryId" TEXT,
+  "CountryLngId" TEXT,
+  "CountryNameLng" TEXT,
+  PRIMARY KEY ("CountryId", "CountryLngId")
 );
 CREATE TABLE "EventSuscription" (
   "RepId" INTEGER,
@@ -148,6 +160,11 @@ CREATE TABLE "LoginTmp" (
 CREATE TABLE "OperatingSystem" (
   "OpeSysId" INTEGER,
   "OpeSysCreDate" TEXT,
+  "OpeSysDsc" TEXT,
+  "OpeSysVer" TEXT,
+  "OpeSysCreUser" TEXT,
+  "OpeSysUpdDate" TEXT,
+  "OpeSysUpdUser" TEXT,
   PRIMARY KEY ("OpeSysId")
 );
 CREATE TABLE "Repository" (
@@ -220,10 +237,19 @@ CREATE TABLE "RepositoryCountry" (
   "RepCountryCreDate" TEXT,
   PRIMARY KEY ("RepId", "CountryId")
 );
+CREATE TABLE "RepositoryQuestionUser" (
+  "RepId" INTEGER,
+  "RepQstUserId" INTEGER,
+  PRIMARY KEY ("RepId", "RepQstUserId")
+);
 CREATE TABLE "Role" (
   "RepId" INTEGER,
   "RoleId" INTEGER,
   "RoleGUID" TEXT,
+  "RoleExtId" TEXT,
+  "RoleName" TEXT,
+  "RoleDsc" TEXT,
+  "RoleSecPolId" INTEGER,
   PRIMARY KEY ("RepId", "RoleId")
 );
 CREATE TABLE "RoleAppPrm" (
@@ -322,6 +348,12 @@ CREATE TABLE "SessionLog" (
   "SesLogType" TEXT,
   "SesLogDetail" TEXT,
   PRIMARY KEY ("RepId", "SesToken", "SesLogGuid")
+);
+CREATE TABLE "SessionHistory" (
+  "RepId" INTEGER,
+  "SesHisToken" TEXT,
+  "OpeSysId" INTEGER,
+  PRIMARY KEY ("RepId", "SesHisToken")
 );
 CREATE TABLE "SessionLogAtt" (
   "RepId" INTEGER,
@@ -450,7 +482,29 @@ CREATE TABLE "UserMemAppRole" (
   "RepId" INTEGER,
   "UserMemAppRoleAppId" INTEGER,
   "UserMemAppRoleRoleId" INTEGER,
+  "UserMemAppRoleCreDate" TEXT,
+  "UserMemAppRoleCreUser" TEXT,
+  "UserMemAppRoleUpdDate" TEXT,
+  "UserMemAppRoleUpdUser" TEXT,
   PRIMARY KEY ("UserGUID", "RepId", "UserMemAppRoleAppId", "UserMemAppRoleRoleId")
+);
+CREATE TABLE "UserMemAppRoleProp" (
+  "UserGUID" TEXT,
+  "RepId" INTEGER,
+  "UserMemAppRoleAppId" INTEGER,
+  "UserMemAppRoleRoleId" INTEGER,
+  "UserMemAppRolePropId" TEXT,
+  "UserMemAppRolePropToken" TEXT,
+  "UserMemAppRolePropValue" TEXT,
+  PRIMARY KEY ("UserGUID", "RepId", "UserMemAppRoleAppId", "UserMemAppRoleRoleId", "UserMemAppRolePropId", "UserMemAppRolePropToken")
+);
+CREATE TABLE "UserMemAppRoleRest" (
+  "UserGUID" TEXT,
+  "RepId" INTEGER,
+  "UserMemAppRoleAppId" INTEGER,
+  "UserMemAppRoleRoleId" INTEGER,
+  "UserMemAppRoleRestToken" TEXT,
+  PRIMARY KEY ("UserGUID", "RepId", "UserMemAppRoleAppId", "UserMemAppRoleRoleId", "UserMemAppRoleRestToken")
 );
 CREATE TABLE "UserMemRole" (
   "UserGUID" TEXT,

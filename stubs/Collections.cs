@@ -128,6 +128,11 @@ namespace GeneXus.Utils
 
       public T Item(int index) => this[index - 1];
 
+      /// <summary>Removes the 1-based item index.</summary>
+      public void RemoveElement(int index) => RemoveAt(index - 1);
+
+      public void ClearCollection() => Clear();
+
       public string ToJSonString(bool includeState) => GxJson.Serialize(this);
 
       public bool FromJSonString(string json, GXBaseCollection<SdtMessages_Message> messages)
@@ -151,7 +156,9 @@ namespace GeneXus.Utils
       void IGxCollection.Add(object item, int index) => Add((T)Convert.ChangeType(item, typeof(T), CultureInfo.InvariantCulture), index);
       object IGxCollection.Item(int index) => this[index - 1];
       public T Item(int index) => this[index - 1];
-      public decimal GetNumeric(int index) => Convert.ToDecimal(this[index - 1], CultureInfo.InvariantCulture);
+      decimal IGxCollection.GetNumeric(int index) => Convert.ToDecimal(this[index - 1], CultureInfo.InvariantCulture);
+      /// <summary>The 1-based item index of a collection of numbers, in its own type.</summary>
+      public T GetNumeric(int index) => this[index - 1];
       public string GetString(int index) => Convert.ToString(this[index - 1], CultureInfo.InvariantCulture);
       public string ToJSonString(bool includeState) => GxJson.Serialize(this);
 

@@ -354,7 +354,17 @@ namespace GeneXus.Data.NTier
          GxDataStore store = (GxDataStore)context.GetDataStore(helper.getDataStoreName());
          SqliteCommand command = store.Connection.CreateCommand();
          FieldSetter setter = new FieldSetter(def.Def.Parms, skipped);
-         helper.setParameters(cursor, setter, parms ?? new object[0]);
+         // A dynamic statement's helper reads its markers' flags (0 = kept) ahead of the values.
+         object[] values = parms ?? new object[0];
+         if (skipped != null && skipped.Length > 0)
+         {
+            object[] flagged = new object[skipped.Length + values.Length];
+            for (int i = 0; i < skipped.Length; i++)
+               flagged[i] = skipped[i];
+            values.CopyTo(flagged, skipped.Length);
+            values = flagged;
+         }
+         helper.setParameters(cursor, setter, values);
          command.CommandText = setter.Bind(command, GxDataStore.ToSqlite(sql));
          if (def is ForEachCursor)
          {
@@ -493,7 +503,7 @@ namespace GeneXus.Data.NTier
 
       internal void BindInOrder(object[] parms)
       {
-         int k = 0;
+         int k = skipped == null ? 0 : skipped.Length;
          for (int i = 0; i < defs.Length && k < parms.Length; i++)
          {
             bool isNull = false;

@@ -257,7 +257,7 @@ namespace GeneXus.Security.API {
          if ( ! IsDsp( ) )
          {
             GXt_char1 = AV8UserGUIDLoged;
-            new getuserguidloged(context ).execute( out  GXt_char1) ;
+            new getuserguidlogged(context ).execute( out  GXt_char1) ;
             AV8UserGUIDLoged = GXt_char1;
          }
          // Creation user and date are filled only on insert and only when still empty or MinValue,

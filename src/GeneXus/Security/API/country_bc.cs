@@ -12,6 +12,7 @@ using GeneXus.Resources;
 using GeneXus.Security.API;
 using GeneXus.Services;
 using GeneXus.Utils;
+using Jalnora.Security.API;
 
 namespace GeneXus.Security.API {
 	public class country_bc : GXHttpHandler, IGxSilentTrn
@@ -257,7 +258,7 @@ namespace GeneXus.Security.API {
 			// for the creation and update stamps.
 			AV7Now = DateTimeUtil.Now( context);
 			GXt_char1 = AV8UserGUIDLoged;
-			new getuserguidloged(context ).execute( out  GXt_char1) ;
+			new getuserguidlogged(context ).execute( out  GXt_char1) ;
 			AV8UserGUIDLoged = GXt_char1;
 			Gx_BScreen = 0;
 		}

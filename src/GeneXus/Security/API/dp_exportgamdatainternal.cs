@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Resources;
 using GeneXus.Utils;
+using Jalnora.Security.API;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 
@@ -616,9 +617,8 @@ namespace GeneXus.Security.API
 				A645AudActId = P00J86_A645AudActId[0];
 				A646AudActDsc = P00J86_A646AudActDsc[0];
 				AV106GXLvl128 = 1;
-				// This object is reused for every action, and its language list is only added to
-				// here, never cleared. Later records therefore also carry the language items of
-				// earlier ones.
+				// This object is reused for every action, so its language list is cleared first.
+				AV25AuditoryActionSDT.gxTpr_Lng.Clear();
 				AV25AuditoryActionSDT.gxTpr_Audactdsc = A646AudActDsc;
 				AV25AuditoryActionSDT.gxTpr_Audactid = A645AudActId;
 				/* Using cursor P00J87 */
@@ -2190,6 +2190,7 @@ namespace GeneXus.Security.API
 			/* 'WRITE JSON' Routine */
 			returnInSub = false;
 			AV98File.Source = AV35DirPath + AV41file_path;
+			AV86operation = AV41file_path;
 			AV95PrintMessage = context.GetMessage( "Saving file: ", "") + AV98File.GetPath();
 			/* Execute user subroutine: S121 */
 			S121 ();

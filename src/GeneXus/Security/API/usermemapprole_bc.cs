@@ -447,7 +447,7 @@ namespace GeneXus.Security.API
 			if ( ! IsDsp( ) )
 			{
 				GXt_char1 = AV16UserGUIDLoged;
-				new getuserguidloged(context ).execute( out  GXt_char1) ;
+				new getuserguidlogged(context ).execute( out  GXt_char1) ;
 				AV16UserGUIDLoged = GXt_char1;
 			}
 			// The creation user and date are filled only on insert, and only when the caller left
