@@ -368,8 +368,8 @@ namespace GeneXus.Data.NTier
          {
             try
             {
-               command.ExecuteNonQuery();
-               status[cursor] = 0;
+               // An update or delete that reaches no row ends like a read that finds none.
+               status[cursor] = command.ExecuteNonQuery() == 0 ? EndOfCursor : 0;
             }
             catch (SqliteException e) when (e.ErrorCode == SQLiteErrorCode.Constraint)
             {

@@ -65,5 +65,60 @@ namespace Security.Tests
          context.CloseConnections();
          Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'"));
       }
+      [Fact]
+      public void ExpiredSessionIsEndedAndRefused()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Run(context, Repository(), "LOGIN", ref session);
+         string token = session.gxTpr_Token;
+         context.CloseConnections();
+         TestDatabase.Execute("UPDATE \"Session\" SET SesLastAcc = '2000-01-01 00:00:00'");
+         session = new SdtSessionSDT();
+         GXBaseCollection<SdtErrorSDT> errors = Run(context, Repository(), "CHKGIVTOKEN", ref session, token);
+         Assert.Equal(13, errors.Item(1).gxTpr_Code);
+         context.CloseConnections();
+         Assert.Equal("E", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'"));
+      }
+
+      [Fact]
+      public void TokenOfAnotherRepositoryIsRefused()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         SdtCacheRepository other = Repository();
+         other.gxTpr_Guid = "r0000000000000000000000000000002";
+         Run(context, other, "LOGIN", ref session);
+         string token = session.gxTpr_Token;
+         session = new SdtSessionSDT();
+         GXBaseCollection<SdtErrorSDT> errors = Run(context, Repository(), "CHKGIVTOKEN", ref session, token);
+         Assert.Equal(114, errors.Item(1).gxTpr_Code);
+      }
+
+      [Fact]
+      public void RefreshTokenCarriesItsRenewalNumber()
+      {
+         new gamgeneraterefreshtoken(new GxContext()).execute(Repository(), 7, out string refreshToken);
+         Assert.Equal("007", refreshToken.Substring(0, 3));
+         Assert.Equal(39, refreshToken.Length);
+      }
+
+      [Fact]
+      public void SsoRestTokenMadeAndReadBack()
+      {
+         IGxContext context = new GxContext();
+         SdtGAMGenerateSSORestToken_SDT parts = new SdtGAMGenerateSSORestToken_SDT();
+         parts.gxTpr_Token = "abc!r0000000000000000000000000000001!xyz";
+         parts.gxTpr_Repositoryssorest = "r0000000000000000000000000000001";
+         parts.gxTpr_Clientidssorest = "client1";
+         string ssoRest = new gamgenerateexternaltokenssorest(context).executeUdp(Repository(), parts);
+         new gamspecialtokenisssorest(context).execute(ssoRest, out string serverToken, out string tokenSSORest, out GxSimpleCollection<string> special, out bool isSSORest);
+         Assert.True(isSSORest);
+         Assert.Equal(parts.gxTpr_Token, serverToken);
+         Assert.Equal("client1", special.GetString(3));
+         Assert.True(new verifyssoresttokenorgamtoken(context).executeUdp(Repository(), ssoRest));
+      }
    }
 }

@@ -193,7 +193,7 @@ namespace GeneXus.Security.API
 					// stays false.
 					if ( new gamvalidsessionexpired_internal(context).executeUdp(  AV8CacheRepository,  AV21SesType,  AV20SesTimeOut,  AV16SesLastAcc,  AV14SesAppTokenExp) )
 					{
-						new gamendsessionsbytoken(context ).execute(  AV8CacheRepository,  AV8CacheRepository.gxTpr_Id,  AV22Token,  AV12ParentToken,  AV19SessionUserGUID,  "E",  AV10Now,  true, out  AV11ParentExternalToken) ;
+						new gamendsessionsbytoken(context ).execute(  AV8CacheRepository,  AV8CacheRepository.gxTpr_Id,  AV22Token,  AV12ParentToken,  AV19SessionUserGUID,  "E",  AV10Now,  true) ;
 					}
 					else
 					{

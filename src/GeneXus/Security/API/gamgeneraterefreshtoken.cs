@@ -71,10 +71,10 @@ namespace GeneXus.Security.API
 			new gamgeneratetoken(context ).execute(  AV11CacheRepository, 40, ref  GXt_dtime2, out  GXt_char1) ;
 			AV12Now = GXt_dtime2;
 			AV10Token = GXt_char1;
-			// StringUtil.Str gives a width of 4, so PadL to 3 does not cut it; for 7 the prefix is
-			// "   7" and the token part follows. A token shorter than 36 characters gives a
-			// shorter result.
-			AV9RefreshToken = StringUtil.PadL( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0), 3, "0")+StringUtil.Substring( AV10Token, 1, 36);
+			// The renewal number is trimmed and padded to the 3 digits the reader takes back: for 7
+			// the prefix is "007" and the token part follows. A token shorter than 36 characters
+			// gives a shorter result.
+			AV9RefreshToken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0)), 3, "0")+StringUtil.Substring( AV10Token, 1, 36);
 			cleanup();
 		}
 		public override void cleanup( )

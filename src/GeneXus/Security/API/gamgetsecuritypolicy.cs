@@ -44,7 +44,7 @@ namespace GeneXus.Security.API {
 
       protected override void ExecutePrivate( )
       {
-         pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id, AV11UserGUID, AV8CacheRepository.gxTpr_Id, AV8CacheRepository.gxTpr_Defaultsecuritypolicyid});
+         pr_default.execute(0, new Object[] {AV11UserGUID, AV8CacheRepository.gxTpr_Id, AV8CacheRepository.gxTpr_Defaultsecuritypolicyid});
          if ( pr_default.getStatus(0) != 101 )
          {
             AV12SecurityPolicy.gxTpr_Id = P00P2_SecPolId[0];
@@ -119,9 +119,8 @@ namespace GeneXus.Security.API {
          if ( def == null )
          {
             Object[] prmP00P2 = new Object[] {
-            new ParDef("RepId",GXType.Int32,9,0) ,
             new ParDef("UserGUID",GXType.NChar,40,0) ,
-            new ParDef("RepId2",GXType.Int32,9,0) ,
+            new ParDef("RepId",GXType.Int32,9,0) ,
             new ParDef("SecPolId",GXType.Int32,9,0)
             } ;
             def = new CursorDef[] {

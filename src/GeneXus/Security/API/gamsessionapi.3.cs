@@ -310,10 +310,9 @@ namespace GeneXus.Security.API
 							AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations = A1083SesOauthTokenMaxRenew;
 							AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire = A1084SesOauthTokenExpires;
 							AV39Session.gxTpr_Ended = A94SesEndDate;
-							// This reads the cursor's null flag for the end date, not the value
-							// just reset. Whether the session counts as ended follows the stored
-							// row.
-							if ( ! ( P000A3_n94SesEndDate[0] ) )
+							// The session counts as ended when its end date (just reset for the
+							// new row) is set.
+							if ( DateTime.MinValue != A94SesEndDate )
 							{
 								AV39Session.gxTpr_Isended = true;
 							}

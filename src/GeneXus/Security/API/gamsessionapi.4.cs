@@ -307,7 +307,7 @@ public partial class gamsessionapi : GXProcedure
 		{
 			AV39Session.gxTpr_Status = "E";
 			AV39Session.gxTpr_Ended = AV27Now;
-			new gamendsessionsbytoken(context ).execute(  AV13CacheRepository,  AV35RepositoryId,  AV49Token,  AV39Session.gxTpr_Parenttoken,  AV54UserGUID,  AV98SesSts,  AV27Now,  true) ;
+			new gamendsessionsbytoken(context ).execute(  AV13CacheRepository,  AV35RepositoryId,  AV49Token,  AV39Session.gxTpr_Parenttoken,  AV54UserGUID,  "E",  AV27Now,  true) ;
 			AV64doCommit = true;
 		}
 		new gamdeletewebsessionandcookie(context ).execute(  AV13CacheRepository, false) ;

@@ -167,7 +167,7 @@ namespace GeneXus.Security.API
                // one is produced later.
                if ( new gamvalidsessionexpired_internal(context).executeUdp(  AV9CacheRepository,  AV18SesType,  AV22SesTimeOut,  AV23SesLastAcc,  AV20SesAppTokenExp) )
                {
-                  new gamendsessionsbytoken(context ).execute(  AV9CacheRepository,  AV9CacheRepository.gxTpr_Id,  AV19Token,  AV12ParentToken,  AV17SessionUserGUID,  "E",  AV11Now,  true, out  AV24ParentExternalToken) ;
+                  new gamendsessionsbytoken(context ).execute(  AV9CacheRepository,  AV9CacheRepository.gxTpr_Id,  AV19Token,  AV12ParentToken,  AV17SessionUserGUID,  "E",  AV11Now,  true) ;
                }
                else if ( AV13SesAppId != AV15SessionPar.gxTpr_Applicationid )
                {
@@ -293,7 +293,7 @@ namespace GeneXus.Security.API
                         }
                         else
                         {
-                           new gamendsessionsbytoken(context ).execute(  AV9CacheRepository,  AV9CacheRepository.gxTpr_Id,  AV19Token,  AV12ParentToken,  AV17SessionUserGUID,  "E",  AV11Now,  true, out  AV24ParentExternalToken) ;
+                           new gamendsessionsbytoken(context ).execute(  AV9CacheRepository,  AV9CacheRepository.gxTpr_Id,  AV19Token,  AV12ParentToken,  AV17SessionUserGUID,  "E",  AV11Now,  true) ;
                         }
                      }
                      else
