@@ -120,5 +120,29 @@ namespace Security.Tests
          Assert.Equal("client1", special.GetString(3));
          Assert.True(new verifyssoresttokenorgamtoken(context).executeUdp(Repository(), ssoRest));
       }
+      [Fact]
+      public void FailedLoginsBlockTheUser()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtCacheRepository repository = Repository();
+         repository.gxTpr_Useridentification = "name";
+         repository.gxTpr_Loginattemptstolockuser = 2;
+         repository.gxTpr_Timeouttoresetcountfailedoauthlogins = 30;
+         for (int attempt = 1; attempt <= 2; attempt++)
+         {
+            SdtAPISessionParSDT par = new SdtAPISessionParSDT();
+            par.gxTpr_Mode = "LOGINFAILED";
+            par.gxTpr_Type = 3;
+            par.gxTpr_Errorcode = 11;
+            par.gxTpr_User.gxTpr_Name = "alice";
+            par.gxTpr_User.gxTpr_Authenticationtypename = "local";
+            SdtSessionSDT session = new SdtSessionSDT();
+            new gamsessionapi(context).execute(repository, ref par, ref session, out GXBaseCollection<SdtErrorSDT> errors);
+            Assert.Equal(attempt == 2, errors.Exists(e => e.gxTpr_Code == 10));
+         }
+         context.CloseConnections();
+         Assert.Equal(1L, TestDatabase.Scalar("SELECT UserIsBlk FROM \"User\" WHERE UserGUID = 'u1'"));
+      }
    }
 }
