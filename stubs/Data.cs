@@ -321,6 +321,7 @@ namespace GeneXus.Data.NTier
       private readonly object[][] buffers;
       private readonly ICursor[] cursors;
       private readonly Dictionary<int, SqliteDataReader> readers = new Dictionary<int, SqliteDataReader>();
+      private readonly Dictionary<int, SqliteCommand> commands = new Dictionary<int, SqliteCommand>();
       private readonly Dictionary<int, object[]> dynConstraints = new Dictionary<int, object[]>();
       private readonly Dictionary<int, int> status = new Dictionary<int, int>();
 
@@ -359,6 +360,7 @@ namespace GeneXus.Data.NTier
          {
             SqliteDataReader reader = command.ExecuteReader();
             readers[cursor] = reader;
+            commands[cursor] = command;
             Fetch(cursor, reader);
          }
          else
@@ -387,7 +389,11 @@ namespace GeneXus.Data.NTier
             helper.getResults(cursor, new FieldGetter(reader), buffers[cursor]);
          }
          else
+         {
+            // At the end of its rows a cursor lets go of the database, as the runtime's does.
             status[cursor] = EndOfCursor;
+            close(cursor);
+         }
       }
 
       public int getStatus(int cursor) => status.TryGetValue(cursor, out int value) ? value : EndOfCursor;
@@ -406,6 +412,8 @@ namespace GeneXus.Data.NTier
          {
             reader.Dispose();
             readers.Remove(cursor);
+            commands[cursor].Dispose();
+            commands.Remove(cursor);
          }
       }
    }
