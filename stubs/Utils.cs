@@ -1,5 +1,6 @@
 // Stand-in for the runtime's utility classes (GeneXus.Utils): strings with 1-based positions,
-// numbers, dates, booleans, regular expressions, files, the cache and the standard messages SDT.
+// numbers, dates, booleans, regular expressions, files, the cache, the standard messages SDT, the
+// cryptographic hash (with the public key of a JWKS document) and the GAM utility object's SHA-256.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -291,6 +292,37 @@ namespace GeneXus.Utils
                return "";
             return Convert.ToBase64String(hash.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")));
          }
+      }
+
+      /// <summary>The RSA key of a JWKS document with the given "kid" (the first RSA key when kid is
+      /// empty), as the Base64 of its DER SubjectPublicKeyInfo; "" when there is none.</summary>
+      public string getbase64publickeyfromjson(string jwks, string kid)
+      {
+         try
+         {
+            foreach (Newtonsoft.Json.Linq.JToken key in Newtonsoft.Json.Linq.JObject.Parse(jwks ?? "")["keys"] ?? new Newtonsoft.Json.Linq.JArray())
+            {
+               if ((string)key["kty"] == "RSA" && (string.IsNullOrEmpty(kid) || (string)key["kid"] == kid))
+                  return Convert.ToBase64String(GeneXus.Programs.securityapicommons.Der.WritePublicKey(
+                     GeneXus.Programs.genexusjwt.SdtJWTCreator.FromBase64Url((string)key["n"]), GeneXus.Programs.genexusjwt.SdtJWTCreator.FromBase64Url((string)key["e"])));
+            }
+         }
+         catch (Exception e) when (e is Newtonsoft.Json.JsonException || e is FormatException || e is ArgumentException)
+         {
+         }
+         return "";
+      }
+   }
+
+   /// <summary>Stand-in for the GAM utility object: the SHA-256 of a text (UTF-8) in lower-case hex.</summary>
+   public class SdtGamUtilsEO
+   {
+      public SdtGamUtilsEO(IGxContext context) { }
+
+      public string sha256(string text)
+      {
+         using (System.Security.Cryptography.SHA256 hash = System.Security.Cryptography.SHA256.Create())
+            return BitConverter.ToString(hash.ComputeHash(Encoding.UTF8.GetBytes(text ?? ""))).Replace("-", "").ToLowerInvariant();
       }
    }
 }

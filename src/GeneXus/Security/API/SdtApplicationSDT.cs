@@ -48,6 +48,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Clientsinglelogoutcustomurlsslo")]
       public string gxTpr_Clientsinglelogoutcustomurlsslo { get; set; } = "";
 
+      [JsonProperty("Clientlocalloginurl")]
+      public string gxTpr_Clientlocalloginurl { get; set; } = "";
+
       [JsonProperty("Clientallowremoteauthenticationoauth20option")]
       public string gxTpr_Clientallowremoteauthenticationoauth20option { get; set; } = "";
 

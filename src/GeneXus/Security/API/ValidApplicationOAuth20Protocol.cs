@@ -12,6 +12,7 @@ using GeneXus.Mail;
 using GeneXus.Metadata;
 using GeneXus.Encryption;
 using GeneXus.Cryptography;
+using GeneXus.Programs.genexussecuritycommon;
 namespace GeneXus.Security.API
 {
 	/// <summary>

@@ -335,7 +335,7 @@ namespace GeneXus.Security.API
 			// The email is validated and may be rewritten in place. If validation reports any
 			// error, "@nomail.com" is appended, so the user always ends up with an email-shaped
 			// value. For that reason Hasemail is set unconditionally.
-			new gamvalidemailsyntax(context ).execute( ref  GXt_char1, out  AV30EmailErrors) ;
+			new gamvalidemailsyntax_internal(context ).execute( ref  GXt_char1, out  AV30EmailErrors) ;
 			AV27User.gxTpr_Email = GXt_char1;
 			if ( AV30EmailErrors.Count > 0 )
 			{
