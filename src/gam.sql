@@ -127,6 +127,8 @@ CREATE TABLE "Country" (
 CREATE TABLE "EventSuscription" (
   "RepId" INTEGER,
   "EveSusId" TEXT,
+  "EveSusEvent" TEXT,
+  "EveSusPgm" TEXT,
   PRIMARY KEY ("RepId", "EveSusId")
 );
 CREATE TABLE "GAMRepositoryApplication" (
