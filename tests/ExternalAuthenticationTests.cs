@@ -155,6 +155,39 @@ namespace Security.Tests
          Assert.Equal(new long[] { 510 }, Codes(CheckIdToken(OpenIdConnect(null), "a.b.c", out _, out _)));
       }
 
+      /// <summary>A self-signed certificate of the key, valid between the given days from now (DER).</summary>
+      private static byte[] Certificate(RSACryptoServiceProvider key, int fromDay, int toDay)
+      {
+         Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair pair = Org.BouncyCastle.Security.DotNetUtilities.GetRsaKeyPair(key);
+         Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+         Org.BouncyCastle.Asn1.X509.X509Name name = new Org.BouncyCastle.Asn1.X509.X509Name("CN=idp.test");
+         generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.One);
+         generator.SetIssuerDN(name);
+         generator.SetSubjectDN(name);
+         generator.SetNotBefore(DateTime.UtcNow.AddDays(fromDay));
+         generator.SetNotAfter(DateTime.UtcNow.AddDays(toDay));
+         generator.SetPublicKey(pair.Public);
+         return generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WITHRSA", pair.Private)).GetEncoded();
+      }
+
+      [Fact]
+      public void IdTokenIsCheckedWithTheCertificateFileWhileItIsValid()
+      {
+         TestDatabase.Create();
+         string file = System.IO.Path.GetTempFileName();
+         using (RSACryptoServiceProvider key = new RSACryptoServiceProvider(2048))
+         {
+            SdtCacheRepository_Authentication auth = OpenIdConnect(null);
+            auth.gxTpr_Oauth20.gxTpr_Authorize.gxTpr_Openidconnectauthentication.gxTpr_Certificatepathfilename = file;
+            System.IO.File.WriteAllBytes(file, Certificate(key, -1, 30));
+            Assert.Empty(CheckIdToken(auth, Sign(key, Header, Claims(In(300))), out SdtUserSDT user, out _));
+            Assert.Equal("sub-42", user.gxTpr_Externalid);
+            System.IO.File.WriteAllBytes(file, Certificate(key, -30, -1));
+            Assert.Equal(new long[] { 510 }, Codes(CheckIdToken(auth, Sign(key, Header, Claims(In(300))), out _, out _)));
+         }
+         System.IO.File.Delete(file);
+      }
+
       private static SdtAuthenticationExternalUserRolesSDT RolesEndpoint(IdentityProvider idp)
       {
          SdtAuthenticationExternalUserRolesSDT roles = new SdtAuthenticationExternalUserRolesSDT
