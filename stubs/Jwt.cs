@@ -245,10 +245,18 @@ namespace GeneXus.Programs.genexusjwt
                return false;
          }
          long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-         if (payload["exp"] != null && now >= (long)payload["exp"])
+         try
+         {
+            if (payload["exp"] != null && now >= (long)payload["exp"])
+               return false;
+            if (payload["nbf"] != null && now < (long)payload["nbf"])
+               return false;
+         }
+         catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException)
+         {
+            SetError("JW004", "The token's validity period is not a number of seconds: " + e.Message);
             return false;
-         if (payload["nbf"] != null && now < (long)payload["nbf"])
-            return false;
+         }
          return true;
       }
 
