@@ -139,6 +139,8 @@ CREATE TABLE "CountryLng" (
 CREATE TABLE "EventSuscription" (
   "RepId" INTEGER,
   "EveSusId" TEXT,
+  "EveSusEvent" TEXT,
+  "EveSusPgm" TEXT,
   PRIMARY KEY ("RepId", "EveSusId")
 );
 CREATE TABLE "GAMRepositoryApplication" (

@@ -44,6 +44,8 @@ namespace GeneXus.Programs.genexussecuritycommon {
          domain[(long)410] = "Two-factor authentication is required to complete the login.";
          domain[(long)445] = "The OTP send-code event could not be executed.";
          domain[(long)446] = "The OTP send-code event returned an error: %1";
+         domain[(long)470] = "The user has no e-mail address.";
+         domain[(long)471] = "The e-mail could not be sent: %1";
          domain[(long)472] = "The e-mail type is not supported.";
          domain[(long)510] = "No valid OpenID Connect certificate or discovery URL is configured.";
          domain[(long)511] = "The OpenID Connect server certificate could not be loaded.";

@@ -24,6 +24,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Input_json")]
       public string gxTpr_Input_json { get; set; } = "";
 
+      [JsonProperty("Guid")]
+      public string gxTpr_Guid { get; set; } = "";
+
    }
 
 }

@@ -60,6 +60,7 @@ namespace GeneXus.Security.API {
             AV13User.gxTpr_Guid = StringUtil.Trim( AV11UserGUID);
             AV13User.gxTpr_Name = StringUtil.Trim( P00U2_UserName[0]);
             AV13User.gxTpr_Login = StringUtil.Trim( P00U2_UserName[0]);
+            AV13User.gxTpr_Email = StringUtil.Trim( P00U2_UserEMail[0]);
             AV13User.gxTpr_Authenticationtypename = StringUtil.Trim( P00U2_UserAutTypeName[0]);
             AV13User.gxTpr_Namespace = StringUtil.Trim( P00U2_UserNameSpace[0]);
             AV13User.gxTpr_Passwordneverexpires = P00U2_UserPwdNevExp[0];
