@@ -191,12 +191,49 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void OtpCodeGoesToTheEventSubscriptionTheAuthenticationTypeNames()
+      {
+         SdtCacheRepository repository = Connect("INSERT INTO EventSuscription(RepId, EveSusId, EveSusEvent, EveSusPgm) VALUES(8, 'sub-1', 'user-otp-sendcode', 'Security.Tests.OtpHandler')");
+         SdtCacheRepository_Authentication local = repository.gxTpr_Authentications.Item(1);
+         SdtUserSDT user = new SdtUserSDT(context) { gxTpr_Guid = "u1" };
+         SdtOneTimePasswordSDT otp = new SdtOneTimePasswordSDT(context) { gxTpr_Code = "493817" };
+         local.gxTpr_Otp.gxTpr_Eventsendcode = "sub-1";
+         OtpHandler.Output = "";
+         new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context) { gxTpr_Id = 5 }, user, otp, out GXBaseCollection<SdtErrorSDT> errors, out bool isSendOK);
+         Assert.True(isSendOK);
+         Assert.Equal("{\"applicationid\":5,\"userguid\":\"u1\",\"otpcode\":\"493817\"}", OtpHandler.Input);
+         OtpHandler.Output = "no phone";
+         new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context), user, otp, out errors, out isSendOK);
+         Assert.False(isSendOK);
+         Assert.Equal("The OTP send-code event returned an error: no phone", errors.Item(1).gxTpr_Message);
+         local.gxTpr_Otp.gxTpr_Eventsendcode = "sub-2";
+         new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context), user, otp, out errors, out isSendOK);
+         Assert.Equal(445, errors.Item(1).gxTpr_Code);
+      }
+
+      [Fact]
       public void UnknownEmailTypeGivesError472()
       {
          Connect();
          new authenticationtypegetemailtext(context).execute("WELCOME", "English", "local", out string subject, out string body, out GXBaseCollection<SdtErrorSDT> errors);
          Assert.Equal(472, errors.Item(1).gxTpr_Code);
          Assert.Equal("", subject);
+      }
+   }
+
+   /// <summary>The program of the test's event subscription: keeps its input and answers Output.</summary>
+   public class OtpHandler
+   {
+      public static string Input, Output;
+
+      public OtpHandler(IGxContext context)
+      {
+      }
+
+      public void execute(string input, out string output)
+      {
+         Input = input;
+         output = Output;
       }
    }
 }
