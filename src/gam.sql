@@ -10,6 +10,9 @@ CREATE TABLE "Application" (
   "RepId" INTEGER,
   "AppId" INTEGER,
   "AppGUID" TEXT,
+  "AppName" TEXT,
+  "AppClientId" TEXT,
+  "AppJson" TEXT,
   PRIMARY KEY ("RepId", "AppId")
 );
 CREATE TABLE "ApplicationNum" (

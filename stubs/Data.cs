@@ -2,7 +2,7 @@
 // GeneXus.Data.ADO). Every data store is one SQLite database file (setting "DataStore.<name>",
 // name matched without regard to case), opened through Mono.Data.Sqlite with the same file
 // attached as "gam". The given SQL runs as written, after only the vendor clauses that SQLite
-// lacks are rewritten (lock hints, TOP n, rownum, FOR UPDATE, FETCH FIRST, N'..', CONVERT).
+// lacks are rewritten (lock hints, TOP n, rownum, FOR UPDATE, FETCH FIRST, N'..', CONVERT, TO_DATE).
 // Statements commit one by one (the two names of the one file can't share a write transaction).
 using System;
 using System.Collections;
@@ -104,6 +104,7 @@ namespace GeneXus.Data
       private static readonly Regex forFetchOnly = new Regex(@"\s+FOR\s+FETCH\s+ONLY|\s+OPTIMIZE\s+FOR\s+\d+\s+ROWS", RegexOptions.IgnoreCase);
       private static readonly Regex nationalLiteral = new Regex(@"(?<![\w'])N'", RegexOptions.None);
       private static readonly Regex convertDate = new Regex(@"convert\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", RegexOptions.IgnoreCase);
+      private static readonly Regex toDate = new Regex(@"TO_DATE\(\s*'(\d{4})-(\d{2})-(\d{2})'\s*,\s*'YYYY-MM-DD'\s*\)", RegexOptions.IgnoreCase);
       private static readonly Regex convertBit = new Regex(@"CONVERT\(\s*BIT\s*,\s*(\d)\s*\)", RegexOptions.IgnoreCase);
 
       /// <summary>Rewrites the vendor clauses that SQLite lacks; everything else stays as written.</summary>
@@ -119,6 +120,8 @@ namespace GeneXus.Data
          sql = nationalLiteral.Replace(sql, "'");
          sql = convertDate.Replace(sql, m => "'" + m.Groups[1].Value + "-" + m.Groups[2].Value + "-" + m.Groups[3].Value + " 00:00:00'");
          sql = convertBit.Replace(sql, m => m.Groups[1].Value);
+         // Oracle's empty date (year 1) is the stored empty date here.
+         sql = toDate.Replace(sql, m => string.CompareOrdinal(m.Groups[1].Value, "1753") < 0 ? "'1753-01-01 00:00:00'" : "'" + m.Groups[1].Value + "-" + m.Groups[2].Value + "-" + m.Groups[3].Value + " 00:00:00'");
          if (limit != null)
             sql = sql.TrimEnd() + " LIMIT " + limit;
          return sql;

@@ -164,7 +164,9 @@ namespace GeneXus.Utils
    {
       public static void SaveToEventLog(string source, Exception e) => Console.Error.WriteLine(source + ": " + e);
       public static string UrlDecode(string s) => System.Web.HttpUtility.UrlDecode(s ?? "");
-      public static string UrlEncode(string s) => System.Web.HttpUtility.UrlEncode(s ?? "");
+      // WebUtility, not HttpUtility: under Mono HttpUtility.UrlEncode loads the web configuration,
+      // which then hides the program's own settings.
+      public static string UrlEncode(string s) => System.Net.WebUtility.UrlEncode(s ?? "");
    }
 
    public static class GxRegex

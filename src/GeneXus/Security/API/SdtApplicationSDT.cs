@@ -48,6 +48,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Clientsinglelogoutcustomurlsslo")]
       public string gxTpr_Clientsinglelogoutcustomurlsslo { get; set; } = "";
 
+      [JsonProperty("Clientlocalloginurl")]
+      public string gxTpr_Clientlocalloginurl { get; set; } = "";
+
       [JsonProperty("Clientallowremoteauthenticationoauth20option")]
       public string gxTpr_Clientallowremoteauthenticationoauth20option { get; set; } = "";
 
@@ -77,6 +80,9 @@ namespace GeneXus.Security.API
 
       [JsonProperty("Ssorestserverurl_slo")]
       public string gxTpr_Ssorestserverurl_slo { get; set; } = "";
+
+      [JsonProperty("Clientsinglelogoutvalidurlsafterslo")]
+      public string gxTpr_Clientsinglelogoutvalidurlsafterslo { get; set; } = "";
 
       [JsonProperty("Environment")]
       public SdtApplicationSDT_Environment gxTpr_Environment { get; set; } = new SdtApplicationSDT_Environment();

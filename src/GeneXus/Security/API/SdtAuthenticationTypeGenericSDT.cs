@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 namespace GeneXus.Security.API
 {
    /// <summary>
-   /// An authentication type as logout needs it: its type and logout URL.
+   /// An authentication type as logout needs it: its type, name, single logout and logout URL.
    /// </summary>
    [Serializable]
    public class SdtAuthenticationTypeGenericSDT : GxUserType
@@ -20,6 +20,12 @@ namespace GeneXus.Security.API
 
       [JsonProperty("Type")]
       public string gxTpr_Type { get; set; } = "";
+
+      [JsonProperty("Name")]
+      public string gxTpr_Name { get; set; } = "";
+
+      [JsonProperty("Sloenable")]
+      public bool gxTpr_Sloenable { get; set; }
 
       [JsonProperty("Logouturl")]
       public string gxTpr_Logouturl { get; set; } = "";

@@ -24,6 +24,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Input_json")]
       public string gxTpr_Input_json { get; set; } = "";
 
+      [JsonProperty("Onlycheck")]
+      public bool gxTpr_Onlycheck { get; set; }
+
    }
 
 }

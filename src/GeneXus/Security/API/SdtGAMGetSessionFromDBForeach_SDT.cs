@@ -36,6 +36,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Usecurrentrepository")]
       public bool gxTpr_Usecurrentrepository { get; set; }
 
+      [JsonProperty("Applicationid")]
+      public long gxTpr_Applicationid { get; set; }
+
       [JsonProperty("Usethisrepositoryid")]
       public int gxTpr_Usethisrepositoryid { get; set; }
 

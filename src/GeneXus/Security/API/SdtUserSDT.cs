@@ -48,6 +48,51 @@ namespace GeneXus.Security.API
       [JsonProperty("Datelastchangepassword")]
       public DateTime gxTpr_Datelastchangepassword { get; set; }
 
+      [JsonProperty("Email")]
+      public string gxTpr_Email { get; set; } = "";
+
+      [JsonProperty("Firstname")]
+      public string gxTpr_Firstname { get; set; } = "";
+
+      [JsonProperty("Lastname")]
+      public string gxTpr_Lastname { get; set; } = "";
+
+      [JsonProperty("Gender")]
+      public string gxTpr_Gender { get; set; } = "";
+
+      [JsonProperty("Birthday")]
+      public DateTime gxTpr_Birthday { get; set; }
+
+      [JsonProperty("Language")]
+      public string gxTpr_Language { get; set; } = "";
+
+      [JsonProperty("Timezone")]
+      public string gxTpr_Timezone { get; set; } = "";
+
+      [JsonProperty("Urlprofile")]
+      public string gxTpr_Urlprofile { get; set; } = "";
+
+      [JsonProperty("Urlimage")]
+      public string gxTpr_Urlimage { get; set; } = "";
+
+      [JsonProperty("Phone")]
+      public string gxTpr_Phone { get; set; } = "";
+
+      [JsonProperty("Address")]
+      public string gxTpr_Address { get; set; } = "";
+
+      [JsonProperty("City")]
+      public string gxTpr_City { get; set; } = "";
+
+      [JsonProperty("State")]
+      public string gxTpr_State { get; set; } = "";
+
+      [JsonProperty("Postcode")]
+      public string gxTpr_Postcode { get; set; } = "";
+
+      [JsonProperty("Externalid")]
+      public string gxTpr_Externalid { get; set; } = "";
+
    }
 
 }

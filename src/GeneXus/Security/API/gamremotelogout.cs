@@ -354,7 +354,7 @@ namespace GeneXus.Security.API {
                                  // received token itself.
                                  AV43TokenParentIP = AV48Token;
                               }
-                              new GeneXus.Security.API.getuserguidloged(context ).execute( out  AV16CurrentSessionUserGUID) ;
+                              new GeneXus.Security.API.getuserguidlogged(context ).execute( out  AV16CurrentSessionUserGUID) ;
                               // The web session and cookie are cleared only when the request's
                               // logged-in user is the owner of the ended session, so another
                               // user's browser state is left alone.

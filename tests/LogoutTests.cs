@@ -1,0 +1,132 @@
+using GeneXus.Application;
+using GeneXus.Security.API;
+using GeneXus.Utils;
+using Xunit;
+
+namespace Security.Tests
+{
+   public class LogoutTests
+   {
+      private const string App = "INSERT INTO Application(RepId, AppId, AppGUID, AppName, AppClientId, AppJson) VALUES(1, 3, 'g3', 'Web', 'c3', '{\"Logoutobject\":\"bye\",\"Clientsinglelogoutvalidurlsafterslo\":\"http://app.example/done\",\"Environment\":{\"Url\":\"http://app.example/\"}}')";
+
+      private static SdtCacheRepository Repository(params SdtCacheRepository_Authentication[] authentications)
+      {
+         new CacheAPI().Clear();
+         SdtCacheRepository repository = new SdtCacheRepository();
+         repository.gxTpr_Id = 1;
+         repository.gxTpr_Guid = "r0000000000000000000000000000001";
+         repository.gxTpr_Anonymoususerguid = "anonymous";
+         repository.gxTpr_Userremembermetype = "None";
+         foreach (SdtCacheRepository_Authentication authentication in authentications)
+            repository.gxTpr_Authentications.Add(authentication, 0);
+         return repository;
+      }
+
+      private static SdtCacheRepository_Authentication Remote(bool slo)
+      {
+         SdtCacheRepository_Authentication remote = new SdtCacheRepository_Authentication();
+         remote.gxTpr_Name = "remote";
+         remote.gxTpr_Type = "GAMRemote";
+         remote.gxTpr_Gamremote.gxTpr_Clientid = "cli";
+         remote.gxTpr_Gamremote.gxTpr_Remoteserverurl = "http://idp.example/idp";
+         remote.gxTpr_Gamremote.gxTpr_Sloenable = slo;
+         return remote;
+      }
+
+      [Fact]
+      public void CurrentApplicationOfTheWebRequest()
+      {
+         TestDatabase.Create(App);
+         IGxContext context = new GxContext();
+         new getcurrentapplication(context).execute(Repository(), out SdtApplicationSDT application);
+         Assert.Equal(3, application.gxTpr_Id);
+         Assert.Equal("c3", application.gxTpr_Clientid);
+         Assert.Equal("http://app.example/bye", new gamgetapplogoutobjecturl(context).executeUdp(Repository()));
+      }
+
+      [Fact]
+      public void LocalLogoutEndsTheSessionAndGivesTheApplicationLogoutURL()
+      {
+         TestDatabase.Create(App,
+            "INSERT INTO \"User\"(UserGUID, UserName, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserIsDevice) VALUES('u1', 'alice', 'local', '', 1, 0, 0, 0)",
+            "INSERT INTO SecurityPolicy(RepId, SecPolId, SecPolWebSesTimeout, SecPolAllowMultConcurrentWebSes) VALUES(1, 1, 30, 1)");
+         IGxContext context = new GxContext();
+         SdtCacheRepository repository = Repository();
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT();
+         par.gxTpr_Mode = "LOGIN";
+         par.gxTpr_Type = 1;
+         par.gxTpr_User.gxTpr_Guid = "u1";
+         par.gxTpr_User.gxTpr_Name = "alice";
+         par.gxTpr_User.gxTpr_Authenticationtypename = "local";
+         SdtSessionSDT session = new SdtSessionSDT();
+         new gamsessionapi(context).execute(repository, ref par, ref session, out GXBaseCollection<SdtErrorSDT> errors);
+         Assert.Empty(errors);
+
+         new logout_internal(context).execute(repository, true, 1, new SdtSessionSDT(), "", out string url, out bool isOK, out errors);
+         context.CloseConnections();
+         Assert.True(isOK);
+         Assert.Equal("http://app.example/bye", url);
+         Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + session.gxTpr_Token + "'"));
+      }
+
+      private static string RemoteLogout(SdtCacheRepository repository, short isServerIP, short firstCall, string redirectUri, out GXBaseCollection<SdtErrorSDT> errors)
+      {
+         SdtCacheRepository_Authentication authentication = Remote(true);
+         SdtLoginTmpRemoteParSDT remotePar = new SdtLoginTmpRemoteParSDT();
+         remotePar.gxTpr_Clientid = "cli";
+         remotePar.gxTpr_Clienturl = "http://app.example/cb";
+         remotePar.gxTpr_State = "s1";
+         SdtLoginTmpParSDT loginPar = new SdtLoginTmpParSDT();
+         SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT();
+         input.gxTpr_Parm_token = "ext1";
+         input.gxTpr_Parm_isserverip = isServerIP;
+         input.gxTpr_Parm_firstcall = firstCall;
+         input.gxTpr_Parm_redirecturi = redirectUri;
+         IGxContext context = new GxContext();
+         SdtApplicationSDT application = input.gxTpr_Application;
+         new gamgetcacheapplicationdata(context).execute(repository, 3, "", "", ref application);
+         input.gxTpr_Application = application;
+         SdtUserSDT user = new SdtUserSDT();
+         SdtSessionSDT session = new SdtSessionSDT();
+         new gamremotelogout(context).execute(repository, ref authentication, ref remotePar, ref loginPar, ref input, ref user, ref session, out string url, out SdtGAMExternalAuthenticationOutputSDT output, out errors);
+         context.CloseConnections();
+         return url;
+      }
+
+      [Fact]
+      public void RemoteLogoutEndsTheLocalSessionAndGivesTheProviderSignOutURL()
+      {
+         TestDatabase.Create(App,
+            "INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken2, SesAutTypeName, UserGUID, SesAppId, SesType) VALUES(1, 't1', 'A', 'ext1', 'remote', 'u1', 3, 1)");
+         string url = RemoteLogout(Repository(Remote(true)), 0, 0, "", out GXBaseCollection<SdtErrorSDT> errors);
+         Assert.Equal("http://idp.example/idp/oauth/gam/signout?oauth=signout&client_id=cli&server_ip=1&redirect_uri=http%3A%2F%2Fapp.example%2Fcb&token=ext1&first_call=0&state=s1", url);
+         Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = 't1'"));
+      }
+
+      [Fact]
+      public void RedirectURLNotInTheAllowedListIsRefused()
+      {
+         TestDatabase.Create(App);
+         string url = RemoteLogout(Repository(), 1, 1, "http://evil.example/", out GXBaseCollection<SdtErrorSDT> errors);
+         Assert.Equal("", url);
+         Assert.Equal(621, errors.Item(1).gxTpr_Code);
+      }
+
+      [Fact]
+      public void LogoutTypeFollowsSingleLogoutAndDeviceSessions()
+      {
+         TestDatabase.Create("INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken, UserGUID, SesType) VALUES(1, 'd1', 'A', 'srv', 'u1', 3)");
+         IGxContext context = new GxContext();
+         short type;
+         new gamevallogouttype(context).execute(Repository(Remote(false)), "remote", "none", "", "ext", "u1", out type);
+         Assert.Equal(0, type);
+         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "none", "", "ext", "u1", out type);
+         Assert.Equal(1, type);
+         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "srv", "", "ext", "u1", out type);
+         Assert.Equal(3, type);
+         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "none", "", "", "u1", out type);
+         Assert.Equal(0, type);
+         context.CloseConnections();
+      }
+   }
+}
