@@ -113,6 +113,43 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void OAuthLogoutSignsOutOfTheProviderThenGivesTheApplicationLogoutURL()
+      {
+         TestDatabase.Create(App);
+         System.Net.HttpListener listener = new System.Net.HttpListener();
+         int port = new System.Random().Next(20000, 40000);
+         listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+         listener.Start();
+         string body = null;
+         System.Threading.Tasks.Task served = System.Threading.Tasks.Task.Run(() =>
+         {
+            System.Net.HttpListenerContext request = listener.GetContext();
+            body = new System.IO.StreamReader(request.Request.InputStream).ReadToEnd();
+            request.Response.StatusCode = 200;
+            request.Response.Close();
+         });
+         SdtCacheRepository_Authentication oauth = new SdtCacheRepository_Authentication();
+         oauth.gxTpr_Name = "idp";
+         oauth.gxTpr_Type = "Oauth20";
+         oauth.gxTpr_Oauth20.gxTpr_Signout.gxTpr_Url = "http://127.0.0.1:" + port + "/signout";
+         oauth.gxTpr_Oauth20.gxTpr_Signout.gxTpr_Method = "POST";
+         oauth.gxTpr_Oauth20.gxTpr_Signout.gxTpr_Accesstoken_include = true;
+         oauth.gxTpr_Oauth20.gxTpr_Signout.gxTpr_Accesstoken_name = "token";
+         SdtSessionSDT finish = new SdtSessionSDT();
+         finish.gxTpr_Authenticationtype = "Oauth20";
+         finish.gxTpr_Authenticationtypename = "idp";
+         finish.gxTpr_Applicationid = 3;
+         finish.gxTpr_Externaltoken = "xt";
+         IGxContext context = new GxContext();
+         new logout_internal(context).execute(Repository(oauth), false, 0, finish, "", out string url, out bool isOK, out GXBaseCollection<SdtErrorSDT> errors);
+         served.Wait(5000);
+         listener.Stop();
+         Assert.Equal("token=xt", body);
+         Assert.True(isOK);
+         Assert.Equal("http://app.example/bye", url);
+      }
+
+      [Fact]
       public void LogoutTypeFollowsSingleLogoutAndDeviceSessions()
       {
          TestDatabase.Create("INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken, UserGUID, SesType) VALUES(1, 'd1', 'A', 'srv', 'u1', 3)");
