@@ -81,6 +81,9 @@ namespace GeneXus.Security.API
       [JsonProperty("Ssorestserverurl_slo")]
       public string gxTpr_Ssorestserverurl_slo { get; set; } = "";
 
+      [JsonProperty("Clientsinglelogoutvalidurlsafterslo")]
+      public string gxTpr_Clientsinglelogoutvalidurlsafterslo { get; set; } = "";
+
       [JsonProperty("Environment")]
       public SdtApplicationSDT_Environment gxTpr_Environment { get; set; } = new SdtApplicationSDT_Environment();
 

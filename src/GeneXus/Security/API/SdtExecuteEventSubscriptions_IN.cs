@@ -26,6 +26,8 @@ namespace GeneXus.Security.API
 
       [JsonProperty("Guid")]
       public string gxTpr_Guid { get; set; } = "";
+      [JsonProperty("Onlycheck")]
+      public bool gxTpr_Onlycheck { get; set; }
 
    }
 

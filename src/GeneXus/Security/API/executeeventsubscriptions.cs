@@ -48,11 +48,17 @@ namespace GeneXus.Security.API {
 
       protected override void ExecutePrivate( )
       {
-         AV13isEventOK = true;
+         // A check only tells whether the event has subscriptions, without running them.
+         AV13isEventOK = ! AV11Input.gxTpr_Onlycheck;
          /* Using cursor P00ES2 */
          pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id, AV11Input.gxTpr_Event});
          while ( (pr_default.getStatus(0) != 101) )
          {
+            if ( AV11Input.gxTpr_Onlycheck )
+            {
+               AV13isEventOK = true;
+               if (true) break;
+            }
             A1180EveSusPgm = P00ES2_A1180EveSusPgm[0];
             AV14Dot = A1180EveSusPgm.Trim().LastIndexOf('.');
             AV15Args = new Object[] {AV11Input.gxTpr_Input_json, ""};
