@@ -320,8 +320,7 @@ namespace GeneXus.Data.NTier
       private readonly IDataStoreHelper helper;
       private readonly object[][] buffers;
       private readonly ICursor[] cursors;
-      private readonly Dictionary<int, SqliteDataReader> readers = new Dictionary<int, SqliteDataReader>();
-      private readonly Dictionary<int, SqliteCommand> commands = new Dictionary<int, SqliteCommand>();
+      private readonly Dictionary<int, Queue<object[]>> rows = new Dictionary<int, Queue<object[]>>();
       private readonly Dictionary<int, object[]> dynConstraints = new Dictionary<int, object[]>();
       private readonly Dictionary<int, int> status = new Dictionary<int, int>();
 
@@ -368,10 +367,21 @@ namespace GeneXus.Data.NTier
          command.CommandText = setter.Bind(command, GxDataStore.ToSqlite(sql));
          if (def is ForEachCursor)
          {
-            SqliteDataReader reader = command.ExecuteReader();
-            readers[cursor] = reader;
-            commands[cursor] = command;
-            Fetch(cursor, reader);
+            // The rows are read at once, so that no open statement keeps the connection's later
+            // writes from committing (SQLite commits a statement only when none is left running).
+            Queue<object[]> result = new Queue<object[]>();
+            using (command)
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+               while (reader.Read())
+               {
+                  object[] row = new object[reader.FieldCount];
+                  reader.GetValues(row);
+                  result.Enqueue(row);
+               }
+            }
+            rows[cursor] = result;
+            Fetch(cursor);
          }
          else
          {
@@ -391,16 +401,15 @@ namespace GeneXus.Data.NTier
          }
       }
 
-      private void Fetch(int cursor, SqliteDataReader reader)
+      private void Fetch(int cursor)
       {
-         if (reader.Read())
+         if (rows.TryGetValue(cursor, out Queue<object[]> result) && result.Count > 0)
          {
             status[cursor] = 0;
-            helper.getResults(cursor, new FieldGetter(reader), buffers[cursor]);
+            helper.getResults(cursor, new FieldGetter(result.Dequeue()), buffers[cursor]);
          }
          else
          {
-            // At the end of its rows a cursor lets go of the database, as the runtime's does.
             status[cursor] = EndOfCursor;
             close(cursor);
          }
@@ -408,40 +417,21 @@ namespace GeneXus.Data.NTier
 
       public int getStatus(int cursor) => status.TryGetValue(cursor, out int value) ? value : EndOfCursor;
 
-      public void readNext(int cursor)
-      {
-         if (readers.TryGetValue(cursor, out SqliteDataReader reader) && !reader.IsClosed)
-            Fetch(cursor, reader);
-         else
-            status[cursor] = EndOfCursor;
-      }
+      public void readNext(int cursor) => Fetch(cursor);
 
-      public void close(int cursor)
-      {
-         if (readers.TryGetValue(cursor, out SqliteDataReader reader))
-         {
-            reader.Dispose();
-            readers.Remove(cursor);
-            commands[cursor].Dispose();
-            commands.Remove(cursor);
-         }
-      }
+      public void close(int cursor) => rows.Remove(cursor);
    }
 
    /// <summary>Reads the columns (numbered from 1) of the current row; null reads as empty.</summary>
    internal class FieldGetter : IFieldGetter
    {
-      private readonly SqliteDataReader reader;
+      private readonly object[] row;
 
-      public FieldGetter(SqliteDataReader reader) { this.reader = reader; }
+      public FieldGetter(object[] row) { this.row = row; }
 
-      private object Value(int column)
-      {
-         object value = reader.GetValue(column - 1);
-         return value is DBNull ? null : value;
-      }
+      private object Value(int column) => row[column - 1] is DBNull ? null : row[column - 1];
 
-      public bool wasNull(int column) => reader.IsDBNull(column - 1);
+      public bool wasNull(int column) => row[column - 1] is DBNull;
       public string getString(int column, int length) => getVarchar(column);
       public string getVarchar(int column) => Convert.ToString(Value(column), CultureInfo.InvariantCulture) ?? "";
       public string getLongVarchar(int column) => getVarchar(column);

@@ -331,7 +331,6 @@ namespace Security.Tests
          session.gxTpr_User.gxTpr_Name = userName;
          IGxContext context = new GxContext();
          bool accepted = new gamexecuteeventrepositoryloginsuccess(context).executeUdp(Repository(), ref session, "web", out errors);
-         context.CloseConnections();
          return accepted;
       }
 

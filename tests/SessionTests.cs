@@ -49,7 +49,6 @@ namespace Security.Tests
          Assert.Empty(Run(context, repository, "LOGIN", ref session));
          string token = session.gxTpr_Token;
          Assert.Equal("r0000000000000000000000000000001", new gamgetrepositoryguidgiventoken(context).executeUdp(token));
-         context.CloseConnections();
          Assert.Equal("A", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "' AND UserGUID = 'u1'"));
 
          session = new SdtSessionSDT();
@@ -62,7 +61,6 @@ namespace Security.Tests
          Assert.Equal(token, session.gxTpr_Token);
 
          Assert.Empty(Run(context, repository, "FINISH", ref session));
-         context.CloseConnections();
          Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'"));
       }
       [Fact]
@@ -73,12 +71,10 @@ namespace Security.Tests
          SdtSessionSDT session = new SdtSessionSDT();
          Run(context, Repository(), "LOGIN", ref session);
          string token = session.gxTpr_Token;
-         context.CloseConnections();
          TestDatabase.Execute("UPDATE \"Session\" SET SesLastAcc = '2000-01-01 00:00:00'");
          session = new SdtSessionSDT();
          GXBaseCollection<SdtErrorSDT> errors = Run(context, Repository(), "CHKGIVTOKEN", ref session, token);
          Assert.Equal(13, errors.Item(1).gxTpr_Code);
-         context.CloseConnections();
          Assert.Equal("E", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'"));
       }
 
@@ -141,7 +137,6 @@ namespace Security.Tests
             new gamsessionapi(context).execute(repository, ref par, ref session, out GXBaseCollection<SdtErrorSDT> errors);
             Assert.Equal(attempt == 2, errors.Exists(e => e.gxTpr_Code == 10));
          }
-         context.CloseConnections();
          Assert.Equal(1L, TestDatabase.Scalar("SELECT UserIsBlk FROM \"User\" WHERE UserGUID = 'u1'"));
       }
    }
