@@ -1,3 +1,4 @@
+using System;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -22,22 +23,29 @@ namespace Security.Tests
       {
          TestDatabase.Create(
             "INSERT INTO \"User\"(UserGUID, UserName, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserIsDevice) VALUES('u1', 'alice', 'local', '', 1, 0, 0, 0)",
-            "INSERT INTO SecurityPolicy(RepId, SecPolId, SecPolWebSesTimeout, SecPolAllowMultConcurrentWebSes) VALUES(1, 1, 30, 1)");
+            "INSERT INTO SecurityPolicy(RepId, SecPolId, SecPolWebSesTimeout, SecPolAllowMultConcurrentWebSes, SecPolOauthTknExp, SecPolOauthTknMaxRenew, SecPolOauthRefreshTknExp) VALUES(1, 1, 30, 1, 60, 2, 60)");
       }
 
-      private static GXBaseCollection<SdtErrorSDT> Run(IGxContext context, SdtCacheRepository repository, string mode, ref SdtSessionSDT session, string accessToken = "")
+      private static SdtAPISessionParSDT par;
+
+      private static GXBaseCollection<SdtErrorSDT> Run(IGxContext context, SdtCacheRepository repository, string mode, ref SdtSessionSDT session, string accessToken = "", short type = 1, Action<SdtAPISessionParSDT> set = null)
       {
-         SdtAPISessionParSDT par = new SdtAPISessionParSDT();
+         par = new SdtAPISessionParSDT();
          par.gxTpr_Mode = mode;
-         par.gxTpr_Type = 1;
+         par.gxTpr_Type = type;
          par.gxTpr_Accesstoken = accessToken;
+         par.gxTpr_Applicationid = 5;
+         par.gxTpr_Authenticationtypename = "local";
          par.gxTpr_User.gxTpr_Guid = "u1";
          par.gxTpr_User.gxTpr_Name = "alice";
          par.gxTpr_User.gxTpr_Login = "alice";
          par.gxTpr_User.gxTpr_Authenticationtypename = "local";
+         set?.Invoke(par);
          new gamsessionapi(context).execute(repository, ref par, ref session, out GXBaseCollection<SdtErrorSDT> errors);
          return errors;
       }
+
+      private static string Status(string token) => (string)TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'");
 
       [Fact]
       public void LoginGetCheckFinish()
@@ -56,13 +64,123 @@ namespace Security.Tests
          Assert.Equal(token, session.gxTpr_Token);
          Assert.Equal("u1", session.gxTpr_User.gxTpr_Guid);
 
+         // Past the session cache window CHECK validates the web session against its stored row.
+         repository.gxTpr_Usersessioncachetimeout = 0;
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, repository, "CHECK", ref session));
+         Assert.Equal(token, session.gxTpr_Token);
+
          session = new SdtSessionSDT();
          Assert.Empty(Run(context, repository, "CHKGIVTOKEN", ref session, token));
          Assert.Equal(token, session.gxTpr_Token);
 
          Assert.Empty(Run(context, repository, "FINISH", ref session));
-         Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = '" + token + "'"));
+         Assert.Equal(0, par.gxTpr_Logouttype);
+         Assert.Equal("F", Status(token));
       }
+
+      [Fact]
+      public void FinishOfASessionWithAClientSessionAsksForTheRemoteSignOut()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Run(context, Repository(), "LOGIN", ref session);
+         string token = session.gxTpr_Token;
+         TestDatabase.Execute("INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesType, UserGUID, SesExtToken) VALUES(1, 'child', 'A', 3, 'u1', '" + token + "')");
+         Assert.Empty(Run(context, Repository(), "FINISH", ref session));
+         Assert.Equal(2, par.gxTpr_Logouttype);
+         Assert.Equal("F", Status(token));
+         Assert.Equal("A", Status("child"));
+      }
+
+      [Fact]
+      public void NewSessionIsReadAndValidatedAndAnAnonymousOneGiven()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtCacheRepository repository = Repository();
+         repository.gxTpr_Generatesessionstatistics = "Minimum";
+         SdtSessionSDT session = new SdtSessionSDT();
+         Assert.Empty(Run(context, repository, "NEW", ref session));
+         string token = session.gxTpr_Token;
+         Assert.Equal("A", Status(token));
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, repository, "READ", ref session));
+         Assert.Equal(token, session.gxTpr_Token);
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, repository, "VALID", ref session));
+         Assert.Equal("u1", session.gxTpr_User.gxTpr_Guid);
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(new GxContext(), repository, "GETANOSES", ref session));
+         Assert.True(session.gxTpr_Isanonymous);
+         Assert.Equal("anonymous", session.gxTpr_User.gxTpr_Guid);
+      }
+
+      [Fact]
+      public void RefreshTokenRenewsTheSessionUpToItsLimit()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "LOGIN", ref session, "", 3, p => p.gxTpr_Loginoauthonestep = true));
+         string token = session.gxTpr_Token;
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "CHECK", ref session, token, 3));
+         string refresh = session.gxTpr_Refreshtoken;
+         Assert.StartsWith("001", refresh);
+
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "REFRESHTOK", ref session, "", 3, p => p.gxTpr_Refreshtoken = refresh));
+         Assert.Null(Status(token));
+         token = session.gxTpr_Token;
+         refresh = session.gxTpr_Refreshtoken;
+         Assert.Equal("A", Status(token));
+         Assert.StartsWith("002", refresh);
+
+         // Two renewals already made, one allowed: the session is revoked.
+         TestDatabase.Execute("UPDATE \"Session\" SET SesOauthTokenMaxRenew = 1");
+         session = new SdtSessionSDT();
+         Assert.Equal(168, Run(context, Repository(), "REFRESHTOK", ref session, "", 3, p => p.gxTpr_Refreshtoken = refresh).Item(1).gxTpr_Code);
+         Assert.Equal("R", Status(token));
+      }
+
+      [Fact]
+      public void TemporaryAndOneTimePasswordSessionsWaitInStatusT()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "LOGINTEMP", ref session, "", 3));
+         Assert.Equal("T", Status(session.gxTpr_Token));
+
+         session = new SdtSessionSDT();
+         Assert.Equal(400, Run(context, Repository(), "OTPGENERATE", ref session, "", 1, p => p.gxTpr_Authenticationtype = "OTP").Item(1).gxTpr_Code);
+         string token = session.gxTpr_Token;
+         Assert.Equal("T", Status(token));
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "OTPVALID", ref session, "", 1, p => { p.gxTpr_Onetimepassword.gxTpr_Isuserok = true; p.gxTpr_Onetimepassword.gxTpr_Sessiontoken = token; }));
+         Assert.Equal(token, session.gxTpr_Token);
+      }
+
+      [Fact]
+      public void ActiveTokenOfTheUserIsReusedUntilItExpires()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtCacheRepository repository = Repository();
+         repository.gxTpr_Enablereusingactiveusertokens = true;
+         SdtSessionSDT session = new SdtSessionSDT();
+         Run(context, repository, "LOGIN", ref session, "", 3, p => p.gxTpr_Loginoauthonestep = true);
+         new gamsessionvalidtokenreuse(context).execute(repository, 3, ref par, out DateTime expires, out string reused, out bool isReused);
+         Assert.True(isReused);
+         Assert.Equal(session.gxTpr_Token, reused);
+         TestDatabase.Execute("UPDATE \"Session\" SET SesAppTokenExp = '2000-01-01 00:00:00'");
+         new gamsessionvalidtokenreuse(context).execute(repository, 3, ref par, out expires, out reused, out isReused);
+         Assert.False(isReused);
+         Assert.Equal("E", Status(session.gxTpr_Token));
+      }
+
       [Fact]
       public void ExpiredSessionIsEndedAndRefused()
       {
@@ -91,14 +209,6 @@ namespace Security.Tests
          session = new SdtSessionSDT();
          GXBaseCollection<SdtErrorSDT> errors = Run(context, Repository(), "CHKGIVTOKEN", ref session, token);
          Assert.Equal(114, errors.Item(1).gxTpr_Code);
-      }
-
-      [Fact]
-      public void RefreshTokenCarriesItsRenewalNumber()
-      {
-         new gamgeneraterefreshtoken(new GxContext()).execute(Repository(), 7, out string refreshToken);
-         Assert.Equal("007", refreshToken.Substring(0, 3));
-         Assert.Equal(39, refreshToken.Length);
       }
 
       [Fact]

@@ -7,7 +7,8 @@ namespace GeneXus.Security.API {
    /// <summary>
    /// A new random token of the given length for the repository: two random hexadecimal parts
    /// around the repository GUID, separated by "!" (the form isgamstandartoken accepts and
-   /// gamgetrepositoryguidgiventoken reads). An empty Now is set to the current time.
+   /// gamgetrepositoryguidgiventoken reads); a short token is random hexadecimal only. An empty
+   /// Now is set to the current time.
    /// </summary>
    public class gamgeneratetoken : GXProcedure
    {
@@ -53,11 +54,16 @@ namespace GeneXus.Security.API {
             AV13Random = AV13Random + Guid.NewGuid().ToString("N");
          }
          AV14PartLength = (short)((AV9Length-StringUtil.Len( AV12RepositoryGUID)-2)/2);
-         if ( AV14PartLength < 1 )
+         // A length too short for the GUID and two random parts of 16 characters (the refresh
+         // token's 40) gives a token that is random throughout.
+         if ( AV14PartLength < 16 )
          {
-            AV14PartLength = 1;
+            AV11Token = StringUtil.Substring( AV13Random, 1, AV9Length);
          }
-         AV11Token = StringUtil.Substring( AV13Random, 1, AV14PartLength) + "!" + AV12RepositoryGUID + "!" + StringUtil.Substring( AV13Random, AV14PartLength+1, AV9Length-AV14PartLength-StringUtil.Len( AV12RepositoryGUID)-2);
+         else
+         {
+            AV11Token = StringUtil.Substring( AV13Random, 1, AV14PartLength) + "!" + AV12RepositoryGUID + "!" + StringUtil.Substring( AV13Random, AV14PartLength+1, AV9Length-AV14PartLength-StringUtil.Len( AV12RepositoryGUID)-2);
+         }
          cleanup();
       }
 

@@ -453,8 +453,8 @@ namespace GeneXus.Security.API {
                AV43SessionPar.gxTpr_Authenticationtype = AV130AuthType.gxTpr_Type;
                AV43SessionPar.gxTpr_Authenticationtypename = AV39Session.gxTpr_Authenticationtypename;
                // A GAMRemote logout sends back the old access token so the remote side can end its
-               // session; other types look for the stored session by repository, token and user
-               // GUID.
+               // session; other types look for a live child session (its parent token is this
+               // token) of the same repository and user.
                if ( StringUtil.StrCmp(AV130AuthType.gxTpr_Type, "GAMRemote") == 0 )
                {
                   AV43SessionPar.gxTpr_Logouttype = 1;

@@ -278,12 +278,12 @@ namespace GeneXus.Security.API {
             } ;
             Object[] prmP000A21 = new Object[] {
             new ParDef("RepId",GXType.Int32,9,0) ,
-            new ParDef("SesToken",GXType.NChar,120,0) ,
+            new ParDef("SesExtToken",GXType.NChar,120,0) ,
             new ParDef("UserGUID",GXType.NChar,40,0)
             } ;
             Object[] prmP000A22 = new Object[] {
             new ParDef("RepId",GXType.Int32,9,0) ,
-            new ParDef("SesToken",GXType.NChar,120,0) ,
+            new ParDef("SesExtToken",GXType.NChar,120,0) ,
             new ParDef("UserGUID",GXType.NChar,40,0)
             } ;
             Object[] prmP000A23 = new Object[] {
@@ -349,10 +349,10 @@ namespace GeneXus.Security.API {
                ,new CursorDef("P000A18", "scmdbuf",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A18,100, GxCacheFrequency.OFF ,false,false )
                ,new CursorDef("P000A19", "UPDATE \"User\" SET UserBlkLastDate=?, UserIsBlk=?, UserLastFailedLoginAttempt=?, UserFailedLoginAttempts=? WHERE UserGUID = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A19)
                ,new CursorDef("P000A20", "UPDATE \"Session\" SET SesOauthTokenExpires=?, SesOauthTokenMaxRenew=?, SesRefreshToken=?, SesOauthScope=?, SesAppTokenExp=?, SesLastAcc=? WHERE RepId = ? and SesToken = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A20)
-               ,new CursorDef("P000A21", "SELECT SesType, SesSts, UserGUID, SesExtToken, RepId, SesToken FROM \"Session\" WHERE (RepId = ? and SesToken = ?) AND (UserGUID = ?) ORDER BY RepId, SesToken",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A21,100, GxCacheFrequency.OFF ,false,false )
-               ,new CursorDef("P000A22", "SELECT SesType, SesSts, UserGUID, SesExtToken, RepId, SesToken FROM \"Session\" WHERE (RepId = ? and SesToken = ?) AND (UserGUID = ?) ORDER BY RepId, SesToken",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A22,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P000A21", "SELECT SesType, SesSts, UserGUID, SesExtToken, RepId, SesToken FROM \"Session\" WHERE (RepId = ? and SesExtToken = ? and UserGUID = ?) AND (SesSts = 'A' or SesSts = 'T') AND (SesType = 3) ORDER BY RepId, SesToken",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A21,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P000A22", "SELECT SesType, SesSts, UserGUID, SesExtToken, RepId, SesToken FROM \"Session\" WHERE (RepId = ? and SesExtToken = ? and UserGUID = ?) AND (SesSts = 'A' or SesSts = 'T') AND (SesType = 3) ORDER BY RepId, SesToken",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A22,100, GxCacheFrequency.OFF ,false,false )
                ,new CursorDef("P000A23", "UPDATE \"Session\" SET SesEndDate=?, SesSts='R', SesEndedByOtherLogin=1 WHERE (RepId = ? and UserGUID = ? and SesAppId = ?) AND (SesSts = 'T')", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A23)
-               ,new CursorDef("P000A24", "UPDATE \"Session\" SET SesEndDate=?, SesSts='R', SesRefreshToken='' WHERE RepId = ? and SesToken = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A24)
+               ,new CursorDef("P000A24", "UPDATE \"Session\" SET SesEndDate=?, SesSts='R' WHERE RepId = ? and SesToken = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A24)
                ,new CursorDef("P000A25", "DELETE FROM \"Session\" WHERE RepId = ? and SesToken = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A25)
                ,new CursorDef("P000A26", "SELECT SesIPAdd, SesEndDate, SesType, UserGUID, RepId, SesSts, SesEndedByOtherLogin, SesToken FROM \"Session\" WHERE (RepId = ? and UserGUID = ?) AND (SesEndDate = '1753-01-01 00:00:00') AND (SesType = 1) AND (SesIPAdd <> ?) ORDER BY RepId, UserGUID",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A26,100, GxCacheFrequency.OFF ,false,false )
                ,new CursorDef("P000A27", "UPDATE \"Session\" SET SesEndDate=?, SesSts=?, SesEndedByOtherLogin=? WHERE RepId = ? AND SesToken = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000A27)
