@@ -182,6 +182,39 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ConnectionIsBoundToTheLoggedInSessionOnly()
+      {
+         CreateDatabase();
+         TestDatabase.Execute("INSERT INTO Repository(RepId, RepGUID, RepVer, RepUpg, RepName, RepGenSesSta, RepAnoUserGUID) VALUES(1, 'r0000000000000000000000000000001', '1', 2, 'Main', 'Minimum', 'anonymous')");
+         TestDatabase.Execute("INSERT INTO \"UserRepository\"(RepId, UserGUID) VALUES(1, 'u1')");
+         Environment.SetEnvironmentVariable("GX_GAMCONNECTIONKEY", Guid.NewGuid().ToString());
+         IGxContext context = new GxContext();
+         try
+         {
+            SdtSysConnectionConfigSDT config = new SdtSysConnectionConfigSDT(context) { gxTpr_Repository = "r0000000000000000000000000000001", gxTpr_Name = "conn", gxTpr_Username = "admin", gxTpr_Userpassword = "pw" };
+            new savesysconnectionconfigs(context).executeUdp(new GXBaseCollection<SdtSysConnectionConfigSDT> { config }, out bool saved);
+            SdtSessionSDT session = new SdtSessionSDT();
+            Run(context, Repository(), "LOGIN", ref session);
+            new setconnection_internal(context).execute(true, "conn", out bool isOK, out GXBaseCollection<SdtErrorSDT> errors);
+            Assert.True(isOK);
+            Assert.Contains("conn", context.GetSession().Get("GAMConCli"));
+            Assert.Contains(session.gxTpr_Token, context.GetSession().Get("GAMSession"));
+
+            TestDatabase.Execute("UPDATE \"Session\" SET SesSts = 'F'");
+            context.GetSession().Remove("GAMConCli");
+            new setconnection_internal(context).execute(true, "conn", out isOK, out errors);
+            Assert.False(isOK);
+            Assert.Equal("", context.GetSession().Get("GAMConCli") + context.GetSession().Get("GAMSession"));
+         }
+         finally
+         {
+            Environment.SetEnvironmentVariable("GX_GAMCONNECTIONKEY", null);
+            new clearconnectioncache(context).execute();
+            new gamclearcache_internal(context).execute(Repository());
+         }
+      }
+
+      [Fact]
       public void ExpiredSessionIsEndedAndRefused()
       {
          CreateDatabase();

@@ -57,22 +57,23 @@ namespace GeneXus.Security.API {
       {
          AV16Now = DateTimeUtil.Now( context);
          AV17RepositoryId = ( AV11Foreach.gxTpr_Usecurrentrepository ? AV8CacheRepository.gxTpr_Id : AV11Foreach.gxTpr_Usethisrepositoryid );
+         AV25Cursor = (short)(( AV17RepositoryId > 0 ) ? 0 : 1);
          if ( AV17RepositoryId > 0 )
          {
             pr_default.execute(0, new Object[] {AV17RepositoryId, AV11Foreach.gxTpr_Token});
          }
          else
          {
-            pr_default.execute(0, new Object[] {AV11Foreach.gxTpr_Token});
+            pr_default.execute(1, new Object[] {AV11Foreach.gxTpr_Token});
          }
-         AV18Found = ( pr_default.getStatus(0) != 101 );
+         AV18Found = ( pr_default.getStatus(AV25Cursor) != 101 );
          if ( AV18Found && ! String.IsNullOrEmpty(StringUtil.RTrim( AV11Foreach.gxTpr_Userguid)) && ( StringUtil.StrCmp(StringUtil.Trim( P00G2_UserGUID[0]), StringUtil.Trim( AV11Foreach.gxTpr_Userguid)) != 0 ) )
          {
             AV18Found = false;
          }
          if ( ! AV18Found || ( AV12Valid.gxTpr_Sessionstatus && ( ( StringUtil.StrCmp(StringUtil.Trim( P00G2_SesSts[0]), ( String.IsNullOrEmpty(StringUtil.RTrim( AV11Foreach.gxTpr_Sessionstatus)) ? "A" : StringUtil.Trim( AV11Foreach.gxTpr_Sessionstatus) )) != 0 ) || ( DateTime.MinValue != P00G2_SesEndDate[0] ) ) ) )
          {
-            pr_default.close(0);
+            pr_default.close(AV25Cursor);
             AV10Error = new SdtErrorSDT(context);
             AV10Error.gxTpr_Code = 16;
             AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
@@ -112,7 +113,7 @@ namespace GeneXus.Security.API {
          AV15Output.gxTpr_Repositoryid = P00G2_RepId[0];
          AV13User.gxTpr_Guid = StringUtil.Trim( P00G2_UserGUID[0]);
          AV13User.gxTpr_Login = StringUtil.Trim( P00G2_SesLogin[0]);
-         pr_default.close(0);
+         pr_default.close(AV25Cursor);
          new gamgetsecuritypolicy(context ).execute(  AV8CacheRepository,  AV13User.gxTpr_Guid, out  AV20SecurityPolicy, out  AV21Errors) ;
          AV20SecurityPolicy.gxTpr_Oauthtokenexpire = P00G2_SesOauthTokenExpires[0];
          AV20SecurityPolicy.gxTpr_Oauthtokenmaximumrenovations = P00G2_SesOauthTokenMaxRenew[0];
@@ -260,6 +261,7 @@ namespace GeneXus.Security.API {
       private short[] P00G2_OpeSysId ;
       private DateTime AV16Now ;
       private int AV17RepositoryId ;
+      private short AV25Cursor ;
       private bool AV18Found ;
       private string AV19ExternalToken ;
       private SdtSecurityPolicySDT AV20SecurityPolicy ;
