@@ -83,7 +83,7 @@ namespace GeneXus.Security.API {
 			{
 				AV29GAMDictionary = new SdtGAMDictionary(context);
 				AV29GAMDictionary.set("Parm1", AV21AutTypeName);
-				AV29GAMDictionary.set("Parm1", AV22Name);
+				AV29GAMDictionary.set("Parm2", AV22Name);
 				AV29GAMDictionary.set("CacheRepository", AV11CacheRepository);
 				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV30Pgmname, (short)5, AV29GAMDictionary.tojsonstring());
 			}
