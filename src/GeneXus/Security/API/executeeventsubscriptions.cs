@@ -4,7 +4,6 @@ using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Security.API {
@@ -59,20 +58,18 @@ namespace GeneXus.Security.API {
                AV13isEventOK = true;
                if (true) break;
             }
-            A1180EveSusPgm = P00ES2_A1180EveSusPgm[0];
-            AV14Dot = A1180EveSusPgm.Trim().LastIndexOf('.');
-            AV15Args = new Object[] {AV11Input.gxTpr_Input_json, ""};
-            try
+            A1103EveSusId = P00ES2_A1103EveSusId[0];
+            // Each subscriber is run as the subscription it is, by its id.
+            AV15SubscriptionInput = new SdtExecuteEventSubscriptions_IN(context);
+            AV15SubscriptionInput.gxTpr_Event = AV11Input.gxTpr_Event;
+            AV15SubscriptionInput.gxTpr_Input_json = AV11Input.gxTpr_Input_json;
+            AV15SubscriptionInput.gxTpr_Guid = A1103EveSusId;
+            new executeeventsubscriptionguid(context ).execute(  AV8CacheRepository,  AV15SubscriptionInput, out  AV12EventOutput, out  AV14isSubscriptionOK) ;
+            if ( ! AV14isSubscriptionOK )
             {
-               ClassLoader.Execute(A1180EveSusPgm.Trim().Substring(0, Math.Max(AV14Dot, 0)), A1180EveSusPgm.Trim().Substring(0, Math.Max(AV14Dot, 0)), A1180EveSusPgm.Trim().Substring(AV14Dot+1), new Object[] {context}, "execute", AV15Args);
-            }
-            catch ( Exception e ) when ( e is TypeLoadException || e is MissingMethodException || e is System.Reflection.TargetInvocationException )
-            {
-               GXUtil.SaveToEventLog( "executeeventsubscriptions", e);
                AV13isEventOK = false;
                if (true) break;
             }
-            AV12EventOutput = (string)(AV15Args[1]) ?? "";
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV12EventOutput)) )
             {
                if (true) break;
@@ -95,21 +92,21 @@ namespace GeneXus.Security.API {
 
       public override void initialize( )
       {
-         A1180EveSusPgm = "";
-         P00ES2_A1180EveSusPgm = new string[] {""} ;
+         A1103EveSusId = "";
+         P00ES2_A1103EveSusId = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new executeeventsubscriptions__default(),
             new Object[][] {
                 new Object[] {
-               P00ES2_A1180EveSusPgm
+               P00ES2_A1103EveSusId
                }
             }
          );
       }
 
-      private int AV14Dot ;
-      private Object[] AV15Args ;
-      private string A1180EveSusPgm ;
-      private string[] P00ES2_A1180EveSusPgm ;
+      private bool AV14isSubscriptionOK ;
+      private SdtExecuteEventSubscriptions_IN AV15SubscriptionInput ;
+      private string A1103EveSusId ;
+      private string[] P00ES2_A1103EveSusId ;
       private IDataStoreProvider pr_default ;
       private SdtCacheRepository AV8CacheRepository ;
       private SdtExecuteEventSubscriptions_IN AV11Input ;
@@ -138,7 +135,7 @@ namespace GeneXus.Security.API {
             new ParDef("@EveSusEvent",GXType.NVarChar,100,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P00ES2", "SELECT [EveSusPgm] FROM gam.[EventSuscription] WHERE [RepId] = @RepId and [EveSusEvent] = @EveSusEvent ORDER BY [EveSusId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00ES2,100, GxCacheFrequency.OFF ,false,false )
+                new CursorDef("P00ES2", "SELECT [EveSusId] FROM gam.[EventSuscription] WHERE [RepId] = @RepId and [EveSusEvent] = @EveSusEvent ORDER BY [EveSusId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00ES2,100, GxCacheFrequency.OFF ,false,false )
             };
          }
       }
