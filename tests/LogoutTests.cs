@@ -1,3 +1,4 @@
+using System.Linq;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -9,34 +10,28 @@ namespace Security.Tests
    {
       private const string App = "INSERT INTO Application(RepId, AppId, AppGUID, AppName, AppClientId, AppJson) VALUES(1, 3, 'g3', 'Web', 'c3', '{\"Logoutobject\":\"bye\",\"Clientsinglelogoutvalidurlsafterslo\":\"http://app.example/done\",\"Environment\":{\"Url\":\"http://app.example/\"}}')";
 
+      private const string Rep = "INSERT INTO Repository(RepId, RepGUID, RepVer, RepUpg, RepName, RepAnoUserGUID) VALUES(1, 'r0000000000000000000000000000001', '1', 2, 'Main', 'anonymous')";
+
+      /// <summary>The GAMRemote authentication type "remote" of repository 1 and its settings.</summary>
+      private static readonly string[] Remote = {
+         "INSERT INTO AuthenticationType(RepId, AutTypeName, AutTypeType) VALUES(1, 'remote', 'GAMRemote')",
+         "INSERT INTO AuthenticationTypeProp VALUES('*', 'remote', 1, 'GAMRemote-ClientId', 'cli'), ('*', 'remote', 1, 'GAMRemote-RemoteServerURL', 'http://idp.example/idp'), ('*', 'remote', 1, 'GAMRemote-SLOEnable', 'true')" };
+
+      /// <summary>Repository 1 as a fresh process gets it: not cached yet, loaded from its rows.</summary>
       private static SdtCacheRepository Repository(params SdtCacheRepository_Authentication[] authentications)
       {
          new CacheAPI().Clear();
-         SdtCacheRepository repository = new SdtCacheRepository();
-         repository.gxTpr_Id = 1;
-         repository.gxTpr_Guid = "r0000000000000000000000000000001";
-         repository.gxTpr_Anonymoususerguid = "anonymous";
-         repository.gxTpr_Userremembermetype = "None";
+         new gamgetcacherepository(new GxContext()).execute("r0000000000000000000000000000001", out SdtCacheRepository repository, out GXBaseCollection<SdtErrorSDT> errors);
+         Assert.Empty(errors);
          foreach (SdtCacheRepository_Authentication authentication in authentications)
             repository.gxTpr_Authentications.Add(authentication, 0);
          return repository;
       }
 
-      private static SdtCacheRepository_Authentication Remote(bool slo)
-      {
-         SdtCacheRepository_Authentication remote = new SdtCacheRepository_Authentication();
-         remote.gxTpr_Name = "remote";
-         remote.gxTpr_Type = "GAMRemote";
-         remote.gxTpr_Gamremote.gxTpr_Clientid = "cli";
-         remote.gxTpr_Gamremote.gxTpr_Remoteserverurl = "http://idp.example/idp";
-         remote.gxTpr_Gamremote.gxTpr_Sloenable = slo;
-         return remote;
-      }
-
       [Fact]
       public void CurrentApplicationOfTheWebRequest()
       {
-         TestDatabase.Create(App);
+         TestDatabase.Create(Rep, App);
          IGxContext context = new GxContext();
          new getcurrentapplication(context).execute(Repository(), out SdtApplicationSDT application);
          Assert.Equal(3, application.gxTpr_Id);
@@ -45,9 +40,31 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void AnonymousSessionGetsTheApplicationThatApplicationGamNames()
+      {
+         TestDatabase.Create(Rep, App, "UPDATE Repository SET RepGiveAnoSes = 1",
+            "INSERT INTO Application(RepId, AppId, AppGUID, AppName, AppClientId) VALUES(1, 4, 'g4', 'Other', 'c4')");
+         string file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "application.gam");
+         System.IO.File.WriteAllText(file, "{\"Guid\":\"g4\"}");
+         try
+         {
+            SdtAPISessionParSDT par = new SdtAPISessionParSDT { gxTpr_Mode = "GETANOSES", gxTpr_Type = 1 };
+            SdtSessionSDT session = new SdtSessionSDT();
+            IGxContext context = new GxContext();
+            new gamsessionapi(context).execute(Repository(), ref par, ref session, out GXBaseCollection<SdtErrorSDT> errors);
+            context.CloseConnections();
+            Assert.Equal(4, session.gxTpr_Applicationid);
+         }
+         finally
+         {
+            System.IO.File.Delete(file);
+         }
+      }
+
+      [Fact]
       public void LocalLogoutEndsTheSessionAndGivesTheApplicationLogoutURL()
       {
-         TestDatabase.Create(App,
+         TestDatabase.Create(Rep, App,
             "INSERT INTO \"User\"(UserGUID, UserName, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserIsDevice) VALUES('u1', 'alice', 'local', '', 1, 0, 0, 0)",
             "INSERT INTO SecurityPolicy(RepId, SecPolId, SecPolWebSesTimeout, SecPolAllowMultConcurrentWebSes) VALUES(1, 1, 30, 1)");
          IGxContext context = new GxContext();
@@ -71,7 +88,7 @@ namespace Security.Tests
 
       private static string RemoteLogout(SdtCacheRepository repository, short isServerIP, short firstCall, string redirectUri, out GXBaseCollection<SdtErrorSDT> errors)
       {
-         SdtCacheRepository_Authentication authentication = Remote(true);
+         SdtCacheRepository_Authentication authentication = repository.gxTpr_Authentications.Item(1);
          SdtLoginTmpRemoteParSDT remotePar = new SdtLoginTmpRemoteParSDT();
          remotePar.gxTpr_Clientid = "cli";
          remotePar.gxTpr_Clienturl = "http://app.example/cb";
@@ -96,17 +113,32 @@ namespace Security.Tests
       [Fact]
       public void RemoteLogoutEndsTheLocalSessionAndGivesTheProviderSignOutURL()
       {
-         TestDatabase.Create(App,
-            "INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken2, SesAutTypeName, UserGUID, SesAppId, SesType) VALUES(1, 't1', 'A', 'ext1', 'remote', 'u1', 3, 1)");
-         string url = RemoteLogout(Repository(Remote(true)), 0, 0, "", out GXBaseCollection<SdtErrorSDT> errors);
+         TestDatabase.Create(Remote.Concat(new[] { Rep, App,
+            "INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken2, SesAutTypeName, UserGUID, SesAppId, SesType) VALUES(1, 't1', 'A', 'ext1', 'remote', 'u1', 3, 1)" }).ToArray());
+         string url = RemoteLogout(Repository(), 0, 0, "", out GXBaseCollection<SdtErrorSDT> errors);
          Assert.Equal("http://idp.example/idp/oauth/gam/signout?oauth=signout&client_id=cli&server_ip=1&redirect_uri=http%3A%2F%2Fapp.example%2Fcb&token=ext1&first_call=0&state=s1", url);
          Assert.Equal("F", TestDatabase.Scalar("SELECT SesSts FROM \"Session\" WHERE SesToken = 't1'"));
       }
 
       [Fact]
+      public void SignOutOfAGAMRemoteProviderReturnsToTheWebApplication()
+      {
+         TestDatabase.Create(Remote.Concat(new[] { Rep, App }).ToArray());
+         SdtSessionSDT finish = new SdtSessionSDT();
+         finish.gxTpr_Authenticationtype = "GAMRemote";
+         finish.gxTpr_Authenticationtypename = "remote";
+         finish.gxTpr_Externaltoken = "xt";
+         IGxContext context = new GxContext();
+         new logout_internal(context).execute(Repository(), false, 0, finish, "", out string url, out bool isOK, out GXBaseCollection<SdtErrorSDT> errors);
+         context.CloseConnections();
+         Assert.StartsWith("http://idp.example/idp/oauth/gam/signout?client_id=cli&server_ip=", url);
+         Assert.EndsWith("&redirect_uri=http%3A%2F%2Fapp.example%2Fbye", url);
+      }
+
+      [Fact]
       public void RedirectURLNotInTheAllowedListIsRefused()
       {
-         TestDatabase.Create(App);
+         TestDatabase.Create(Remote.Concat(new[] { Rep, App }).ToArray());
          string url = RemoteLogout(Repository(), 1, 1, "http://evil.example/", out GXBaseCollection<SdtErrorSDT> errors);
          Assert.Equal("", url);
          Assert.Equal(621, errors.Item(1).gxTpr_Code);
@@ -115,7 +147,7 @@ namespace Security.Tests
       [Fact]
       public void OAuthLogoutSignsOutOfTheProviderThenGivesTheApplicationLogoutURL()
       {
-         TestDatabase.Create(App);
+         TestDatabase.Create(Rep, App);
          System.Net.HttpListener listener = new System.Net.HttpListener();
          int port = new System.Random().Next(20000, 40000);
          listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -152,16 +184,17 @@ namespace Security.Tests
       [Fact]
       public void LogoutTypeFollowsSingleLogoutAndDeviceSessions()
       {
-         TestDatabase.Create("INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken, UserGUID, SesType) VALUES(1, 'd1', 'A', 'srv', 'u1', 3)");
+         TestDatabase.Create(Remote.Concat(new[] { Rep, "INSERT INTO \"Session\"(RepId, SesToken, SesSts, SesExtToken, UserGUID, SesType) VALUES(1, 'd1', 'A', 'srv', 'u1', 3)" }).ToArray());
          IGxContext context = new GxContext();
          short type;
-         new gamevallogouttype(context).execute(Repository(Remote(false)), "remote", "none", "", "ext", "u1", out type);
-         Assert.Equal(0, type);
-         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "none", "", "ext", "u1", out type);
+         new gamevallogouttype(context).execute(Repository(), "remote", "none", "", "ext", "u1", out type);
          Assert.Equal(1, type);
-         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "srv", "", "ext", "u1", out type);
+         new gamevallogouttype(context).execute(Repository(), "remote", "srv", "", "ext", "u1", out type);
          Assert.Equal(3, type);
-         new gamevallogouttype(context).execute(Repository(Remote(true)), "remote", "none", "", "", "u1", out type);
+         new gamevallogouttype(context).execute(Repository(), "remote", "none", "", "", "u1", out type);
+         Assert.Equal(0, type);
+         TestDatabase.Execute("UPDATE AuthenticationTypeProp SET AutTypePropValue = 'false' WHERE AutTypePropId = 'GAMRemote-SLOEnable'");
+         new gamevallogouttype(context).execute(Repository(), "remote", "none", "", "ext", "u1", out type);
          Assert.Equal(0, type);
          context.CloseConnections();
       }

@@ -55,9 +55,12 @@ namespace Security.Tests
          Assert.Equal("abc", cached.gxTpr_Authentications.Item(1).gxTpr_Oauth20.gxTpr_Clientid_value);
 
          new gamclearcache_internal(context).execute(cached);
+         TestDatabase.Execute("UPDATE Repository SET RepName = 'Renamed'");
          new gamgetcacherepository(context).execute(guid, out cached, out errors);
+         Assert.Empty(errors);
+         Assert.Equal("Renamed", cached.gxTpr_Name);
+         new gamgetcacherepository(context).execute("nowhere", out cached, out errors);
          Assert.Equal(2, errors.Item(1).gxTpr_Code);
-         Assert.Contains(guid, errors.Item(1).gxTpr_Message);
       }
 
       [Fact]

@@ -193,11 +193,11 @@ namespace Security.Tests
       [Fact]
       public void OtpCodeGoesToTheEventSubscriptionTheAuthenticationTypeNames()
       {
-         SdtCacheRepository repository = Connect("INSERT INTO EventSuscription(RepId, EveSusId, EveSusEvent, EveSusPgm) VALUES(8, 'sub-1', 'user-otp-sendcode', 'Security.Tests.OtpHandler')");
+         SdtCacheRepository repository = Connect("INSERT INTO EventSuscription(RepId, EveSusId, EveSusEvent, EveSusPgm) VALUES(8, 'sub-1', 'user-otp-sendcode', 'Security.Tests.OtpHandler')",
+            "INSERT INTO AuthenticationTypeProp VALUES('*', 'local', 8, 'OTP-EventSendCode', 'sub-1')");
          SdtCacheRepository_Authentication local = repository.gxTpr_Authentications.Item(1);
          SdtUserSDT user = new SdtUserSDT(context) { gxTpr_Guid = "u1" };
          SdtOneTimePasswordSDT otp = new SdtOneTimePasswordSDT(context) { gxTpr_Code = "493817" };
-         local.gxTpr_Otp.gxTpr_Eventsendcode = "sub-1";
          OtpHandler.Output = "";
          new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context) { gxTpr_Id = 5 }, user, otp, out GXBaseCollection<SdtErrorSDT> errors, out bool isSendOK);
          Assert.True(isSendOK);
@@ -206,9 +206,21 @@ namespace Security.Tests
          new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context), user, otp, out errors, out isSendOK);
          Assert.False(isSendOK);
          Assert.Equal("The OTP send-code event returned an error: no phone", errors.Item(1).gxTpr_Message);
-         local.gxTpr_Otp.gxTpr_Eventsendcode = "sub-2";
+         TestDatabase.Execute("DELETE FROM EventSuscription");
          new gamotpsendcode(context).execute(repository, local, new SdtApplicationSDT(context), user, otp, out errors, out isSendOK);
          Assert.Equal(445, errors.Item(1).gxTpr_Code);
+      }
+
+      [Fact]
+      public void UserOfTheMasterRepositoryIsFoundUnderTheImpersonatedType()
+      {
+         Connect("INSERT INTO RepositoryProperty VALUES(8, 'AuthenticationMasterRepositoryId', '*', '9')",
+            "INSERT INTO AuthenticationTypeProp VALUES('*', 'local', 8, 'Impersonate', 'corp')",
+            "INSERT INTO Repository(RepId, RepGUID, RepVer, RepUpg, RepName, RepNameSpace, RepUserIdentification, RepAnoUserGUID) VALUES(9, 'master', '1', 2, 'Master', 'ns', 'name', 'anon')",
+            "UPDATE Repository SET RepAnoUserGUID = 'u2' WHERE RepId = 8",
+            "INSERT INTO \"User\"(UserGUID, UserName, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserIsDevice) VALUES('u2', 'bob', 'corp', 'ns', 1, 0, 0, 0)");
+         Assert.Empty(ByLogin("bob", out SdtUserSDT user));
+         Assert.Equal("u2", user.gxTpr_Guid);
       }
 
       [Fact]

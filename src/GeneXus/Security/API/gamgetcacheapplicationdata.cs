@@ -9,7 +9,8 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
    /// <summary>
-   /// An application of the repository, found by its id, else by its GUID, else by its client id.
+   /// An application of the repository, found by its id, else by its GUID, else by its client id,
+   /// else the web application of the request (gamgetwebapplicationguid).
    /// It is read from the cache area com.genexus.gam.applications, or from the Application row
    /// (id, GUID, name, client id and the JSON of its other settings), which is then cached. When
    /// none is found the application passed is left as it is.
@@ -48,7 +49,8 @@ namespace GeneXus.Security.API
 
       protected override void ExecutePrivate( )
       {
-         // The lookup picks one way: the id when it is set, else the GUID, else the client id.
+         // The lookup picks one way: the id when it is set, else the GUID, else the client id, else
+         // the GUID of the web application.
          if ( 0 != AV9AppId )
          {
             AV13Cursor = 0;
@@ -66,8 +68,15 @@ namespace GeneXus.Security.API
          }
          else
          {
-            cleanup();
-            return;
+            // None is given: the web application of the request.
+            new gamgetwebapplicationguid(context ).execute( AV8CacheRepository, out  AV10AppGUID) ;
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV10AppGUID)) )
+            {
+               cleanup();
+               return;
+            }
+            AV13Cursor = 1;
+            AV14Value = StringUtil.Trim( AV10AppGUID);
          }
          AV15GAMCacheKey = StringUtil.Trim( StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0)) + "-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV13Cursor), 1, 0)) + "-" + AV14Value;
          new gamgetcache(context ).execute( AV8CacheRepository, "com.genexus.gam.applications", "", ref  AV15GAMCacheKey, out  AV16Cache, out  AV17GAMCacheValue) ;

@@ -7,7 +7,8 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
    /// <summary>
-   /// The repository of the given GUID as it is in the cache; error 2 when it is not cached.
+   /// The repository of the given GUID as it is in the cache, loaded into the cache when it is not
+   /// there yet; error 2 when the database has no such repository.
    /// </summary>
    public class gamgetcacherepository : GXProcedure
    {
@@ -42,6 +43,10 @@ namespace GeneXus.Security.API
       {
          AV9CacheRepository.gxTpr_Guid = StringUtil.Trim( AV8RepositoryGUID);
          new gamapirepositorycache(context ).execute( "GET", ref  AV9CacheRepository, out  AV10Errors) ;
+         if ( AV10Errors.Count > 0 )
+         {
+            new gamloadrepositorycache(context ).execute( AV8RepositoryGUID, true, out  AV9CacheRepository, out  AV10Errors) ;
+         }
          cleanup();
       }
 

@@ -67,10 +67,6 @@ namespace GeneXus.Security.API
          else
          {
             new gamgetcacherepository(context ).execute( AV9CacheConnectionCli.gxTpr_Repository, out  AV8CacheRepository, out  AV10Errors) ;
-            if ( AV10Errors.Count > 0 )
-            {
-               new gamloadrepositorycache(context ).execute( AV9CacheConnectionCli.gxTpr_Repository, true, out  AV8CacheRepository, out  AV10Errors) ;
-            }
             if ( AV10Errors.Count == 0 )
             {
                new gamvalidconnecioninrepository(context ).execute( AV8CacheRepository, AV9CacheConnectionCli, out  AV10Errors) ;

@@ -8,7 +8,8 @@ using GeneXus.Data.ADO;
 using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Security.API {
    /// <summary>
-   /// The web application of the repository: its first application (error 39 when there is none).
+   /// The web application of the repository with all its data: the one that application.gam names,
+   /// else its first application (error 39 when there is none).
    /// </summary>
    public class gamgetwebapplication : GXProcedure
    {
@@ -41,20 +42,14 @@ namespace GeneXus.Security.API {
 
       protected override void ExecutePrivate( )
       {
-         pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id});
-         if ( pr_default.getStatus(0) != 101 )
-         {
-            AV11Application.gxTpr_Id = P00W2_AppId[0];
-            AV11Application.gxTpr_Guid = StringUtil.Trim( P00W2_AppGUID[0]);
-         }
-         else
+         new gamgetcacheapplicationdata(context ).execute( AV8CacheRepository, 0, "", "", ref  AV11Application) ;
+         if ( 0 == AV11Application.gxTpr_Id )
          {
             AV10Error = new SdtErrorSDT(context);
             AV10Error.gxTpr_Code = 39;
             AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
             AV9Errors.Add(AV10Error, 0);
          }
-         pr_default.close(0);
          cleanup();
       }
 
@@ -71,23 +66,17 @@ namespace GeneXus.Security.API {
       public override void initialize( )
       {
          AV10Error = new SdtErrorSDT(context);
-         P00W2_AppId = new long[1];
-         P00W2_AppGUID = new string[] {""};
-         pr_default = new DataStoreProvider(context, new gamgetwebapplication__default(), new Object[][] {
-            new Object[] {P00W2_AppId, P00W2_AppGUID}
-         }
-         );
       }
 
       private SdtCacheRepository AV8CacheRepository ;
       private SdtApplicationSDT AV11Application ;
       private GXBaseCollection<SdtErrorSDT> AV9Errors ;
       private SdtErrorSDT AV10Error ;
-      private long[] P00W2_AppId ;
-      private string[] P00W2_AppGUID ;
-      private IDataStoreProvider pr_default ;
    }
 
+   /// <summary>
+   /// The cursor of the repository's first application, read by gamgetwebapplicationguid.
+   /// </summary>
    public class gamgetwebapplication__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )

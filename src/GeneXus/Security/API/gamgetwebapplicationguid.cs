@@ -2,6 +2,7 @@ using System;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Security.API
@@ -9,8 +10,7 @@ namespace GeneXus.Security.API
    /// <summary>
    /// The GUID of the web application: the "Guid" of the application JSON in the file
    /// application.gam of the application folder, kept in the cache area
-   /// com.genexus.gam.applicationfile. Without that file, the repository's web application
-   /// (gamgetwebapplication).
+   /// com.genexus.gam.applicationfile. Without that file, the repository's first application.
    /// </summary>
    public class gamgetwebapplicationguid : GXProcedure
    {
@@ -53,8 +53,13 @@ namespace GeneXus.Security.API
             }
             else
             {
-               new gamgetwebapplication(context ).execute( AV8CacheRepository, out  AV13Application, out  AV14Errors) ;
-               AV9AppGUID = AV13Application.gxTpr_Guid;
+               /* Using cursor P00W2 */
+               pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id});
+               if ( pr_default.getStatus(0) != 101 )
+               {
+                  AV9AppGUID = StringUtil.Trim( P00W2_AppGUID[0]);
+               }
+               pr_default.close(0);
             }
          }
          cleanup();
@@ -75,6 +80,12 @@ namespace GeneXus.Security.API
          AV10GAMCacheKey = "";
          AV12FileName = "";
          AV13Application = new SdtApplicationSDT(context);
+         P00W2_AppId = new long[1];
+         P00W2_AppGUID = new string[] {""};
+         pr_default = new DataStoreProvider(context, new gamgetwebapplication__default(), new Object[][] {
+            new Object[] {P00W2_AppId, P00W2_AppGUID}
+         }
+         );
       }
 
       private string AV9AppGUID ;
@@ -83,7 +94,9 @@ namespace GeneXus.Security.API
       private SdtCacheRepository AV8CacheRepository ;
       private GeneXus.Utils.CacheAPI AV11Cache ;
       private SdtApplicationSDT AV13Application ;
-      private GXBaseCollection<SdtErrorSDT> AV14Errors ;
+      private long[] P00W2_AppId ;
+      private string[] P00W2_AppGUID ;
+      private IDataStoreProvider pr_default ;
    }
 
 }

@@ -51,7 +51,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// 'REMAPPINGPROCEDURES': the repository's authentication types, each with the settings of
-		/// its kind; an OAuth 2.0 type is filled by gamloadrepositorycacheauthenticationoauth20.
+		/// its kind; an OAuth 2.0 type is filled by gamloadrepositorycacheauthenticationoauth20, the
+		/// others from their properties of token "*".
 		/// </summary>
 		protected void S111( )
 		{
@@ -68,6 +69,70 @@ namespace GeneXus.Security.API
 				if ( StringUtil.StrCmp(AV53Authentication.gxTpr_Type, "Oauth20") == 0 )
 				{
 					new gamloadrepositorycacheauthenticationoauth20(context ).execute( AV12CacheRepository.gxTpr_Id, "*", ref  AV53Authentication) ;
+				}
+				else
+				{
+					/* Using cursor P00CL6 */
+					pr_default.execute(4, new Object[] {AV12CacheRepository.gxTpr_Id, A344AutTypeName, "*"});
+					while ( (pr_default.getStatus(4) != 101) )
+					{
+						A341AutTypePropId = StringUtil.Trim( P00CL6_A341AutTypePropId[0]);
+						A343AutTypePropValue = StringUtil.Trim( P00CL6_A343AutTypePropValue[0]);
+						if ( StringUtil.StrCmp(A341AutTypePropId, "Impersonate") == 0 )
+						{
+							AV53Authentication.gxTpr_Impersonate = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "Saml-LocalSiteURL") == 0 )
+						{
+							AV53Authentication.gxTpr_Saml.gxTpr_Localsiteurl = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "Saml-SingleLogoutEndpoint") == 0 )
+						{
+							AV53Authentication.gxTpr_Saml.gxTpr_Singlelogoutendpoint = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "Saml-SLOEnable") == 0 )
+						{
+							AV53Authentication.gxTpr_Saml.gxTpr_Sloenable = BooleanUtil.Val( A343AutTypePropValue);
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-ClientId") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Clientid = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-ClientSecret") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Clientsecret = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-RemoteRepositoryGUID") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Remoterepositoryguid = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-RemoteServerKey") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Remoteserverkey = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-RemoteServerURL") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Remoteserverurl = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "GAMRemote-SLOEnable") == 0 )
+						{
+							AV53Authentication.gxTpr_Gamremote.gxTpr_Sloenable = BooleanUtil.Val( A343AutTypePropValue);
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "OTP-EventSendCode") == 0 )
+						{
+							AV53Authentication.gxTpr_Otp.gxTpr_Eventsendcode = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "OTP-MailMessageSubject") == 0 )
+						{
+							AV53Authentication.gxTpr_Otp.gxTpr_Mailmessagesubject = A343AutTypePropValue;
+						}
+						else if ( StringUtil.StrCmp(A341AutTypePropId, "OTP-MailMessageBodyHTML") == 0 )
+						{
+							AV53Authentication.gxTpr_Otp.gxTpr_Mailmessagebodyhtml = A343AutTypePropValue;
+						}
+						pr_default.readNext(4);
+					}
+					pr_default.close(4);
 				}
 				AV12CacheRepository.gxTpr_Authentications.Add(AV53Authentication, 0);
 				pr_default.readNext(2);
@@ -140,6 +205,8 @@ namespace GeneXus.Security.API
 			A227RepPropVal = "";
 			A344AutTypeName = "";
 			A1209AutTypeType = "";
+			A341AutTypePropId = "";
+			A343AutTypePropValue = "";
 			A261RepConName = "";
 			A1210RepConUser = "";
 			A1211RepConPwd = "";
@@ -219,6 +286,10 @@ namespace GeneXus.Security.API
 			P00CL5_A261RepConName = new string[] {""} ;
 			P00CL5_A1210RepConUser = new string[] {""} ;
 			P00CL5_A1211RepConPwd = new string[] {""} ;
+			P00CL6_A1RepId = new int[1] ;
+			P00CL6_A344AutTypeName = new string[] {""} ;
+			P00CL6_A341AutTypePropId = new string[] {""} ;
+			P00CL6_A343AutTypePropValue = new string[] {""} ;
 			pr_default = new DataStoreProvider(context, new gamloadrepositorycache__default(),
 				new Object[][] {
 					new Object[] {
@@ -232,6 +303,9 @@ namespace GeneXus.Security.API
 					}
 					, new Object[] {
 					P00CL5_A1RepId, P00CL5_A261RepConName, P00CL5_A1210RepConUser, P00CL5_A1211RepConPwd
+					}
+					, new Object[] {
+					P00CL6_A1RepId, P00CL6_A344AutTypeName, P00CL6_A341AutTypePropId, P00CL6_A343AutTypePropValue
 					}
 				}
 			);
@@ -252,6 +326,8 @@ namespace GeneXus.Security.API
 		private string A227RepPropVal ;
 		private string A344AutTypeName ;
 		private string A1209AutTypeType ;
+		private string A341AutTypePropId ;
+		private string A343AutTypePropValue ;
 		private string A261RepConName ;
 		private string A1210RepConUser ;
 		private string A1211RepConPwd ;
@@ -368,6 +444,10 @@ namespace GeneXus.Security.API
 		private string[] P00CL5_A261RepConName ;
 		private string[] P00CL5_A1210RepConUser ;
 		private string[] P00CL5_A1211RepConPwd ;
+		private int[] P00CL6_A1RepId ;
+		private string[] P00CL6_A344AutTypeName ;
+		private string[] P00CL6_A341AutTypePropId ;
+		private string[] P00CL6_A343AutTypePropValue ;
 		private IGxDataStore dsGAM ;
 		private IGxDataStore dsDefault ;
 		private IDataStoreProvider pr_default ;

@@ -7,7 +7,7 @@ namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Cursors of gamloadrepositorycache: the repository by GUID, its properties, its
-	/// authentication types and its connections.
+	/// authentication types, their properties and its connections.
 	/// </summary>
 	public class gamloadrepositorycache__default : DataStoreHelperBase, IDataStoreHelper
 	{
@@ -19,6 +19,7 @@ namespace GeneXus.Security.API
 			,new ForEachCursor(def[1])
 			,new ForEachCursor(def[2])
 			,new ForEachCursor(def[3])
+			,new ForEachCursor(def[4])
 			};
 		}
 
@@ -35,11 +36,18 @@ namespace GeneXus.Security.API
 				prmP00CL3 = new Object[] {
 				new ParDef("@AV12CacheRepository__Id",GXType.Int32,9,0)
 				};
+				Object[] prmP00CL6;
+				prmP00CL6 = new Object[] {
+				new ParDef("@AV12CacheRepository__Id",GXType.Int32,9,0) ,
+				new ParDef("@AV53Authentication__Name",GXType.NChar,60,0) ,
+				new ParDef("@AV55AutTypePropToken",GXType.NChar,40,0)
+				};
 				def= new CursorDef[] {
 					new CursorDef("P00CL2", "SELECT [RepGUID], [RepVer], [RepUpg], [RepId], [RepNameSpace], [RepName], [RepDsc], [RepDefAutTypeName], [RepUserIdentification], [RepUserTimeToUnblock], [RepUserEmailUnique], [RepAllowOauthAccess], [RepGenAud], [RepGenSesSta], [RepUserActType], [RepUserActTimeOut], [RepUserRemMeType], [RepUserRemMeTimeOut], [RepUserRecPwdKeyTimeOut], [RepUserChrMinLog], [RepUserAttLogLockUser], [RepUserAttLogLockSession], [RepUserSessionCacheTimeout], [RepUserEmailSecAdm], [RepCanRegUser], [RepGiveAnoSes], [RepKeepSesOnlyOriIP], [RepAnoUserGUID], [RepDefRoleId], [RepDefSecPolId], [RepUserReqPwd], [RepUserReqEmail], [RepUserReqFirstName], [RepUserReqLastName], [RepUserReqBir], [RepUserReqGen], [RepUserReqPhone], [RepUserReqAddress], [RepUserReqCity], [RepUserReqState], [RepUserReqCountry], [RepUserReqPostCode], [RepUserReqLng], [RepUserReqTimeZone], [RepUserReqPhoto] FROM gam.[Repository] WHERE [RepGUID] = @AV30RepositoryGUID",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CL2, 1,GxCacheFrequency.OFF,false,true )
 					,new CursorDef("P00CL3", "SELECT [RepId], [RepPropToken], [RepPropId], [RepPropVal] FROM gam.[RepositoryProperty] WHERE [RepId] = @AV12CacheRepository__Id ORDER BY [RepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CL3, 100,GxCacheFrequency.OFF,false,false )
 					,new CursorDef("P00CL4", "SELECT [RepId], [AutTypeName], [AutTypeType] FROM gam.[AuthenticationType] WHERE [RepId] = @AV12CacheRepository__Id ORDER BY [RepId], [AutTypeName] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CL3, 100,GxCacheFrequency.OFF,false,false )
 					,new CursorDef("P00CL5", "SELECT [RepId], [RepConName], [RepConUser], [RepConPwd] FROM gam.[RepositoryConnection] WHERE [RepId] = @AV12CacheRepository__Id ORDER BY [RepId], [RepConName] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CL3, 100,GxCacheFrequency.OFF,false,false )
+					,new CursorDef("P00CL6", "SELECT [RepId], [AutTypeName], [AutTypePropId], [AutTypePropValue] FROM gam.[AuthenticationTypeProp] WHERE [RepId] = @AV12CacheRepository__Id and [AutTypeName] = @AV53Authentication__Name and [AutTypePropToken] = @AV55AutTypePropToken ORDER BY [RepId], [AutTypeName] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CL6, 100,GxCacheFrequency.OFF,false,false )
 				};
 			}
 		}
@@ -119,6 +127,12 @@ namespace GeneXus.Security.API
 					((int[]) buf[0])[0] = rslt.getInt(1);
 					((string[]) buf[1])[0] = rslt.getString(2, 60);
 					((string[]) buf[2])[0] = rslt.getVarchar(3);
+					((string[]) buf[3])[0] = rslt.getVarchar(4);
+					return;
+				case 4 :
+					((int[]) buf[0])[0] = rslt.getInt(1);
+					((string[]) buf[1])[0] = rslt.getString(2, 60);
+					((string[]) buf[2])[0] = rslt.getString(3, 60);
 					((string[]) buf[3])[0] = rslt.getVarchar(4);
 					return;
 			}
