@@ -45,6 +45,9 @@ namespace GeneXus.Application
       private InMemorySession memorySession = new InMemorySession();
       private Dictionary<string, string> cookies = new Dictionary<string, string>();
 
+      /// <summary>The headers of the request when there is no web request, kept in memory.</summary>
+      public Dictionary<string, string> RequestHeaders { get; private set; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
       public GxContext()
       {
          GX_msglist = new msglist();
@@ -132,12 +135,13 @@ namespace GeneXus.Application
       public IGxContext UtlClone()
       {
          GxContext clone = new GxContext();
-         // A clone serves the same request: it shares the data stores, web session and cookies of
-         // its original.
+         // A clone serves the same request: it shares the data stores, web session, cookies and
+         // request headers of its original.
          clone.stores = stores;
          clone.connections = connections;
          clone.memorySession = memorySession;
          clone.cookies = cookies;
+         clone.RequestHeaders = RequestHeaders;
          return clone;
       }
 

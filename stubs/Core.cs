@@ -47,11 +47,12 @@ namespace GeneXus.Core.genexus.common
 
 namespace GeneXus.Core.genexus.client
 {
-   /// <summary>The client's device: a program run from a command line or a web page has no device id.</summary>
+   /// <summary>The client's device: its id is the header "DeviceId" of the request (none without one).</summary>
    public class SdtClientInformation
    {
-      public SdtClientInformation(IGxContext context) { }
-      public string gxTpr_Id => "";
+      private readonly IGxContext context;
+      public SdtClientInformation(IGxContext context) { this.context = context; }
+      public string gxTpr_Id => new GeneXus.Http.Server.GxHttpRequest(context).GetHeader("DeviceId");
    }
 }
 

@@ -36,17 +36,20 @@ namespace GeneXus.Http
 
 namespace GeneXus.Http.Server
 {
-   /// <summary>The current web request; without one every value is empty.</summary>
+   /// <summary>The current web request; without one the headers are those the context keeps in
+   /// memory and every other value is empty.</summary>
    public class GxHttpRequest
    {
       private readonly HttpRequest request;
+      private readonly Dictionary<string, string> headers;
 
       public GxHttpRequest(IGxContext context)
       {
          request = HttpContext.Current?.Request;
+         headers = (context as GxContext)?.RequestHeaders;
       }
 
-      public string GetHeader(string name) => request?.Headers[name] ?? "";
+      public string GetHeader(string name) => request != null ? request.Headers[name] ?? "" : headers != null && headers.TryGetValue(name, out string value) ? value : "";
       public string GetValue(string name) => request?[name] ?? "";
       public string ServerHost => request?.Url.Host ?? "";
       public int ServerPort => request?.Url.Port ?? 0;

@@ -146,7 +146,38 @@ namespace Security.Tests
       }
 
       [Fact]
-      public void TemporaryAndOneTimePasswordSessionsWaitInStatusT()
+      public void SessionJsonOfTheLoginIsKeptByTheRenewedSession()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Run(context, Repository(), "LOGIN", ref session, "", 3, p =>
+         {
+            p.gxTpr_Loginoauthonestep = true;
+            p.gxTpr_Sessionjson.gxTpr_Tokenssorest = "SSORT!r1!c1";
+            p.gxTpr_Sessionjson.gxTpr_Initialproperties.Add(new SdtPropertySimpleSDT { gxTpr_Id = "shop", gxTpr_Value = "7" }, 0);
+         });
+         string refresh = session.gxTpr_Refreshtoken;
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "REFRESHTOK", ref session, "", 3, p => p.gxTpr_Refreshtoken = refresh));
+         Assert.Equal("7", session.gxTpr_Initialproperties.Item(1).gxTpr_Value);
+         Assert.Equal(session.gxTpr_Token + "@SSORT!r1!c1", session.gxTpr_Ssoresttoken);
+      }
+
+      [Fact]
+      public void LoginFromADeviceKeepsTheDeviceIdOfItsRequest()
+      {
+         CreateDatabase();
+         GxContext context = new GxContext();
+         context.RequestHeaders["Authorization"] = "Bearer device-token";
+         context.RequestHeaders["DeviceId"] = "phone-1";
+         SdtSessionSDT session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "LOGIN", ref session, "", 0, p => p.gxTpr_Loginoauthonestep = true));
+         Assert.Equal("phone-1", TestDatabase.Scalar("SELECT SesDeviceId FROM \"Session\" WHERE SesType = 3"));
+      }
+
+      [Fact]
+      public void TemporaryAndOneTimePasswordSessionsWaitInStatusTUntilConfirmed()
       {
          CreateDatabase();
          IGxContext context = new GxContext();
@@ -161,6 +192,11 @@ namespace Security.Tests
          session = new SdtSessionSDT();
          Assert.Empty(Run(context, Repository(), "OTPVALID", ref session, "", 1, p => { p.gxTpr_Onetimepassword.gxTpr_Isuserok = true; p.gxTpr_Onetimepassword.gxTpr_Sessiontoken = token; }));
          Assert.Equal(token, session.gxTpr_Token);
+         // The confirmed login is active: stored and in the web session.
+         Assert.Equal("A", Status(token));
+         session = new SdtSessionSDT();
+         Assert.Empty(Run(context, Repository(), "GET", ref session));
+         Assert.Equal("u1", session.gxTpr_User.gxTpr_Guid);
       }
 
       [Fact]

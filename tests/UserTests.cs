@@ -173,7 +173,8 @@ namespace Security.Tests
       {
          SmtpListener smtp = new SmtpListener();
          SdtCacheRepository repository = Connect(
-            "INSERT INTO AuthenticationTypeProp VALUES('English', 'local', 8, 'Email.SubjectForOneTimePassword', 'Code for %1'), ('English', 'local', 8, 'Email.BodyForOneTimePassword', 'Hello, your %1 code is %2'), ('Spanish', 'local', 8, 'Email.SubjectForOneTimePassword', 'Codigo')");
+            "INSERT INTO AuthenticationTypeProp VALUES('English', 'local', 8, 'Email.SubjectForOneTimePassword', 'Code for %1'), ('English', 'local', 8, 'Email.BodyForOneTimePassword', 'Hello, your %1 code is %2'), ('Spanish', 'local', 8, 'Email.SubjectForOneTimePassword', 'Codigo')",
+            "UPDATE \"User\" SET UserFirstName = 'Alice', UserLastName = 'Smith'");
          repository.gxTpr_Email.gxTpr_Serverhost = "127.0.0.1";
          repository.gxTpr_Email.gxTpr_Serverport = (short)smtp.Port;
          repository.gxTpr_Email.gxTpr_Serversenderaddress = "gam@x.org";
@@ -187,7 +188,7 @@ namespace Security.Tests
          string mail = await smtp.Mail;
          Assert.Contains("Subject: Code for Shop", mail);
          Assert.Contains("Hello, your Shop code is 493817", mail);
-         Assert.Contains("alice@x.org", mail);
+         Assert.Contains("\"Alice Smith\" <alice@x.org>", mail);
       }
 
       [Fact]

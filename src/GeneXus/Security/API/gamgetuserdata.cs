@@ -61,6 +61,8 @@ namespace GeneXus.Security.API {
             AV13User.gxTpr_Name = StringUtil.Trim( P00U2_UserName[0]);
             AV13User.gxTpr_Login = StringUtil.Trim( P00U2_UserName[0]);
             AV13User.gxTpr_Email = StringUtil.Trim( P00U2_UserEMail[0]);
+            AV13User.gxTpr_Firstname = StringUtil.Trim( P00U2_UserFirstName[0]);
+            AV13User.gxTpr_Lastname = StringUtil.Trim( P00U2_UserLastName[0]);
             AV13User.gxTpr_Authenticationtypename = StringUtil.Trim( P00U2_UserAutTypeName[0]);
             AV13User.gxTpr_Namespace = StringUtil.Trim( P00U2_UserNameSpace[0]);
             AV13User.gxTpr_Passwordneverexpires = P00U2_UserPwdNevExp[0];
@@ -117,8 +119,10 @@ namespace GeneXus.Security.API {
          P00U2_UserChgPwdNexLog = new bool[] {false};
          P00U2_UserDateLastChgPwd = new DateTime[] {DateTime.MinValue};
          P00U2_UserEnableTwoFactorAuth = new bool[] {false};
+         P00U2_UserFirstName = new string[] {""};
+         P00U2_UserLastName = new string[] {""};
          pr_default = new DataStoreProvider(context, new gamgetuserdata__default(), new Object[][] {
-            new Object[] {P00U2_UserName, P00U2_UserEMail, P00U2_UserAutTypeName, P00U2_UserNameSpace, P00U2_UserIsAct, P00U2_UserIsBlk, P00U2_UserIsDlt, P00U2_UserPwdNevExp, P00U2_UserChgPwdNexLog, P00U2_UserDateLastChgPwd, P00U2_UserEnableTwoFactorAuth}
+            new Object[] {P00U2_UserName, P00U2_UserEMail, P00U2_UserAutTypeName, P00U2_UserNameSpace, P00U2_UserIsAct, P00U2_UserIsBlk, P00U2_UserIsDlt, P00U2_UserPwdNevExp, P00U2_UserChgPwdNexLog, P00U2_UserDateLastChgPwd, P00U2_UserEnableTwoFactorAuth, P00U2_UserFirstName, P00U2_UserLastName}
          }
          );
       }
@@ -140,6 +144,8 @@ namespace GeneXus.Security.API {
       private bool[] P00U2_UserChgPwdNexLog ;
       private DateTime[] P00U2_UserDateLastChgPwd ;
       private bool[] P00U2_UserEnableTwoFactorAuth ;
+      private string[] P00U2_UserFirstName ;
+      private string[] P00U2_UserLastName ;
       private IDataStoreProvider pr_default ;
    }
 
@@ -162,7 +168,7 @@ namespace GeneXus.Security.API {
             new ParDef("UserGUID",GXType.NChar,40,0)
             } ;
             def = new CursorDef[] {
-                new CursorDef("P00U2", "SELECT UserName, UserEMail, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserPwdNevExp, UserChgPwdNexLog, UserDateLastChgPwd, UserEnableTwoFactorAuth FROM \"User\" WHERE UserGUID = ?",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00U2,100, GxCacheFrequency.OFF ,false,false )
+                new CursorDef("P00U2", "SELECT UserName, UserEMail, UserAutTypeName, UserNameSpace, UserIsAct, UserIsBlk, UserIsDlt, UserPwdNevExp, UserChgPwdNexLog, UserDateLastChgPwd, UserEnableTwoFactorAuth, UserFirstName, UserLastName FROM \"User\" WHERE UserGUID = ?",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00U2,100, GxCacheFrequency.OFF ,false,false )
             };
          }
       }
@@ -185,6 +191,8 @@ namespace GeneXus.Security.API {
                   ((bool[]) buf[8])[0] = rslt.getBool(9);
                   ((DateTime[]) buf[9])[0] = rslt.getGXDateTime(10);
                   ((bool[]) buf[10])[0] = rslt.getBool(11);
+                  ((string[]) buf[11])[0] = rslt.getVarchar(12);
+                  ((string[]) buf[12])[0] = rslt.getVarchar(13);
                   return;
          }
       }

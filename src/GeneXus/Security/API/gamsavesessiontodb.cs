@@ -49,6 +49,19 @@ namespace GeneXus.Security.API {
          new gamexternaltokendecompose(context ).execute(  AV9Session.gxTpr_Externaltoken, out  AV12SesExtToken2, out  AV13SesExtToken3) ;
          AV29Sessions_1_repositoryid = AV8CacheRepository.gxTpr_Id;
          AV30Sessions_2_token = AV9Session.gxTpr_Token;
+         // The session JSON keeps the initial properties and the SSO REST token, as
+         // gamsessionupdatereusedtoken builds it (none when the external token is itself one).
+         AV16GAMSessionJSON_SDT.gxTpr_Initialproperties = AV9Session.gxTpr_Initialproperties;
+         new gamspecialtokenisssorest(context ).execute(  AV9Session.gxTpr_Externaltoken, out  AV19ServerToken, out  AV20TokenSSORest, out  AV21GAMArraySpecialToken, out  AV22isSSORest) ;
+         if ( ! AV22isSSORest )
+         {
+            new gamspecialtokenisssorest(context ).execute(  AV9Session.gxTpr_Ssoresttoken, out  AV19ServerToken, out  AV20TokenSSORest, out  AV21GAMArraySpecialToken, out  AV22isSSORest) ;
+            AV16GAMSessionJSON_SDT.gxTpr_Tokenssorest = AV20TokenSSORest;
+         }
+         if ( ( AV16GAMSessionJSON_SDT.gxTpr_Initialproperties.Count > 0 ) || ! String.IsNullOrEmpty(StringUtil.RTrim( AV16GAMSessionJSON_SDT.gxTpr_Tokenssorest)) )
+         {
+            AV15SesJson = AV16GAMSessionJSON_SDT.ToJSonString(false, true) ;
+         }
          AV14Common = new Object[] {AV9Session.gxTpr_Lasturl, AV9Session.gxTpr_Lastaccess, false, AV9Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire, false, AV9Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations, false, AV9Session.gxTpr_Scope, false, AV9Session.gxTpr_Applicationid, AV9Session.gxTpr_Refreshtoken, false, AV9Session.gxTpr_Expires, false, AV9Session.gxTpr_Idtoken, false, AV9Session.gxTpr_Externalrefreshtoken, false, AV9Session.gxTpr_Externalexpires, false, AV13SesExtToken3, false, AV12SesExtToken2, AV9Session.gxTpr_Parenttoken, AV9Session.gxTpr_Authenticationtypename, (short)(AV9Session.gxTpr_Securitypolicy.gxTpr_Websessiontimeout), AV9Session.gxTpr_Logindate, AV9Session.gxTpr_Loginretrycount, false, AV15SesJson, AV9Session.gxTpr_User.gxTpr_Login, false, AV9Session.gxTpr_User.gxTpr_Guid, AV9Session.gxTpr_Status, AV29Sessions_1_repositoryid, AV30Sessions_2_token};
          if ( AV9Session.gxTpr_Sessionindb )
          {
@@ -109,6 +122,7 @@ namespace GeneXus.Security.API {
          AV12SesExtToken2 = "";
          AV13SesExtToken3 = "";
          AV15SesJson = "";
+         AV16GAMSessionJSON_SDT = new SdtGAMSessionJSON_SDT(context);
          AV30Sessions_2_token = "";
          pr_default = new DataStoreProvider(context, new gamsavesessiontodb__default(), new Object[][] {
             new Object[] {}, new Object[] {}, new Object[] {}, new Object[] {}, new Object[] {}, new Object[] {}, new Object[] {}
@@ -124,6 +138,11 @@ namespace GeneXus.Security.API {
       private string AV12SesExtToken2 ;
       private string AV13SesExtToken3 ;
       private string AV15SesJson ;
+      private SdtGAMSessionJSON_SDT AV16GAMSessionJSON_SDT ;
+      private string AV19ServerToken ;
+      private string AV20TokenSSORest ;
+      private GxSimpleCollection<string> AV21GAMArraySpecialToken ;
+      private bool AV22isSSORest ;
       private int AV29Sessions_1_repositoryid ;
       private string AV30Sessions_2_token ;
       private Object[] AV14Common ;

@@ -152,8 +152,8 @@ namespace GeneXus.Security.API {
       /// <summary>
       /// Completes a login once the one-time password confirmed the user. Session fixation
       /// protection is set up first, then the session is loaded by its OTP session token and user
-      /// roles are loaded and the web session saved. doCommit is set even when the user was not
-      /// confirmed.
+      /// roles are loaded; the session is then made active and saved as a login saves it (S281).
+      /// doCommit is set even when the user was not confirmed.
       /// </summary>
       protected void S371( )
       {
@@ -188,6 +188,9 @@ namespace GeneXus.Security.API {
             AV43SessionPar.gxTpr_User = GXt_SdtUserSDT5;
             if ( AV15Errors.Count == 0 )
             {
+               AV39Session.gxTpr_Status = "A";
+               S281( ) ;
+               if (returnInSub) return;
                if ( AV13CacheRepository.gxTpr_Integratedsecuritybydomainenable && StringUtil.StrCmp(AV13CacheRepository.gxTpr_Integratedsecuritybydomainmode, "server") == 0 )
                {
                   new gamintegratedsecuritybydomaingenerate(context ).execute(  AV13CacheRepository,  AV39Session, out  AV15Errors) ;
