@@ -28,7 +28,7 @@ namespace GeneXus.Security.API {
       }
 
       public void execute( out string aP0_OauthToken ,
-                           out string aP1_ppClientId ,
+                           out string aP1_AppClientId ,
                            out bool aP2_isFromDevice )
       {
          this.AV8OauthToken = "";
@@ -37,7 +37,7 @@ namespace GeneXus.Security.API {
          initialize();
          ExecutePrivate();
          aP0_OauthToken=this.AV8OauthToken;
-         aP1_ppClientId=this.AV9AppClientId;
+         aP1_AppClientId=this.AV9AppClientId;
          aP2_isFromDevice=this.AV10isFromDevice;
       }
 

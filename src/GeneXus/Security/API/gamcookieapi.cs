@@ -28,18 +28,18 @@ namespace GeneXus.Security.API {
 
       public void execute( string aP0_Operation ,
                            string aP1_Name ,
-                           ref string aP2_alue ,
+                           ref string aP2_Value ,
                            DateTime aP3_Expires ,
                            ref GXBaseCollection<SdtErrorSDT> aP4_Errors )
       {
          this.AV8Operation = aP0_Operation;
          this.AV9Name = aP1_Name;
-         this.AV10Value = aP2_alue;
+         this.AV10Value = aP2_Value;
          this.AV11Expires = aP3_Expires;
          this.AV12Errors = aP4_Errors;
          initialize();
          ExecutePrivate();
-         aP2_alue=this.AV10Value;
+         aP2_Value=this.AV10Value;
          aP4_Errors=this.AV12Errors;
       }
 

@@ -32,7 +32,7 @@ namespace GeneXus.Security.API {
 
       public void execute( SdtCacheRepository aP0_CacheRepository ,
                            SdtGAMGetSessionFromDBForeach_SDT aP1_Foreach ,
-                           SdtGAMGetSessionFromDBValid_SDT aP2_alid ,
+                           SdtGAMGetSessionFromDBValid_SDT aP2_Valid ,
                            ref SdtUserSDT aP3_User ,
                            ref SdtSessionSDT aP4_Session ,
                            out SdtGAMGetSessionFromDBOutput_SDT aP5_Output ,
@@ -40,7 +40,7 @@ namespace GeneXus.Security.API {
       {
          this.AV8CacheRepository = aP0_CacheRepository;
          this.AV11Foreach = aP1_Foreach;
-         this.AV12Valid = aP2_alid;
+         this.AV12Valid = aP2_Valid;
          this.AV13User = aP3_User;
          this.AV14Session = aP4_Session;
          this.AV15Output = new SdtGAMGetSessionFromDBOutput_SDT(context);

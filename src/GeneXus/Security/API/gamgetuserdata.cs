@@ -30,13 +30,13 @@ namespace GeneXus.Security.API {
 
       public void execute( SdtCacheRepository aP0_CacheRepository ,
                            string aP1_UserGUID ,
-                           SdtGAMGetUserDataValid_SDT aP2_alid ,
+                           SdtGAMGetUserDataValid_SDT aP2_Valid ,
                            ref SdtUserSDT aP3_User ,
                            out GXBaseCollection<SdtErrorSDT> aP4_Errors )
       {
          this.AV8CacheRepository = aP0_CacheRepository;
          this.AV11UserGUID = aP1_UserGUID;
-         this.AV12Valid = aP2_alid;
+         this.AV12Valid = aP2_Valid;
          this.AV13User = aP3_User;
          this.AV9Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "GeneXus.Security.API");
          initialize();

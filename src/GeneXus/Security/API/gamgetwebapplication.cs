@@ -27,7 +27,7 @@ namespace GeneXus.Security.API {
       }
 
       public void execute( SdtCacheRepository aP0_CacheRepository ,
-                           out SdtApplicationSDT aP1_pplication ,
+                           out SdtApplicationSDT aP1_Application ,
                            out GXBaseCollection<SdtErrorSDT> aP2_Errors )
       {
          this.AV8CacheRepository = aP0_CacheRepository;
@@ -35,7 +35,7 @@ namespace GeneXus.Security.API {
          this.AV9Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "GeneXus.Security.API");
          initialize();
          ExecutePrivate();
-         aP1_pplication=this.AV11Application;
+         aP1_Application=this.AV11Application;
          aP2_Errors=this.AV9Errors;
       }
 

@@ -28,13 +28,13 @@ namespace GeneXus.Security.API {
       }
 
       public void execute( SdtCacheRepository aP0_CacheRepository ,
-                           string aP1_uthenticationTypeName ,
-                           long aP2_pplicationId ,
+                           string aP1_AuthenticationTypeName ,
+                           long aP2_ApplicationId ,
                            string aP3_UserGUID )
       {
          this.AV8CacheRepository = aP0_CacheRepository;
-         this.AV9AuthenticationTypeName = aP1_uthenticationTypeName;
-         this.AV10ApplicationId = aP2_pplicationId;
+         this.AV9AuthenticationTypeName = aP1_AuthenticationTypeName;
+         this.AV10ApplicationId = aP2_ApplicationId;
          this.AV11UserGUID = aP3_UserGUID;
          initialize();
          ExecutePrivate();

@@ -27,21 +27,21 @@ namespace GeneXus.Security.API {
       public void execute( SdtCacheRepository aP0_CacheRepository ,
                            bool aP1_Flag ,
                            out string aP2_MasterAuthRepositoryGUID ,
-                           ref string aP3_uthTypeName ,
-                           out SdtCacheRepository_Authentication aP4_uthentication ,
+                           ref string aP3_AuthTypeName ,
+                           out SdtCacheRepository_Authentication aP4_Authentication ,
                            out bool aP5_isValid )
       {
          this.AV8CacheRepository = aP0_CacheRepository;
          this.AV11Flag = aP1_Flag;
          this.AV12MasterAuthRepositoryGUID = "";
-         this.AV13AuthTypeName = aP3_uthTypeName;
+         this.AV13AuthTypeName = aP3_AuthTypeName;
          this.AV14Authentication = new SdtCacheRepository_Authentication(context);
          this.AV15isValid = false;
          initialize();
          ExecutePrivate();
          aP2_MasterAuthRepositoryGUID=this.AV12MasterAuthRepositoryGUID;
-         aP3_uthTypeName=this.AV13AuthTypeName;
-         aP4_uthentication=this.AV14Authentication;
+         aP3_AuthTypeName=this.AV13AuthTypeName;
+         aP4_Authentication=this.AV14Authentication;
          aP5_isValid=this.AV15isValid;
       }
 
