@@ -189,11 +189,6 @@ namespace GeneXus.Application
          public string Get(string key) => values.TryGetValue(key, out string value) ? value : "";
          public void Set(string key, string value) => values[key] = value ?? "";
          public void Remove(string key) => values.Remove(key);
-         public void CopyFrom(InMemorySession other)
-         {
-            foreach (KeyValuePair<string, string> pair in other.values)
-               values[pair.Key] = pair.Value;
-         }
       }
    }
 
@@ -247,11 +242,8 @@ namespace GeneXus.Application
       public void addItem(string description, string id, int type, string attribute) => items.Add(new Item(description, id, type));
       public void addItem(string description, string id, int type, string attribute, bool displayed) => items.Add(new Item(description, id, type));
       public void removeAllItems() => items.Clear();
-      public int ItemCount => items.Count;
       /// <summary>The id of the 1-based item i.</summary>
       public string getItemValue(int i) => i >= 1 && i <= items.Count ? items[i - 1].Id : "";
-      public string getItemText(int i) => i >= 1 && i <= items.Count ? items[i - 1].Description : "";
-      public int getItemType(int i) => i >= 1 && i <= items.Count ? items[i - 1].Type : 0;
 
       private sealed class Item
       {

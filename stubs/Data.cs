@@ -30,7 +30,6 @@ namespace GeneXus.Data
    {
       public const int GX_NOMASK = 0;
       public const int GX_MASKNOTFOUND = 1;
-      public const int GX_MASKDUPKEY = 2;
       public const int GX_MASKLOOPLOCK = 4;
    }
 

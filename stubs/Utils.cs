@@ -246,8 +246,6 @@ namespace GeneXus.Utils
          entries[key] = Tuple.Create(value ?? "", expires);
       }
 
-      public bool Contains(string key) => entries.TryGetValue(key, out Tuple<string, DateTime> entry) && entry.Item2 > DateTime.UtcNow;
-
       public string Get(string key) => entries.TryGetValue(key, out Tuple<string, DateTime> entry) && entry.Item2 > DateTime.UtcNow ? entry.Item1 : "";
 
       public void Remove(string key) => entries.TryRemove(key, out _);

@@ -39,18 +39,6 @@ namespace GeneXus.Security.API
          aP2_ValidRequiredDataPar=this.AV10ValidRequiredDataPar;
       }
 
-      public void executeSubmit( string aP0_FullName ,
-                                 ref SdtUserSDT aP1_User ,
-                                 ref SdtValidRequiredDataParSDT aP2_ValidRequiredDataPar )
-      {
-         this.AV8FullName = aP0_FullName;
-         this.AV9User = aP1_User;
-         this.AV10ValidRequiredDataPar = aP2_ValidRequiredDataPar;
-         SubmitImpl();
-         aP1_User=this.AV9User;
-         aP2_ValidRequiredDataPar=this.AV10ValidRequiredDataPar;
-      }
-
       protected override void ExecutePrivate( )
       {
          AV8FullName = StringUtil.Trim( AV8FullName);

@@ -35,12 +35,6 @@ namespace GeneXus.Security.API
          aP0_GAMGeneralSettingSDT=this.AV8GAMGeneralSettingSDT;
       }
 
-      public SdtGAMGeneralSettingSDT executeUdp( )
-      {
-         execute(out aP0_GAMGeneralSettingSDT);
-         return AV8GAMGeneralSettingSDT ;
-      }
-
       protected override void ExecutePrivate( )
       {
          AV10GAMCacheKey = "GeneralSettings";
@@ -117,7 +111,6 @@ namespace GeneXus.Security.API
       private SdtCacheRepository AV9CacheRepository ;
       private SdtGAMGeneralSettingSDT AV8GAMGeneralSettingSDT ;
       private IDataStoreProvider pr_default ;
-      private SdtGAMGeneralSettingSDT aP0_GAMGeneralSettingSDT ;
    }
 
 }

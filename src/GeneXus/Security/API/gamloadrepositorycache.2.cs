@@ -41,14 +41,6 @@ namespace GeneXus.Security.API
 			aP3_Errors=this.AV15Errors;
 		}
 
-		public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_RepositoryGUID ,
-		                                                 bool aP1_SaveCache ,
-		                                                 out SdtCacheRepository aP2_CacheRepository )
-		{
-			execute(aP0_RepositoryGUID, aP1_SaveCache, out aP2_CacheRepository, out aP3_Errors);
-			return AV15Errors ;
-		}
-
 		/// <summary>
 		/// 'REMAPPINGPROCEDURES': the repository's authentication types, each with the settings of
 		/// its kind; an OAuth 2.0 type is filled by gamloadrepositorycacheauthenticationoauth20.

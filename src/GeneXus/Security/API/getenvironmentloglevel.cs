@@ -34,12 +34,6 @@ namespace GeneXus.Security.API
          aP0_EnvironmentLogLevel=this.AV8EnvironmentLogLevel;
       }
 
-      public short executeUdp( )
-      {
-         execute(out aP0_EnvironmentLogLevel);
-         return AV8EnvironmentLogLevel ;
-      }
-
       protected override void ExecutePrivate( )
       {
          AV9Value = new GeneXus.Core.genexus.common.SdtRuntime(context).getenvironmentvariable("GX_GAMLOGLEVEL");
@@ -64,7 +58,6 @@ namespace GeneXus.Security.API
 
       private short AV8EnvironmentLogLevel ;
       private string AV9Value ;
-      private short aP0_EnvironmentLogLevel ;
    }
 
 }
