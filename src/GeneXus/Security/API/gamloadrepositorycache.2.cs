@@ -449,7 +449,6 @@ namespace GeneXus.Security.API
 		private SdtCacheRepository_Authentication AV53Authentication ;
 		private SdtCacheConnectionSrv AV54ConnectionSrv ;
 		private GXBaseCollection<SdtErrorSDT> AV15Errors ;
-		private GXBaseCollection<SdtErrorSDT> aP3_Errors ;
 	}
 
 }
