@@ -392,6 +392,7 @@ namespace GeneXus.Security.API
                      AV14Error.gxTpr_Code = 114L;
                      AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
                      AV15Errors.Add(AV14Error, 0);
+                     new gamdeletewebsessionandcookie(context ).execute( AV13CacheRepository, false) ;
                      returnInSub = true;
                      if (true) return;
                   }
