@@ -74,5 +74,14 @@ namespace Security.Tests
          // Without ExportUser only the administrator's own user is written.
          Assert.Contains("\"UserName\":\"admin\"", Assert.Single(Records(dir, "Users.json")));
       }
+
+      [Fact]
+      public void RolesThatListEachOtherAsChildAreExportedOnce()
+      {
+         string dir = NewRepository();
+         TestDatabase.Execute("INSERT INTO RoleMemRole(RepId,RoleMemRoleParent,RoleMemRoleChild) VALUES (1,11,10)");
+         new dp_exportgamdata().execute("admin", "secret", dir, false, true, "rep-1", "app-5", "[\"role-10\"]");
+         Assert.Equal(2, Records(dir, "Roles.json").Length);
+      }
    }
 }

@@ -112,10 +112,14 @@ namespace GeneXus.Security.API
                // over into this merge.
                AV14RoleIdCollection.Clear();
                // The recursive call runs in a new instance sharing this context. IsMain is false
-               // there, so its cleanup leaves the connections open for this loop. A cycle in the
-               // role links would recurse with no depth limit, because the nested instance starts
-               // with an empty hierarchy.
-               new dp_getlistofrolehierarchy(context ).execute(  AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
+               // there, so its cleanup leaves the connections open for this loop. A child that is
+               // already on the current recursion path is not walked again, so cycles end.
+               if ( ! IsOnPath( A19RoleMemRoleChild) )
+               {
+                  dp_getlistofrolehierarchy GXt_child = new dp_getlistofrolehierarchy(context );
+                  GXt_child.AV20PathRoleIds = ChildPath( );
+                  GXt_child.execute(  AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
+               }
                // Merges the child's subtree in, skipping ids already present. For example, if the
                // hierarchy is {5, 7} and the child returns {7, 9}, it becomes {5, 7, 9}.
                S121 ();
@@ -177,6 +181,39 @@ namespace GeneXus.Security.API
          }
       }
 
+      private bool IsOnPath( long roleId )
+      {
+         if ( roleId == AV11pRoleId )
+         {
+            return true;
+         }
+         if ( AV20PathRoleIds != null )
+         {
+            for ( int i = 1 ; i <= AV20PathRoleIds.Count ; i++ )
+            {
+               if ( AV20PathRoleIds.GetNumeric(i) == roleId )
+               {
+                  return true;
+               }
+            }
+         }
+         return false;
+      }
+
+      private GxSimpleCollection<long> ChildPath( )
+      {
+         GxSimpleCollection<long> ids = new GxSimpleCollection<long>();
+         if ( AV20PathRoleIds != null )
+         {
+            for ( int i = 1 ; i <= AV20PathRoleIds.Count ; i++ )
+            {
+               ids.Add(AV20PathRoleIds.GetNumeric(i), 0);
+            }
+         }
+         ids.Add(AV11pRoleId, 0);
+         return ids;
+      }
+
       /// <summary>
       /// Connections are closed only by the instance that created its own context. Nested or
       /// context-sharing callers keep theirs.
@@ -236,6 +273,7 @@ namespace GeneXus.Security.API
       private GxSimpleCollection<long> AV14RoleIdCollection ;
       private GxSimpleCollection<long> AV12RoleHierarchy ;
       private GxSimpleCollection<long> aP2_RoleHierarchy ;
+      private GxSimpleCollection<long> AV20PathRoleIds ;
       private IGxDataStore dsGAM ;
       private IGxDataStore dsDefault ;
    }
