@@ -128,7 +128,6 @@ namespace GeneXus.Security.API {
 					GXt_char1 = AV15ExternalToken;
 					new gamexternaltokencompose(context ).execute(  A1067SesExtToken2,  A1127SesExtToken3, out  GXt_char1) ;
 					AV15ExternalToken = GXt_char1;
-					AV12GAMLogoutType = 2;
 					break;
 				}
 				pr_default.close(1);
