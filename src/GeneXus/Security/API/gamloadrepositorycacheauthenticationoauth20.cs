@@ -101,6 +101,7 @@ namespace GeneXus.Security.API
       public SdtCacheRepository_Authentication executeUdp( int aP0_RepositoryID ,
                                                            string aP1_RepAutTypePropToken )
       {
+         aP2_RepositoryAuth = new SdtCacheRepository_Authentication(context);
          execute(aP0_RepositoryID, aP1_RepAutTypePropToken, ref aP2_RepositoryAuth);
          return AV13RepositoryAuth ;
       }
