@@ -124,10 +124,10 @@ namespace GeneXus.Security.API
             }
             else if ( StringUtil.StrCmp(StringUtil.Substring( AV12jsonIn, AV31EndLevel, 1), "\"") != 0 )
             {
-               // Unquoted values such as numbers or true run up to the next comma, or up to the
-               // next closing brace when no comma follows. The length is kept in a short.
+               // Unquoted values such as numbers or true run up to the next comma or the next
+               // closing brace, whichever comes first. The length is kept in a short.
                AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, ",", AV31EndLevel)-AV31EndLevel);
-               if ( ! ( AV10EndJson > 0 ) )
+               if ( ! ( AV10EndJson > 0 ) || ( ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) > 0 ) && ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel)-AV31EndLevel < AV10EndJson ) ) )
                {
                   // A negative comma distance also lands here, when StringSearch returns 0 and 0 -
                   // EndLevel is below zero.
