@@ -128,6 +128,11 @@ namespace Security.Tests
          session = new SdtSessionSDT();
          Assert.Empty(Run(context, Repository(), "CHECK", ref session, token, 3));
          string refresh = session.gxTpr_Refreshtoken;
+         // GET of a device session takes its user from the session, not from the parameters.
+         session = new SdtSessionSDT();
+         ((GxContext)context).RequestHeaders["Authorization"] = "Bearer " + token;
+         Assert.Empty(Run(context, Repository(), "GET", ref session, "", 3, p => p.gxTpr_User = new SdtUserSDT()));
+         Assert.Equal("u1", session.gxTpr_User.gxTpr_Guid);
          Assert.StartsWith("001", refresh);
 
          session = new SdtSessionSDT();

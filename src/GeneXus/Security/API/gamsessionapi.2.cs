@@ -482,7 +482,7 @@ namespace GeneXus.Security.API {
             {
                // A device session (type 3) needs a real user: an empty user GUID or the
                // repository's anonymous user GUID gives error 104 and skips validation.
-               if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_User.gxTpr_Guid)) ) || ( StringUtil.StrCmp(AV43SessionPar.gxTpr_User.gxTpr_Guid, AV13CacheRepository.gxTpr_Anonymoususerguid) == 0 ) )
+               if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV52User.gxTpr_Guid)) ) || ( StringUtil.StrCmp(AV52User.gxTpr_Guid, AV13CacheRepository.gxTpr_Anonymoususerguid) == 0 ) )
                {
                   AV14Error = new SdtErrorSDT(context);
                   AV14Error.gxTpr_Code = 104;
