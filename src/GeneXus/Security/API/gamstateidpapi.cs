@@ -290,6 +290,7 @@ namespace GeneXus.Security.API {
                      pr_default.execute(4, new Object[] {AV23LoginTmpTokenState});
                      pr_default.close(4);
                      pr_default.SmartCacheProvider.SetUpdated("LoginTmp") ;
+                     context.CommitDataStores("gamstateidpapi",pr_default);
                   }
                }
             }
