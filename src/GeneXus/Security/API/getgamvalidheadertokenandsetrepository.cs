@@ -142,6 +142,11 @@ namespace GeneXus.Security.API {
          // Replaces the error collection set up by execute, so the error collection that comes
          // back is the one written by this call.
          new cleanaccesstoken(context ).execute( ref  AV11HeaderToken,  out AV18Errors) ;
+         if ( AV18Errors.Count > 0 )
+         {
+            cleanup();
+            return  ;
+         }
          // The flag passes through a temporary because it is an out argument of the call below and
          // is copied back afterwards.
          GXt_boolean1 = AV13isSSORest;
