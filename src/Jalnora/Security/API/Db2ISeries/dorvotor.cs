@@ -363,6 +363,7 @@ namespace Jalnora.Security.API.Db2ISeries
             // Auditory actions are built by hand into a data-provider SDT, with one item per
             // language taken from the nested cursor, instead of being loaded as a business
             // component.
+            AV24AuditoryActionSDT = new SdtDP_AuditoryActionSDT(context);
             AV24AuditoryActionSDT.gxTpr_Audactdsc = A646AudActDsc;
             AV24AuditoryActionSDT.gxTpr_Audactid = A645AudActId;
             /* Using cursor P00BS7 */
@@ -1615,12 +1616,36 @@ namespace Jalnora.Security.API.Db2ISeries
       {
          /* 'OPEN_FILE_FOR_WRITING' Routine */
          AV41foRes = ((short)context.FileIOInstance.dfwopen( AV34DirPath+AV39file_path, StringUtil.Chr( (byte)(9)), "", 1, ""));
-         // The status codes of these file calls are stored in AV41foRes and overwritten by each
-         // later call. They never set returnInSub, so the checks after S111 do not react to file
-         // errors.
+         // A nonzero status from any of these file calls prints the ">>> Error" marker and sets
+         // returnInSub, so the checks after S111 stop the run.
+         if ( AV41foRes != 0 )
+         {
+            context.StatusMessage( "Could not open file "+AV34DirPath+AV39file_path);
+            context.StatusMessage( ">>> Error");
+            returnInSub = true;
+            if (true) return;
+         }
          AV41foRes = ((short)context.FileIOInstance.dfwptxt( AV45json, 0));
-         AV41foRes = ((short)context.FileIOInstance.dfwnext());
+         if ( AV41foRes == 0 )
+         {
+            AV41foRes = ((short)context.FileIOInstance.dfwnext());
+         }
+         if ( AV41foRes != 0 )
+         {
+            context.FileIOInstance.dfwclose();
+            context.StatusMessage( "Could not write file "+AV34DirPath+AV39file_path);
+            context.StatusMessage( ">>> Error");
+            returnInSub = true;
+            if (true) return;
+         }
          AV41foRes = ((short)context.FileIOInstance.dfwclose());
+         if ( AV41foRes != 0 )
+         {
+            context.StatusMessage( "Could not close file "+AV34DirPath+AV39file_path);
+            context.StatusMessage( ">>> Error");
+            returnInSub = true;
+            if (true) return;
+         }
       }
 
       /// <summary>
@@ -1972,6 +1997,7 @@ namespace Jalnora.Security.API.Db2ISeries
          );
          // The context error code is cleared before the run starts.
          context.Gx_err = 0;
+         returnInSub = false;
       }
 
       /// <summary>
@@ -2088,8 +2114,8 @@ namespace Jalnora.Security.API.Db2ISeries
       private bool AV75isOK ;
       private bool AV80IsUsingCustomRoleList ;
       /// <summary>
-      /// This is never set to true in the code shown, so the returnInSub checks after subroutine
-      /// calls do not fire.
+      /// Set to true by S111 when a file call fails, so the returnInSub checks after subroutine
+      /// calls stop the run.
       /// </summary>
       private bool returnInSub ;
       private bool n130BrwDsc ;
