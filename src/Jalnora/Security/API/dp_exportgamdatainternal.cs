@@ -343,6 +343,7 @@ namespace Jalnora.Security.API
 				AV102GXLvl104 = 1;
 				AV25AuditoryActionSDT.gxTpr_Audactdsc = A646AudActDsc;
 				AV25AuditoryActionSDT.gxTpr_Audactid = A645AudActId;
+				AV25AuditoryActionSDT.gxTpr_Lng.Clear();
 				/* Using cursor P00J87 */
 				pr_default.execute(5, new Object[] {A645AudActId});
 				while ( (pr_default.getStatus(5) != 101) )
