@@ -49,6 +49,7 @@ public class getgeneralsettingenabletracing : GXProcedure
 
 	public SdtGAMGeneralSettingSDT executeUdp( )
 	{
+		aP0_GAMGeneralSettingSDT = new SdtGAMGeneralSettingSDT(context);
 		execute(ref aP0_GAMGeneralSettingSDT);
 		return AV13GAMGeneralSettingSDT ;
 	}
