@@ -144,9 +144,14 @@ namespace Jalnora.Security.API.Db2ISeries
                // anyway.
                AV14RoleIdCollection.Clear();
                // Recursion runs in the shared context so the child call neither reloads data
-               // stores nor closes connections (IsMain is false there); a cycle not yet recorded
-               // in the list could recurse without end.
-               new dp_getlistofrolehierarchy(context ).execute(  AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
+               // stores nor closes connections (IsMain is false there). A child that is already
+               // on the current recursion path is not walked again, so cycles end.
+               if ( ! IsOnPath( A19RoleMemRoleChild) )
+               {
+                  dp_getlistofrolehierarchy GXt_child = new dp_getlistofrolehierarchy(context );
+                  GXt_child.AV22PathRoleIds = ChildPath( );
+                  GXt_child.execute(  AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
+               }
                // Merges the child's subtree into this list, skipping ids already present, so a
                // role reached through two parents appears once.
                S121 ();
@@ -206,6 +211,39 @@ namespace Jalnora.Security.API.Db2ISeries
             }
             AV21GXV2 = (int)(AV21GXV2+1);
          }
+      }
+
+      private bool IsOnPath( long roleId )
+      {
+         if ( roleId == AV11pRoleId )
+         {
+            return true;
+         }
+         if ( AV22PathRoleIds != null )
+         {
+            for ( int i = 1 ; i <= AV22PathRoleIds.Count ; i++ )
+            {
+               if ( (long)(AV22PathRoleIds.GetNumeric(i)) == roleId )
+               {
+                  return true;
+               }
+            }
+         }
+         return false;
+      }
+
+      private IGxCollection ChildPath( )
+      {
+         IGxCollection ids = new GxSimpleCollection();
+         if ( AV22PathRoleIds != null )
+         {
+            for ( int i = 1 ; i <= AV22PathRoleIds.Count ; i++ )
+            {
+               ids.Add(AV22PathRoleIds.GetNumeric(i), 0);
+            }
+         }
+         ids.Add(AV11pRoleId, 0);
+         return ids;
       }
 
       public override void cleanup( )
@@ -273,6 +311,7 @@ namespace Jalnora.Security.API.Db2ISeries
       private IGxCollection AV12RoleHierarchy ;
       [ObjectCollection(ItemType=typeof( double ))]
       private IGxCollection AV14RoleIdCollection ;
+      private IGxCollection AV22PathRoleIds ;
    }
 
    public class dp_getlistofrolehierarchy__default : DataStoreHelperBase, IDataStoreHelper
