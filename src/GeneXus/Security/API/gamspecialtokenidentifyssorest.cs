@@ -7,7 +7,7 @@ namespace GeneXus.Security.API
 {
 /// <summary>
 /// Checks whether a split token carries a single sign-on REST special token. The special token is
-/// expected to look like three "!"-separated parts with SSORT in the middle.
+/// expected to look like three "!"-separated parts with SSORT first (SSORT!repository!clientid).
 /// </summary>
 public class gamspecialtokenidentifyssorest : GXProcedure
 {
@@ -68,12 +68,12 @@ public class gamspecialtokenidentifyssorest : GXProcedure
 		// The pattern is a regex, so the "!" is escaped.
 		AV13SplitString = "\\!";
 		AV9aSpecialTokenSplit = GxRegex.Split(AV12SpecialToken,StringUtil.Trim( AV13SplitString));
-		// Exactly three parts are required. For example, "a!SSORT!b" passes, while "a!SSORT!b!c"
+		// Exactly three parts are required. For example, "SSORT!a!b" passes, while "SSORT!a!b!c"
 		// or "SSORT" fails.
 		if ( AV9aSpecialTokenSplit.Count == 3 )
 		{
 			AV14TokenType = ((string)AV9aSpecialTokenSplit.Item(1));
-			// Surrounding spaces in the middle part are ignored, but the comparison is
+			// Surrounding spaces in the first part are ignored, but the comparison is
 			// case-sensitive, so "ssort" is rejected.
 			if ( StringUtil.StrCmp(StringUtil.Trim( AV14TokenType), "SSORT") == 0 )
 			{
