@@ -146,7 +146,7 @@ namespace GeneXus.Security.API
 					// A new property object is needed after each Add, because the added instance
 					// is not copied and reusing it would change entries already stored.
 					AV27ConnectionProperty = new SdtConnection_Property(context);
-					AV33GXV1 = (int)(AV33GXV1+1);
+					AV33GXV1 = AV33GXV1+1;
 				}
 				// Decrypts the stored fields in place before the connection is added to the
 				// result.

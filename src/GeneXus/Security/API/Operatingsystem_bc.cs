@@ -852,11 +852,11 @@ namespace GeneXus.Security.API {
          obj96.gxTpr_Opesyscreuser_Z = Z936OpeSysCreUser;
          obj96.gxTpr_Opesysupddate_Z = Z937OpeSysUpdDate;
          obj96.gxTpr_Opesysupduser_Z = Z938OpeSysUpdUser;
-         obj96.gxTpr_Opesysid_N = (short)(Convert.ToInt16(n86OpeSysId));
-         obj96.gxTpr_Opesyscredate_N = (short)(Convert.ToInt16(n935OpeSysCreDate));
-         obj96.gxTpr_Opesyscreuser_N = (short)(Convert.ToInt16(n936OpeSysCreUser));
-         obj96.gxTpr_Opesysupddate_N = (short)(Convert.ToInt16(n937OpeSysUpdDate));
-         obj96.gxTpr_Opesysupduser_N = (short)(Convert.ToInt16(n938OpeSysUpdUser));
+         obj96.gxTpr_Opesysid_N = Convert.ToInt16(n86OpeSysId);
+         obj96.gxTpr_Opesyscredate_N = Convert.ToInt16(n935OpeSysCreDate);
+         obj96.gxTpr_Opesyscreuser_N = Convert.ToInt16(n936OpeSysCreUser);
+         obj96.gxTpr_Opesysupddate_N = Convert.ToInt16(n937OpeSysUpdDate);
+         obj96.gxTpr_Opesysupduser_N = Convert.ToInt16(n938OpeSysUpdUser);
          obj96.gxTpr_Mode = Gx_mode;
       }
 
@@ -905,11 +905,11 @@ namespace GeneXus.Security.API {
          Z937OpeSysUpdDate = obj96.gxTpr_Opesysupddate_Z;
          Z938OpeSysUpdUser = obj96.gxTpr_Opesysupduser_Z;
          // Null flags come from the SDT's _N shorts: nonzero means null.
-         n86OpeSysId = (bool)(Convert.ToBoolean(obj96.gxTpr_Opesysid_N));
-         n935OpeSysCreDate = (bool)(Convert.ToBoolean(obj96.gxTpr_Opesyscredate_N));
-         n936OpeSysCreUser = (bool)(Convert.ToBoolean(obj96.gxTpr_Opesyscreuser_N));
-         n937OpeSysUpdDate = (bool)(Convert.ToBoolean(obj96.gxTpr_Opesysupddate_N));
-         n938OpeSysUpdUser = (bool)(Convert.ToBoolean(obj96.gxTpr_Opesysupduser_N));
+         n86OpeSysId = Convert.ToBoolean(obj96.gxTpr_Opesysid_N);
+         n935OpeSysCreDate = Convert.ToBoolean(obj96.gxTpr_Opesyscredate_N);
+         n936OpeSysCreUser = Convert.ToBoolean(obj96.gxTpr_Opesyscreuser_N);
+         n937OpeSysUpdDate = Convert.ToBoolean(obj96.gxTpr_Opesysupddate_N);
+         n938OpeSysUpdUser = Convert.ToBoolean(obj96.gxTpr_Opesysupduser_N);
          Gx_mode = obj96.gxTpr_Mode;
       }
 

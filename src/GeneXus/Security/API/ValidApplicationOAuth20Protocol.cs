@@ -119,7 +119,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 525;
-						AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -130,7 +130,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 525;
-						AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -150,7 +150,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 527;
-						AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -161,7 +161,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 528;
-						AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -187,7 +187,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 527;
-						AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -204,7 +204,7 @@ namespace GeneXus.Security.API
 						{
 							AV11Error = new SdtErrorSDT(context);
 							AV11Error.gxTpr_Code = 528;
-							AV11Error.gxTpr_Message = (string)(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code));
+							AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
 							AV12Errors.Add(AV11Error, 0);
 						}
 						else

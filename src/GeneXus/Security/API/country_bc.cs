@@ -1357,11 +1357,11 @@ namespace GeneXus.Security.API {
 			obj149.gxTpr_Countryupduser_Z = Z771CountryUpdUser;
 			// Null flags are stored as 0 or 1 in the object and turned back into bools in
 			// RowToVars149.
-			obj149.gxTpr_Countryid_N = (short)(Convert.ToInt16(n510CountryId));
-			obj149.gxTpr_Countrycredate_N = (short)(Convert.ToInt16(n768CountryCreDate));
-			obj149.gxTpr_Countrycreuser_N = (short)(Convert.ToInt16(n769CountryCreUser));
-			obj149.gxTpr_Countryupddate_N = (short)(Convert.ToInt16(n770CountryUpdDate));
-			obj149.gxTpr_Countryupduser_N = (short)(Convert.ToInt16(n771CountryUpdUser));
+			obj149.gxTpr_Countryid_N = Convert.ToInt16(n510CountryId);
+			obj149.gxTpr_Countrycredate_N = Convert.ToInt16(n768CountryCreDate);
+			obj149.gxTpr_Countrycreuser_N = Convert.ToInt16(n769CountryCreUser);
+			obj149.gxTpr_Countryupddate_N = Convert.ToInt16(n770CountryUpdDate);
+			obj149.gxTpr_Countryupduser_N = Convert.ToInt16(n771CountryUpdUser);
 			obj149.gxTpr_Mode = Gx_mode;
 		}
 
@@ -1407,11 +1407,11 @@ namespace GeneXus.Security.API {
 			Z769CountryCreUser = obj149.gxTpr_Countrycreuser_Z;
 			Z770CountryUpdDate = obj149.gxTpr_Countryupddate_Z;
 			Z771CountryUpdUser = obj149.gxTpr_Countryupduser_Z;
-			n510CountryId = (bool)(Convert.ToBoolean(obj149.gxTpr_Countryid_N));
-			n768CountryCreDate = (bool)(Convert.ToBoolean(obj149.gxTpr_Countrycredate_N));
-			n769CountryCreUser = (bool)(Convert.ToBoolean(obj149.gxTpr_Countrycreuser_N));
-			n770CountryUpdDate = (bool)(Convert.ToBoolean(obj149.gxTpr_Countryupddate_N));
-			n771CountryUpdUser = (bool)(Convert.ToBoolean(obj149.gxTpr_Countryupduser_N));
+			n510CountryId = Convert.ToBoolean(obj149.gxTpr_Countryid_N);
+			n768CountryCreDate = Convert.ToBoolean(obj149.gxTpr_Countrycredate_N);
+			n769CountryCreUser = Convert.ToBoolean(obj149.gxTpr_Countrycreuser_N);
+			n770CountryUpdDate = Convert.ToBoolean(obj149.gxTpr_Countryupddate_N);
+			n771CountryUpdUser = Convert.ToBoolean(obj149.gxTpr_Countryupduser_N);
 			Gx_mode = obj149.gxTpr_Mode;
 		}
 

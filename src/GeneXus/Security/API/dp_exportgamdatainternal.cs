@@ -423,7 +423,7 @@ namespace GeneXus.Security.API
 				AV100GXV1 = 1;
 				while ( AV100GXV1 <= AV78CustomRoleList.Count )
 				{
-					AV82RoleGUID = ((string)AV78CustomRoleList.Item(AV100GXV1));
+					AV82RoleGUID = AV78CustomRoleList.Item(AV100GXV1);
 					// Each listed GUID starts with an empty collection, so the hierarchy of one
 					// role never leaks into the next.
 					AV83TmpRoleIdCollection.Clear();
@@ -451,9 +451,9 @@ namespace GeneXus.Security.API
 							cleanup();
 							if (true) return;
 						}
-						AV102GXV2 = (int)(AV102GXV2+1);
+						AV102GXV2 = AV102GXV2+1;
 					}
-					AV100GXV1 = (int)(AV100GXV1+1);
+					AV100GXV1 = AV100GXV1+1;
 				}
 				AV80IsUsingCustomRoleList = true;
 			}
@@ -471,12 +471,12 @@ namespace GeneXus.Security.API
 			AV103GXV3 = 1;
 			while ( AV103GXV3 <= AV31charCollection.Count )
 			{
-				AV29char = ((string)AV31charCollection.Item(AV103GXV3));
+				AV29char = AV31charCollection.Item(AV103GXV3);
 				if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV29char))) )
 				{
 					AV13AppGUIDCollection.Add(AV29char, 0);
 				}
-				AV103GXV3 = (int)(AV103GXV3+1);
+				AV103GXV3 = AV103GXV3+1;
 			}
 			AV35DirPath = AV69TargetDir;
 			// Makes sure the folder ends in "/", so file names can be appended directly. "out"
@@ -1291,7 +1291,7 @@ namespace GeneXus.Security.API
 					cleanup();
 					if (true) return;
 				}
-				AV95PrintMessage = StringUtil.Chr( 13) + StringUtil.Chr( 10) + AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( (decimal)(A604AppMnuId), 12, 0)) + " AppMenuOptions" + AV96EXPRT_START_MSG;
+				AV95PrintMessage = StringUtil.Chr( 13) + StringUtil.Chr( 10) + AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( A604AppMnuId, 12, 0)) + " AppMenuOptions" + AV96EXPRT_START_MSG;
 				/* Execute user subroutine: S121 */
 				S121 ();
 				if ( returnInSub )
@@ -1345,11 +1345,11 @@ namespace GeneXus.Security.API
 				if ( AV43foRes == 0 )
 				{
 					context.StatusMessage( AV67SUBITEM_MSG+AV47jind+AV38EXPORT_RESULT_MSG+"AppMenuOption");
-					context.StatusMessage( AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( (decimal)(A604AppMnuId), 12, 0)) + " AppMenuOption export OK.");
+					context.StatusMessage( AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( A604AppMnuId, 12, 0)) + " AppMenuOption export OK.");
 				}
 				else
 				{
-					context.StatusMessage( AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( (decimal)(A604AppMnuId), 12, 0)) + " AppMenuOption export ERROR.");
+					context.StatusMessage( AV67SUBITEM_MSG + "AppMenu: " + StringUtil.Trim( StringUtil.Str( A604AppMnuId, 12, 0)) + " AppMenuOption export ERROR.");
 				}
 				// The outer counter counts menus. Options are counted separately in jind.
 				AV44ind = (short)(AV44ind+1);
@@ -2202,7 +2202,7 @@ namespace GeneXus.Security.API
 			// included in the message.
 			if ( AV43foRes != 0 )
 			{
-				context.StatusMessage( "Json error in "+StringUtil.Trim( AV86operation)+" - Code:"+StringUtil.Str( (decimal)(AV98File.ErrCode), 10, 2)+context.GetMessage( " - Description:", "")+AV98File.ErrDescription+" - json:"+StringUtil.Trim( AV48json));
+				context.StatusMessage( "Json error in "+StringUtil.Trim( AV86operation)+" - Code:"+StringUtil.Str( AV98File.ErrCode, 10, 2)+context.GetMessage( " - Description:", "")+AV98File.ErrDescription+" - json:"+StringUtil.Trim( AV48json));
 				AV87isError = true;
 			}
 			AV95PrintMessage = AV48json;
@@ -2227,7 +2227,7 @@ namespace GeneXus.Security.API
 			AV45Index = 1;
 			while ( AV45Index <= AV34CountryIdCollection.Count )
 			{
-				if ( StringUtil.StrCmp(AV33CountryId, ((string)AV34CountryIdCollection.Item(AV45Index))) == 0 )
+				if ( StringUtil.StrCmp(AV33CountryId, AV34CountryIdCollection.Item(AV45Index)) == 0 )
 				{
 					AV8AddToCollection = false;
 					if (true) break;

@@ -155,7 +155,7 @@ namespace GeneXus.Security.API
                AV9IsIn = true;
                if (true) break;
             }
-            AV18GXV1 = (int)(AV18GXV1+1);
+            AV18GXV1 = AV18GXV1+1;
          }
       }
 
@@ -177,7 +177,7 @@ namespace GeneXus.Security.API
             {
                AV12RoleHierarchy.Add(AV15tmpRoleId, 0);
             }
-            AV19GXV2 = (int)(AV19GXV2+1);
+            AV19GXV2 = AV19GXV2+1;
          }
       }
 

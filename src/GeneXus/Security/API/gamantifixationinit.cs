@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
          {
             // Traces the SetCookie result code beside the identifier, to help when the cookie is
             // not accepted.
-            context.StatusMessage( "GAMTrace-GAMAntiFixationInit - "+StringUtil.Str( (decimal)(AV12res), 4, 0)+context.GetMessage( "   Value:", "")+StringUtil.Trim( AV10GUIDString));
+            context.StatusMessage( "GAMTrace-GAMAntiFixationInit - "+StringUtil.Str( AV12res, 4, 0)+context.GetMessage( "   Value:", "")+StringUtil.Trim( AV10GUIDString));
          }
          cleanup();
       }

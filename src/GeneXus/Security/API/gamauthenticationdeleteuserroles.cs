@@ -71,7 +71,7 @@ namespace GeneXus.Security.API
 			if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMAuthenticationDeleteUserRoles ====== START ---") ;
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0)) ;
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( AV8CacheRepository.gxTpr_Id, 9, 0)) ;
 				context.StatusMessage( "GAMTrace-Parm2:"+AV10UserGUID) ;
 			}
 			// Counting starts at zero again, so the result holds only the rows removed by this
@@ -104,7 +104,7 @@ namespace GeneXus.Security.API
 			pr_default.SmartCacheProvider.SetUpdated("UserRepository");
 			if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 			{
-				context.StatusMessage( "GAMTrace-&CountDeletedRoles:"+StringUtil.Str( (decimal)(AV11CountDeletedRoles), 4, 0)) ;
+				context.StatusMessage( "GAMTrace-&CountDeletedRoles:"+StringUtil.Str( AV11CountDeletedRoles, 4, 0)) ;
 				context.StatusMessage( "GAMTrace-==++-GAMAuthenticationDeleteUserRoles ====== END !!!") ;
 			}
 			cleanup();

@@ -78,7 +78,7 @@ namespace GeneXus.Security.API
                AV8Error.gxTpr_Message = StringUtil.Trim( AV11Message.gxTpr_Description);
                AV9Errors.Add(AV8Error, 0);
             }
-            AV12GXV1 = (int)(AV12GXV1+1);
+            AV12GXV1 = AV12GXV1+1;
          }
          cleanup();
       }

@@ -42,7 +42,7 @@ namespace GeneXus.Security.API
          AV11Key = "";
          if ( AV9ApplicationId != 0 )
          {
-            AV11Key = StringUtil.Trim( StringUtil.Str( (decimal)(AV9ApplicationId), 12, 0)) + "." + StringUtil.Trim( AV10PermissionName);
+            AV11Key = StringUtil.Trim( StringUtil.Str( AV9ApplicationId, 12, 0)) + "." + StringUtil.Trim( AV10PermissionName);
          }
          new gamremovecache(context ).execute( AV8CacheRepository, "com.genexus.gam.apppermission", "", AV11Key) ;
          cleanup();

@@ -46,7 +46,7 @@ namespace GeneXus.Security.API
          AV13Key = "";
          if ( ! AV12AllUsers )
          {
-            AV13Key = StringUtil.Trim( AV9UserGUID) + "." + StringUtil.Trim( StringUtil.Str( (decimal)(AV10ApplicationId), 12, 0)) + "." + StringUtil.Trim( AV11PermissionName);
+            AV13Key = StringUtil.Trim( AV9UserGUID) + "." + StringUtil.Trim( StringUtil.Str( AV10ApplicationId, 12, 0)) + "." + StringUtil.Trim( AV11PermissionName);
          }
          new gamremovecache(context ).execute( AV8CacheRepository, "com.genexus.gam.userapppermission", "", AV13Key) ;
          cleanup();

@@ -96,7 +96,7 @@ namespace GeneXus.Security.API
          if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-==+++GAMDetectLoginDeviceAndAutoRegister ====== START ---" );
-            context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0) );
+            context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( AV8CacheRepository.gxTpr_Id, 9, 0) );
             context.StatusMessage( "GAMTrace-Parm2:"+AV9Session.ToJSonString(false, true) );
          }
          // Reset here as well so a reused instance never reports a previous result.

@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
 				if (new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled())
 				{
 					AV19GAMDictionary = new SdtGAMDictionary(context);
-					AV19GAMDictionary.set("Parm1", StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0));
+					AV19GAMDictionary.set("Parm1", StringUtil.Str( AV8CacheRepository.gxTpr_Id, 9, 0));
 					AV19GAMDictionary.set("Parm2", AV17Session);
 					new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV20Pgmname, 5, AV19GAMDictionary.tojsonstring());
 				}

@@ -157,7 +157,7 @@ namespace GeneXus.Security.API
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationOauth20OpenIdConnect ====== START ---") ;
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV9CacheRepository.gxTpr_Id), 9, 0)) ;
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( AV9CacheRepository.gxTpr_Id, 9, 0)) ;
 				context.StatusMessage( "GAMTrace-Parm2:"+AV8AuthenticationType.ToJSonString(false, true)) ;
 				// The raw ID token is never traced. Only "***" is shown, to mark that it was
 				// present.
@@ -169,7 +169,7 @@ namespace GeneXus.Security.API
 			AV10CertificateFile = new GxFile(context.GetPhysicalPath());
 			AV10CertificateFile.Source = AV8AuthenticationType.gxTpr_Oauth20.gxTpr_Authorize.gxTpr_Openidconnectauthentication.gxTpr_Certificatepathfilename;
 			AV45Now = DateTimeUtil.Now( context);
-			AV44IsCertificateValid = (bool)(false);
+			AV44IsCertificateValid = false;
 			if ( AV10CertificateFile.Exists() )
 			{
 				AV23OIDCServerCertificate.load(AV8AuthenticationType.gxTpr_Oauth20.gxTpr_Authorize.gxTpr_Openidconnectauthentication.gxTpr_Certificatepathfilename);
@@ -267,7 +267,7 @@ namespace GeneXus.Security.API
 					}
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 519;
-					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 					AV12Errors.Add(AV11Error, 0);
 				}
 			}
@@ -308,7 +308,7 @@ namespace GeneXus.Security.API
 						}
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 511;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -316,7 +316,7 @@ namespace GeneXus.Security.API
 				{
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 510;
-					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 					AV12Errors.Add(AV11Error, 0);
 				}
 			}
@@ -472,7 +472,7 @@ namespace GeneXus.Security.API
 			{
 				AV11Error = new SdtErrorSDT(context);
 				AV11Error.gxTpr_Code = 512;
-				AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+				AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 				AV12Errors.Add(AV11Error, 0);
 			}
 			else
@@ -485,7 +485,7 @@ namespace GeneXus.Security.API
 				{
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 513;
-					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 					AV12Errors.Add(AV11Error, 0);
 				}
 				// Errors the JWT library raises are reported as 514. A signature that simply does
@@ -499,7 +499,7 @@ namespace GeneXus.Security.API
 					}
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 514;
-					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+					AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 					AV12Errors.Add(AV11Error, 0);
 				}
 				else
@@ -508,7 +508,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 515;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 					else
@@ -532,7 +532,7 @@ namespace GeneXus.Security.API
 							{
 								AV11Error = new SdtErrorSDT(context);
 								AV11Error.gxTpr_Code = 516;
-								AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+								AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 								AV12Errors.Add(AV11Error, 0);
 							}
 						}

@@ -97,9 +97,9 @@ namespace GeneXus.Security.API
          if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
          {
             AV34GAMDictionary = new SdtGAMDictionary(context);
-            AV34GAMDictionary.set("Parm1", (System.Object)(AV13GAMExternalAuthenticationService));
-            AV34GAMDictionary.set("Parm2", (System.Object)(AV9AuthenticationExternalSignout));
-            new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+            AV34GAMDictionary.set("Parm1", AV13GAMExternalAuthenticationService);
+            AV34GAMDictionary.set("Parm2", AV9AuthenticationExternalSignout);
+            new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
          }
          AV27httpClient = new GxHttpClient( context);
          AV29IDPSigoutURL = AV9AuthenticationExternalSignout.gxTpr_Url;
@@ -156,9 +156,9 @@ namespace GeneXus.Security.API
             if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
-               AV34GAMDictionary.set("Header_Key", (System.Object)(AV9AuthenticationExternalSignout.gxTpr_Header_key));
-               AV34GAMDictionary.set("Header_Value", (System.Object)(AV9AuthenticationExternalSignout.gxTpr_Header_value));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Content-type"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("Header_Key", AV9AuthenticationExternalSignout.gxTpr_Header_key);
+               AV34GAMDictionary.set("Header_Value", AV9AuthenticationExternalSignout.gxTpr_Header_value);
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Content-type"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             AV27httpClient.AddHeader(AV9AuthenticationExternalSignout.gxTpr_Header_key, AV9AuthenticationExternalSignout.gxTpr_Header_value);
          }
@@ -171,8 +171,8 @@ namespace GeneXus.Security.API
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
                // Only the masked token goes to the log; the real value goes into the header.
-               AV34GAMDictionary.set("Authorization", (System.Object)(new generatelogmaskkeys(context).executeUdp( AV32TagAuthorization)));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Header-Authorization"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("Authorization", new generatelogmaskkeys(context).executeUdp( AV32TagAuthorization));
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Header-Authorization"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             AV27httpClient.AddHeader("Authorization", AV32TagAuthorization);
          }
@@ -181,9 +181,9 @@ namespace GeneXus.Security.API
             if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
-               AV34GAMDictionary.set("UserID_Name", (System.Object)(AV9AuthenticationExternalSignout.gxTpr_Userid_name));
-               AV34GAMDictionary.set("UserExternalID", (System.Object)(AV13GAMExternalAuthenticationService.gxTpr_Userexternalid));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Header-UserID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("UserID_Name", AV9AuthenticationExternalSignout.gxTpr_Userid_name);
+               AV34GAMDictionary.set("UserExternalID", AV13GAMExternalAuthenticationService.gxTpr_Userexternalid);
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Header-UserID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             AV27httpClient.AddHeader(AV9AuthenticationExternalSignout.gxTpr_Userid_name, AV13GAMExternalAuthenticationService.gxTpr_Userexternalid);
          }
@@ -205,8 +205,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Accesstoken_name, (System.Object)(new generatelogmaskkeys(context).executeUdp( AV13GAMExternalAuthenticationService.gxTpr_Externaltoken)));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-AccessToken"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Accesstoken_name, new generatelogmaskkeys(context).executeUdp( AV13GAMExternalAuthenticationService.gxTpr_Externaltoken));
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-AccessToken"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_Accesstoken_name, StringUtil.Trim( AV13GAMExternalAuthenticationService.gxTpr_Externaltoken));
             }
@@ -215,8 +215,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Clientid_name, (System.Object)(AV13GAMExternalAuthenticationService.gxTpr_Clientid));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-ClientID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Clientid_name, AV13GAMExternalAuthenticationService.gxTpr_Clientid);
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-ClientID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_Clientid_name, AV13GAMExternalAuthenticationService.gxTpr_Clientid);
             }
@@ -225,8 +225,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Clientsecret_name, (System.Object)(new generatelogmaskkeys(context).executeUdp( AV13GAMExternalAuthenticationService.gxTpr_Clientsecret)));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-ClientSecret"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Clientsecret_name, new generatelogmaskkeys(context).executeUdp( AV13GAMExternalAuthenticationService.gxTpr_Clientsecret));
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-ClientSecret"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_Clientsecret_name, AV13GAMExternalAuthenticationService.gxTpr_Clientsecret);
             }
@@ -235,8 +235,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_State_name, (System.Object)(AV12APIStateClientPar.gxTpr_Gamtokenstate));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-State"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_State_name, AV12APIStateClientPar.gxTpr_Gamtokenstate);
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-State"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_State_name, StringUtil.Trim( AV12APIStateClientPar.gxTpr_Gamtokenstate));
             }
@@ -245,8 +245,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Userid_name, (System.Object)(AV13GAMExternalAuthenticationService.gxTpr_Userexternalid));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-UserID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Userid_name, AV13GAMExternalAuthenticationService.gxTpr_Userexternalid);
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-UserID"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_Userid_name, AV13GAMExternalAuthenticationService.gxTpr_Userexternalid);
             }
@@ -255,8 +255,8 @@ namespace GeneXus.Security.API
                if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
                {
                   AV34GAMDictionary = new SdtGAMDictionary(context);
-                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Redirecturl_name, (System.Object)(AV11callbackURL));
-                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-RedirectURL-Post"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+                  AV34GAMDictionary.set(AV9AuthenticationExternalSignout.gxTpr_Redirecturl_name, AV11callbackURL);
+                  new GeneXus.Core.genexus.common.SdtLog(context).write("Add-RedirectURL-Post"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
                }
                AV27httpClient.AddVariable(AV9AuthenticationExternalSignout.gxTpr_Redirecturl_name, AV11callbackURL);
             }
@@ -327,11 +327,11 @@ namespace GeneXus.Security.API
             if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
-               AV34GAMDictionary.set("URL", (System.Object)(AV29IDPSigoutURL));
+               AV34GAMDictionary.set("URL", AV29IDPSigoutURL);
                // The response is logged here before any request is made, so on this path it is
                // always empty.
-               AV34GAMDictionary.set("Response", (System.Object)(AV23ResultHttpC));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("Response", AV23ResultHttpC);
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV28URLParameters)) )
             {
@@ -352,9 +352,9 @@ namespace GeneXus.Security.API
             if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
-               AV34GAMDictionary.set("URL", (System.Object)(AV29IDPSigoutURL));
-               AV34GAMDictionary.set("Response", (System.Object)(AV23ResultHttpC));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout-POST"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("URL", AV29IDPSigoutURL);
+               AV34GAMDictionary.set("Response", AV23ResultHttpC);
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout-POST"+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             // Only status 200 counts as success; any other status, including other 2xx codes, is
             // logged and turned into an error.
@@ -388,8 +388,8 @@ namespace GeneXus.Security.API
             if ( ( AV35CacheRepository.gxTpr_Enabletracing > 0 ) && ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()) )
             {
                AV34GAMDictionary = new SdtGAMDictionary(context);
-               AV34GAMDictionary.set("URL", (System.Object)(AV29IDPSigoutURL));
-               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout-GET"+GeneXus.Programs.genexussecuritycommon.gxdomaingamaccessmethod.getDescription(context,AV9AuthenticationExternalSignout.gxTpr_Method)+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, (Object)(AV34GAMDictionary.tojsonstring()));
+               AV34GAMDictionary.set("URL", AV29IDPSigoutURL);
+               new GeneXus.Core.genexus.common.SdtLog(context).write("Signout-GET"+GeneXus.Programs.genexussecuritycommon.gxdomaingamaccessmethod.getDescription(context,AV9AuthenticationExternalSignout.gxTpr_Method)+AV16TraceTXT, "$genexus.security.api."+AV14Pgmname, 5, AV34GAMDictionary.tojsonstring());
             }
             // For GET no request is made here; the caller has to redirect the browser to this
             // address.

@@ -368,7 +368,7 @@ namespace GeneXus.Security.API
                      // Each role keeps the position of its id in the response, and that position
                      // is what property values are matched against below.
                      AV15GAMExternalAuthenticationUserRoles.Add(AV16GAMExternalAuthenticationUserRoleSDT, 0);
-                     AV35GXV1 = (int)(AV35GXV1+1);
+                     AV35GXV1 = AV35GXV1+1;
                   }
                   AV10CountExternalRoles = (short)(AV15GAMExternalAuthenticationUserRoles.Count);
                   // Properties are only gathered when at least one role id was found; with no
@@ -415,11 +415,11 @@ namespace GeneXus.Security.API
                                     AV26RolePropertySimpleSDT.gxTpr_Value = AV27RolePropValue;
                                     ((SdtGAMExternalAuthenticationUserRoleSDT)AV15GAMExternalAuthenticationUserRoles.Item(AV18i)).gxTpr_Properties.Add(AV26RolePropertySimpleSDT, 0);
                                  }
-                                 AV37GXV3 = (int)(AV37GXV3+1);
+                                 AV37GXV3 = AV37GXV3+1;
                               }
                            }
                         }
-                        AV36GXV2 = (int)(AV36GXV2+1);
+                        AV36GXV2 = AV36GXV2+1;
                      }
                      if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
                      {

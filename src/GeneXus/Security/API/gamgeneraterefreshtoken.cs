@@ -74,7 +74,7 @@ namespace GeneXus.Security.API
 			// The renewal number is trimmed and padded to the 3 digits the reader takes back: for 7
 			// the prefix is "007" and the token part follows. A token shorter than 36 characters
 			// gives a shorter result.
-			AV9RefreshToken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0)), 3, "0")+StringUtil.Substring( AV10Token, 1, 36);
+			AV9RefreshToken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( AV8RefreshNro, 4, 0)), 3, "0")+StringUtil.Substring( AV10Token, 1, 36);
 			cleanup();
 		}
 		public override void cleanup( )

@@ -94,7 +94,7 @@ namespace GeneXus.Security.API
 						// read.
 						if (true) break;
 					}
-					AV13GXV1 = (int)(AV13GXV1+1);
+					AV13GXV1 = AV13GXV1+1;
 				}
 			}
 			cleanup();

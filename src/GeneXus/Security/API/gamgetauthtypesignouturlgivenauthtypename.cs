@@ -106,7 +106,7 @@ namespace GeneXus.Security.API
 						// name matches, the returned object keeps its default empty fields.
 						if (true) break;
 					}
-					AV13GXV1 = (int)(AV13GXV1+1);
+					AV13GXV1 = AV13GXV1+1;
 				}
 			}
 			cleanup();

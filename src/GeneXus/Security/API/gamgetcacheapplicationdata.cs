@@ -54,7 +54,7 @@ namespace GeneXus.Security.API
          if ( 0 != AV9AppId )
          {
             AV13Cursor = 0;
-            AV14Value = StringUtil.Trim( StringUtil.Str( (decimal)(AV9AppId), 12, 0));
+            AV14Value = StringUtil.Trim( StringUtil.Str( AV9AppId, 12, 0));
          }
          else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV10AppGUID)) )
          {
@@ -78,7 +78,7 @@ namespace GeneXus.Security.API
             AV13Cursor = 1;
             AV14Value = StringUtil.Trim( AV10AppGUID);
          }
-         AV15GAMCacheKey = StringUtil.Trim( StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0)) + "-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV13Cursor), 1, 0)) + "-" + AV14Value;
+         AV15GAMCacheKey = StringUtil.Trim( StringUtil.Str( AV8CacheRepository.gxTpr_Id, 9, 0)) + "-" + StringUtil.Trim( StringUtil.Str( AV13Cursor, 1, 0)) + "-" + AV14Value;
          new gamgetcache(context ).execute( AV8CacheRepository, "com.genexus.gam.applications", "", ref  AV15GAMCacheKey, out  AV16Cache, out  AV17GAMCacheValue) ;
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV17GAMCacheValue)) )
          {

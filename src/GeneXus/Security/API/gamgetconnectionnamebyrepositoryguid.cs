@@ -110,7 +110,7 @@ namespace GeneXus.Security.API {
                AV19CacheConnectionCli.gxTpr_Language = AV11Connection.gxTpr_Language;
                if (true) break;
             }
-            AV23GXV1 = (int)(AV23GXV1+1);
+            AV23GXV1 = AV23GXV1+1;
          }
          // A blank name, including a matching connection whose name is blank, counts as not found
          // and produces error 30.

@@ -70,7 +70,7 @@ namespace GeneXus.Security.API
 			if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMLoadSession ====== START  ---") ;
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Id), 9, 0))) ;
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( AV14CacheRepository.gxTpr_Id, 9, 0))) ;
 			}
 			GXt_boolean1 = AV9isFromDevice;
 			new gamaccessfromdevice(context ).execute( out  AV10OauthToken, out  AV18AppClientID, out  GXt_boolean1) ;

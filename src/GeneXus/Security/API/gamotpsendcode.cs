@@ -86,7 +86,7 @@ namespace GeneXus.Security.API
 			if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMOTPSendCode ====== START ---") ;
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( (decimal)(AV10CacheRepository.gxTpr_Id), 9, 0))) ;
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( AV10CacheRepository.gxTpr_Id, 9, 0))) ;
 				context.StatusMessage( "GAMTrace-Parm2:"+AV9AuthenticationType.ToJSonString(false, true)) ;
 			}
 			AV21isSendOK = false ;

@@ -160,7 +160,7 @@ namespace GeneXus.Security.API {
          {
             if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
             {
-               context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" "+"Server Logout - Parm_isServerIP:"+StringUtil.Str( (decimal)(AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_isserverip), 4, 0)+context.GetMessage( "   Parm_FirstCall:", "")+StringUtil.Str( (decimal)(AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_firstcall), 4, 0));
+               context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" "+"Server Logout - Parm_isServerIP:"+StringUtil.Str( AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_isserverip, 4, 0)+context.GetMessage( "   Parm_FirstCall:", "")+StringUtil.Str( AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_firstcall, 4, 0));
             }
             // Errors is still empty here because it was freshly created by execute; isOK stays
             // true unless the redirect check below adds an error.
@@ -450,7 +450,7 @@ namespace GeneXus.Security.API {
             // provider's token and must end it, then redirect to the provider.
             if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
             {
-               context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" "+"Client Logout - Parm_isServerIP:"+StringUtil.Str( (decimal)(AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_isserverip), 4, 0)+context.GetMessage( "   Parm_FirstCall:", "")+StringUtil.Str( (decimal)(AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_firstcall), 4, 0));
+               context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" "+"Client Logout - Parm_isServerIP:"+StringUtil.Str( AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_isserverip, 4, 0)+context.GetMessage( "   Parm_FirstCall:", "")+StringUtil.Str( AV23GAMExternalAuthenticatinInputSDT.gxTpr_Parm_firstcall, 4, 0));
             }
             // An empty received token does nothing at all, leaving RedirToURL empty.
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV44TokenToFinish)) )
@@ -537,7 +537,7 @@ namespace GeneXus.Security.API {
                   }
                   if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
                   {
-                     context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" ApplicationId:"+StringUtil.Trim( StringUtil.Str( (decimal)(AV40SesAppId), 12, 0))+context.GetMessage( "   &AuthenticationTypeName:", "")+AV62AuthenticationTypeName+context.GetMessage( "   ClientId:", "")+AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid);
+                     context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" ApplicationId:"+StringUtil.Trim( StringUtil.Str( AV40SesAppId, 12, 0))+context.GetMessage( "   &AuthenticationTypeName:", "")+AV62AuthenticationTypeName+context.GetMessage( "   ClientId:", "")+AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid);
                   }
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid)) )
                   {
@@ -688,7 +688,7 @@ namespace GeneXus.Security.API {
          }
          // Example: client URL c, token t, state s gives
          // redirect_uri=c&token=t&first_call=0&state=s.
-         AV28GAMRemoteParam = StringUtil.Format( "redirect_uri=%1&token=%2&first_call=%3&state=%4", StringUtil.Trim( AV72LoginTmpRemotePar.gxTpr_Clienturl), StringUtil.Trim( AV44TokenToFinish), StringUtil.LTrimStr( (decimal)(AV22FirstCall), 4, 0), AV72LoginTmpRemotePar.gxTpr_State, "", "", "", "", "");
+         AV28GAMRemoteParam = StringUtil.Format( "redirect_uri=%1&token=%2&first_call=%3&state=%4", StringUtil.Trim( AV72LoginTmpRemotePar.gxTpr_Clienturl), StringUtil.Trim( AV44TokenToFinish), StringUtil.LTrimStr( AV22FirstCall, 4, 0), AV72LoginTmpRemotePar.gxTpr_State, "", "", "", "", "");
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9AppCliEncKey)) )
          {
             // With a key the receiver gets only key=<encoded cipher text>, and must hold the same
@@ -719,7 +719,7 @@ namespace GeneXus.Security.API {
          {
             // Example: client id X, server_ip 1 gives
             // ?oauth=signout&client_id=X&server_ip=1&redirect_uri=...
-            AV71ServerURL = AV71ServerURL + StringUtil.Format( "oauth=signout&client_id=%1&server_ip=%2&%3", StringUtil.Trim( AV12ApplicationCliId), StringUtil.LTrimStr( (decimal)(AV34isServerIP), 4, 0), AV28GAMRemoteParam, "", "", "", "", "", "");
+            AV71ServerURL = AV71ServerURL + StringUtil.Format( "oauth=signout&client_id=%1&server_ip=%2&%3", StringUtil.Trim( AV12ApplicationCliId), StringUtil.LTrimStr( AV34isServerIP, 4, 0), AV28GAMRemoteParam, "", "", "", "", "", "");
          }
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV37RedirectRepositoryGUID)) )
          {
@@ -747,7 +747,7 @@ namespace GeneXus.Security.API {
          {
             // The log is written after RedirToURL is set, so the entry shows the URL actually
             // returned.
-            new gamgenerategenerallog(context ).execute(  AV83Pgmname,  ("Single Logout tries to detect IDP URL from Application:"+AV11Application.ToJSonString(false, true)+context.GetMessage( " - &RedirToURL:", "")+AV39RedirToURL+context.GetMessage( " - &SesAppId:", "")+StringUtil.Trim( StringUtil.Str( (decimal)(AV40SesAppId), 12, 0)))) ;
+            new gamgenerategenerallog(context ).execute(  AV83Pgmname,  ("Single Logout tries to detect IDP URL from Application:"+AV11Application.ToJSonString(false, true)+context.GetMessage( " - &RedirToURL:", "")+AV39RedirToURL+context.GetMessage( " - &SesAppId:", "")+StringUtil.Trim( StringUtil.Str( AV40SesAppId, 12, 0)))) ;
          }
       }
 

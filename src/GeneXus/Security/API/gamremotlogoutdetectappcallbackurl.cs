@@ -72,7 +72,7 @@ namespace GeneXus.Security.API
 			if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMRemotLogoutDetectAppCallbackURL ====== START ---");
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV10CacheRepository.gxTpr_Id), 9, 0));
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( AV10CacheRepository.gxTpr_Id, 9, 0));
 				context.StatusMessage( "GAMTrace-Parm2:"+StringUtil.Trim( AV19Application.gxTpr_Clientcallbackurl));
 				context.StatusMessage( "GAMTrace-Parm3:"+StringUtil.Trim( AV15SesURL));
 			}

@@ -45,7 +45,7 @@ namespace GeneXus.Security.API
          {
             AV13AreaKey = StringUtil.Trim( AV9CacheName) + StringUtil.Trim( AV10AdditionalName);
             AV14Generation = (long)(NumberUtil.Val( AV12Cache.Get(AV13AreaKey), "."));
-            AV12Cache.Set(AV13AreaKey, StringUtil.Trim( StringUtil.Str( (decimal)(AV14Generation+1), 18, 0)), 0);
+            AV12Cache.Set(AV13AreaKey, StringUtil.Trim( StringUtil.Str( AV14Generation+1, 18, 0)), 0);
          }
          else
          {

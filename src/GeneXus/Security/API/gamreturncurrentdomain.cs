@@ -98,7 +98,7 @@ namespace GeneXus.Security.API
                   // On https only 443 is left out, so a port of 0 would still be written as ":0".
                   if ( ! ( AV12URLExecute.ServerPort == 443 ) )
                   {
-                     AV8CurrentPort = ":" + StringUtil.Trim( StringUtil.Str( (decimal)(AV12URLExecute.ServerPort), 10, 0));
+                     AV8CurrentPort = ":" + StringUtil.Trim( StringUtil.Str( AV12URLExecute.ServerPort, 10, 0));
                   }
                }
                else
@@ -107,7 +107,7 @@ namespace GeneXus.Security.API
                   // ":8080".
                   if ( ( AV12URLExecute.ServerPort != 80 ) && ( AV12URLExecute.ServerPort != 0 ) )
                   {
-                     AV8CurrentPort = ":" + StringUtil.Trim( StringUtil.Str( (decimal)(AV12URLExecute.ServerPort), 10, 0));
+                     AV8CurrentPort = ":" + StringUtil.Trim( StringUtil.Str( AV12URLExecute.ServerPort, 10, 0));
                   }
                }
                AV14CurrentURL += AV8CurrentPort;

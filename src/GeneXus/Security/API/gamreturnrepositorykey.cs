@@ -44,7 +44,7 @@ namespace GeneXus.Security.API
 
       protected override void ExecutePrivate( )
       {
-         AV13Text = AV8Prefix + StringUtil.Trim( AV9RepVer) + AV10Separator + StringUtil.Trim( StringUtil.Str( (decimal)(AV11RepUpg), 4, 0));
+         AV13Text = AV8Prefix + StringUtil.Trim( AV9RepVer) + AV10Separator + StringUtil.Trim( StringUtil.Str( AV11RepUpg, 4, 0));
          using ( System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create() )
          {
             AV12Repkey = BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(AV13Text))).Replace("-", "").Substring(0, 32);

@@ -39,7 +39,7 @@ namespace GeneXus.Security.API {
       {
          if ( ( AV11SessionPar.gxTpr_Rememberuser > 0 ) && ( StringUtil.StrCmp(AV8CacheRepository.gxTpr_Userremembermetype, "None") != 0 ) )
          {
-            AV13Value = StringUtil.Trim( StringUtil.Str( (decimal)(AV11SessionPar.gxTpr_Rememberuser), 4, 0)) + "," + StringUtil.Trim( AV12Session.gxTpr_Token);
+            AV13Value = StringUtil.Trim( StringUtil.Str( AV11SessionPar.gxTpr_Rememberuser, 4, 0)) + "," + StringUtil.Trim( AV12Session.gxTpr_Token);
             new gamcookieapi(context ).execute(  "set",  "GAMRememberUser", ref  AV13Value,  DateTimeUtil.TAdd( DateTimeUtil.Now( context), 86400*AV8CacheRepository.gxTpr_Userremembermetimeout), ref  AV14Errors) ;
          }
          cleanup();

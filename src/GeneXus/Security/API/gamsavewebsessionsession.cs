@@ -72,7 +72,7 @@ namespace GeneXus.Security.API
 			if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMSaveWebSessionSession ====== START ---") ;
-				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0))) ;
+				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( AV8CacheRepository.gxTpr_Id, 9, 0))) ;
 				context.StatusMessage( "GAMTrace-Parm2:"+StringUtil.BoolToStr( AV10isSaveWebSession)) ;
 				context.StatusMessage( "GAMTrace-Parm3:"+ AV13Session.ToJSonString(false, true)) ;
 			}

@@ -158,7 +158,7 @@ namespace GeneXus.Security.API
          }
          if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
          {
-            context.StatusMessage( "GAMTrace-"+StringUtil.Trim( AV29TraceTXT)+" - Label:"+StringUtil.Trim( AV13jsonLabelName)+context.GetMessage( " From:", "")+StringUtil.Trim( StringUtil.Str( (decimal)(AV31EndLevel), 6, 0))+"  Value:"+AV15jsonValueResponse);
+            context.StatusMessage( "GAMTrace-"+StringUtil.Trim( AV29TraceTXT)+" - Label:"+StringUtil.Trim( AV13jsonLabelName)+context.GetMessage( " From:", "")+StringUtil.Trim( StringUtil.Str( AV31EndLevel, 6, 0))+"  Value:"+AV15jsonValueResponse);
          }
          // A label whose real value is the text Not_Found would be reported as not found.
          if ( StringUtil.StrCmp(AV15jsonValueResponse, "Not_Found") != 0 )

@@ -130,7 +130,7 @@ namespace GeneXus.Security.API
 					// An empty string value still adds an entry, since the quote pattern needs at
 					// least one character and leaves "" as is.
 					AV21Values.Add(AV18Temp, 0);
-					AV24GXV1 = (int)(AV24GXV1+1);
+					AV24GXV1 = AV24GXV1+1;
 				}
 			}
 			else

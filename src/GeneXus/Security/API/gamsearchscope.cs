@@ -82,7 +82,7 @@ namespace GeneXus.Security.API {
 					// Stops at the first match since only existence is reported.
 					if (true) break;
 				}
-				AV14GXV1 = (int)(AV14GXV1+1);
+				AV14GXV1 = AV14GXV1+1;
 			}
 			cleanup();
 		}

@@ -61,7 +61,7 @@ namespace GeneXus.Security.API {
          {
             context.StatusMessage( "GAMTrace-==+++GAMSendEmail ====== START ---");
             context.StatusMessage( "GAMTrace-Parm1:" + AV9EmailType);
-            context.StatusMessage( "GAMTrace-Server:" + StringUtil.Trim( AV18Email.gxTpr_Serverhost) + ":" + StringUtil.Trim( StringUtil.Str( (decimal)(AV18Email.gxTpr_Serverport), 4, 0)));
+            context.StatusMessage( "GAMTrace-Server:" + StringUtil.Trim( AV18Email.gxTpr_Serverhost) + ":" + StringUtil.Trim( StringUtil.Str( AV18Email.gxTpr_Serverport, 4, 0)));
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11User.gxTpr_Email)) )
          {

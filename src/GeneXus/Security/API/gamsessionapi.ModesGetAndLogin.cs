@@ -23,7 +23,7 @@ namespace GeneXus.Security.API {
          if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
          {
             this.context.StatusMessage( "GAMTrace-==+++GAMSessionAPI ====== START  ---");
-            this.context.StatusMessage( "GAMTrace-Parm1:" + StringUtil.Trim( StringUtil.Str( (decimal)(AV13CacheRepository.gxTpr_Id), 9, 0)));
+            this.context.StatusMessage( "GAMTrace-Parm1:" + StringUtil.Trim( StringUtil.Str( AV13CacheRepository.gxTpr_Id, 9, 0)));
             this.context.StatusMessage( "GAMTrace-Parm2:" + AV43SessionPar.ToJSonString(false, true) + ":");
             new gamgetstacktrace(context ).execute( ) ;
          }
@@ -93,8 +93,8 @@ namespace GeneXus.Security.API {
             }
             if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
             {
-               this.context.StatusMessage( "GAMTrace-&SessionType:" + StringUtil.Str( (decimal)(AV66SessionType), 2, 0));
-               this.context.StatusMessage( "GAMTrace-&Session.Type:" + StringUtil.Str( (decimal)(AV39Session.gxTpr_Type), 2, 0) + context.GetMessage( "   &Session.Token:", "") + (String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) ? "" : "***"));
+               this.context.StatusMessage( "GAMTrace-&SessionType:" + StringUtil.Str( AV66SessionType, 2, 0));
+               this.context.StatusMessage( "GAMTrace-&Session.Type:" + StringUtil.Str( AV39Session.gxTpr_Type, 2, 0) + context.GetMessage( "   &Session.Token:", "") + (String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) ? "" : "***"));
                this.context.StatusMessage( "GAMTrace-&isFromDevice:" + StringUtil.BoolToStr( AV80isFromDevice) + context.GetMessage( "   &OauthToken:", "") + (String.IsNullOrEmpty(StringUtil.RTrim( AV78OauthToken)) ? "" : "***"));
             }
             S471 ();
@@ -486,7 +486,7 @@ namespace GeneXus.Security.API {
                {
                   AV14Error = new SdtErrorSDT(context);
                   AV14Error.gxTpr_Code = 104;
-                  AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV14Error.gxTpr_Code));
+                  AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
                   AV15Errors.Add(AV14Error, 0);
                }
                if ( AV15Errors.Count == 0 )

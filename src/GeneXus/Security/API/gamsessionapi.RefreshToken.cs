@@ -20,7 +20,7 @@ namespace GeneXus.Security.API
 			if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==Mode-RefreshToken ++++++");
-				context.StatusMessage( "GAMTrace-RefreshToken received  Type:"+StringUtil.Str( (decimal)(AV66SessionType), 2, 0)+"  AppId:"+StringUtil.Str( (decimal)(AV43SessionPar.gxTpr_Applicationid), 12, 0));
+				context.StatusMessage( "GAMTrace-RefreshToken received  Type:"+StringUtil.Str( AV66SessionType, 2, 0)+"  AppId:"+StringUtil.Str( AV43SessionPar.gxTpr_Applicationid, 12, 0));
 			}
 			// All three conditions must hold. A blank token, another session type or application
 			// id 0 falls through to error 101 without touching the database.

@@ -32,7 +32,7 @@ public partial class gamsessionapi : GXProcedure
 		if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 		{
 			context.StatusMessage( "GAMTrace-==GenerateOTPSession ++++++") ;
-			context.StatusMessage( "GAMTrace-Type:" + StringUtil.Str( (decimal)(AV66SessionType), 2, 0) + "  AppId:" + StringUtil.Str( (decimal)(AV43SessionPar.gxTpr_Applicationid), 12, 0)) ;
+			context.StatusMessage( "GAMTrace-Type:" + StringUtil.Str( AV66SessionType, 2, 0) + "  AppId:" + StringUtil.Str( AV43SessionPar.gxTpr_Applicationid, 12, 0)) ;
 		}
 		AV39Session.gxTpr_Status = "T";
 		AV52User = AV43SessionPar.gxTpr_User;
@@ -85,7 +85,7 @@ public partial class gamsessionapi : GXProcedure
 		if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 		{
 			context.StatusMessage( "GAMTrace-==GenerateNewSession ++++++") ;
-			context.StatusMessage( "GAMTrace-Type:" + StringUtil.Str( (decimal)(AV66SessionType), 2, 0) + "  AppId:" + StringUtil.Str( (decimal)(AV43SessionPar.gxTpr_Applicationid), 12, 0)) ;
+			context.StatusMessage( "GAMTrace-Type:" + StringUtil.Str( AV66SessionType, 2, 0) + "  AppId:" + StringUtil.Str( AV43SessionPar.gxTpr_Applicationid, 12, 0)) ;
 		}
 		if ( AV66SessionType == 1 )
 		{

@@ -444,7 +444,7 @@ namespace GeneXus.Security.API
 					AV16GAMDictionary = new SdtGAMDictionary(context);
 					// The policy value is printed one digit wide, which covers the values 0 to 3
 					// handled above.
-					AV16GAMDictionary.set("AllowMultipleConcurrentWebSessions", StringUtil.Trim( StringUtil.Str( (decimal)(AV12AllowMultipleConcurrentWebSessions), 1, 0)));
+					AV16GAMDictionary.set("AllowMultipleConcurrentWebSessions", StringUtil.Trim( StringUtil.Str( AV12AllowMultipleConcurrentWebSessions, 1, 0)));
 					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV19Pgmname, ((short)(5)), AV16GAMDictionary.tojsonstring());
 				}
 			}

@@ -95,7 +95,7 @@ namespace GeneXus.Security.API
 			{
 				AV11Error = new SdtErrorSDT(context);
 				AV11Error.gxTpr_Code = 132;
-				AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV11Error.gxTpr_Code));
+				AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 				AV12Errors.Add(AV11Error, 0);
 			}
 			cleanup();

@@ -64,7 +64,7 @@ public class gamspecialtokenidentifyssorest : GXProcedure
 	protected override void ExecutePrivate( )
 	{
 		// Item is 1-based here, so this reads the second part of the split token.
-		AV12SpecialToken = ((string)AV10aTokenSplit.Item(2));
+		AV12SpecialToken = AV10aTokenSplit.Item(2);
 		// The pattern is a regex, so the "!" is escaped.
 		AV13SplitString = "\\!";
 		AV9aSpecialTokenSplit = GxRegex.Split(AV12SpecialToken,StringUtil.Trim( AV13SplitString));
@@ -72,7 +72,7 @@ public class gamspecialtokenidentifyssorest : GXProcedure
 		// or "SSORT" fails.
 		if ( AV9aSpecialTokenSplit.Count == 3 )
 		{
-			AV14TokenType = ((string)AV9aSpecialTokenSplit.Item(1));
+			AV14TokenType = AV9aSpecialTokenSplit.Item(1);
 			// Surrounding spaces in the first part are ignored, but the comparison is
 			// case-sensitive, so "ssort" is rejected.
 			if ( StringUtil.StrCmp(StringUtil.Trim( AV14TokenType), "SSORT") == 0 )

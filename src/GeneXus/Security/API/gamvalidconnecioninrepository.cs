@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
 						AV16CacheConnectionSrv = AV18ConnectionSrv;
 						if (true) break;
 					}
-					AV20GXV1 = (int)(AV20GXV1+1);
+					AV20GXV1 = AV20GXV1+1;
 				}
 				// AV16CacheConnectionSrv is created empty in initialize, so a blank name here
 				// means no registered connection matched, which raises error 30.

@@ -341,7 +341,7 @@ namespace GeneXus.Security.API
             }
             if (true) break;
          }
-         AV65GXV1 = (int)(AV65GXV1+1);
+         AV65GXV1 = AV65GXV1+1;
       }
       GXt_SdtApplicationSDT1 = AV12Application;
       new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
@@ -380,7 +380,7 @@ namespace GeneXus.Security.API
             }
             if (true) break;
          }
-         AV66GXV2 = (int)(AV66GXV2+1);
+         AV66GXV2 = AV66GXV2+1;
       }
       GXt_SdtApplicationSDT1 = AV12Application;
       new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
@@ -444,7 +444,7 @@ namespace GeneXus.Security.API
                AV29isOKAuthType = true;
                if (true) break;
             }
-            AV67GXV3 = (int)(AV67GXV3+1);
+            AV67GXV3 = AV67GXV3+1;
          }
          if ( AV29isOKAuthType )
          {
@@ -559,7 +559,7 @@ namespace GeneXus.Security.API
             AV34RedirAfterLogoutURL = GXt_char2;
          }
          // first_call is 1 in both branches and is formatted as the trimmed string "1".
-         AV22GAMRemoteParam = StringUtil.Format( "state=%1&token=%2&first_call=%3&redirect_uri=%4", AV54APIStateClientPar.gxTpr_Gamtokenstate, StringUtil.Trim( AV58SesExtTokenIDP), StringUtil.Trim( StringUtil.Str( (decimal)(AV21first_call), 4, 0)), AV34RedirAfterLogoutURL, "", "", "", "", "");
+         AV22GAMRemoteParam = StringUtil.Format( "state=%1&token=%2&first_call=%3&redirect_uri=%4", AV54APIStateClientPar.gxTpr_Gamtokenstate, StringUtil.Trim( AV58SesExtTokenIDP), StringUtil.Trim( StringUtil.Str( AV21first_call, 4, 0)), AV34RedirAfterLogoutURL, "", "", "", "", "");
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV35Remoteencriptionkey)) )
          {
             // The encrypted text is URL-encoded and sent as a single "key=" parameter in place of
@@ -572,11 +572,11 @@ namespace GeneXus.Security.API
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV24GUIDRepServer)) )
          {
-            AV23GAMRemoteServer = StringUtil.Format( "%1/oauth/gam/signout?client_id=%2&server_ip=%3&%4", AV37ServerURL, AV9AppCliID, StringUtil.Trim( StringUtil.Str( (decimal)(AV46isServerIP), 4, 0)), AV22GAMRemoteParam, "", "", "", "", "");
+            AV23GAMRemoteServer = StringUtil.Format( "%1/oauth/gam/signout?client_id=%2&server_ip=%3&%4", AV37ServerURL, AV9AppCliID, StringUtil.Trim( StringUtil.Str( AV46isServerIP, 4, 0)), AV22GAMRemoteParam, "", "", "", "", "");
          }
          else
          {
-            AV23GAMRemoteServer = StringUtil.Format( "%1/oauth/gam/signout?client_id=%2&repository=%3&server_ip=%4&%5", AV37ServerURL, AV9AppCliID, AV24GUIDRepServer, StringUtil.Trim( StringUtil.Str( (decimal)(AV46isServerIP), 4, 0)), AV22GAMRemoteParam, "", "", "", "");
+            AV23GAMRemoteServer = StringUtil.Format( "%1/oauth/gam/signout?client_id=%2&repository=%3&server_ip=%4&%5", AV37ServerURL, AV9AppCliID, AV24GUIDRepServer, StringUtil.Trim( StringUtil.Str( AV46isServerIP, 4, 0)), AV22GAMRemoteParam, "", "", "", "");
          }
          if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
          {

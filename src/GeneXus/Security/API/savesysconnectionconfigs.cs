@@ -75,7 +75,7 @@ namespace GeneXus.Security.API
 				{
 					break;
 				}
-				AV13GXV1 = (int)(AV13GXV1+1);
+				AV13GXV1 = AV13GXV1+1;
 			}
 			cleanup();
 		}

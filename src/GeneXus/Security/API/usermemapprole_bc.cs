@@ -2288,17 +2288,17 @@ namespace GeneXus.Security.API
 		/// </summary>
 		public void VarsToRow147( SdtUserMemAppRole obj147 )
 		{
-			obj147.gxTpr_Mode = (string)(Gx_mode);
-			obj147.gxTpr_Usermemapproleroleguid = (string)(A1057UserMemAppRoleRoleGUID);
-			obj147.gxTpr_Usermemapproleroleextid = (string)(A1058UserMemAppRoleRoleExtId);
-			obj147.gxTpr_Usermemapprolerolename = (string)(A1059UserMemAppRoleRoleName);
-			obj147.gxTpr_Usermemapproleroledsc = (string)(A1060UserMemAppRoleRoleDsc);
+			obj147.gxTpr_Mode = Gx_mode;
+			obj147.gxTpr_Usermemapproleroleguid = A1057UserMemAppRoleRoleGUID;
+			obj147.gxTpr_Usermemapproleroleextid = A1058UserMemAppRoleRoleExtId;
+			obj147.gxTpr_Usermemapprolerolename = A1059UserMemAppRoleRoleName;
+			obj147.gxTpr_Usermemapproleroledsc = A1060UserMemAppRoleRoleDsc;
 			obj147.gxTpr_Usermemapprolerolesecpolid = (int)(A1061UserMemAppRoleRoleSecPolId);
 			obj147.gxTpr_Usermemapproleupddate = (DateTime)(A950UserMemAppRoleUpdDate);
-			obj147.gxTpr_Usermemapproleupduser = (string)(A951UserMemAppRoleUpdUser);
+			obj147.gxTpr_Usermemapproleupduser = A951UserMemAppRoleUpdUser;
 			obj147.gxTpr_Usermemapprolecredate = (DateTime)(A948UserMemAppRoleCreDate);
-			obj147.gxTpr_Usermemapprolecreuser = (string)(A949UserMemAppRoleCreUser);
-			obj147.gxTpr_Userguid = (string)(A286UserGUID);
+			obj147.gxTpr_Usermemapprolecreuser = A949UserMemAppRoleCreUser;
+			obj147.gxTpr_Userguid = A286UserGUID;
 			obj147.gxTpr_Repid = (int)(A1RepId);
 			obj147.gxTpr_Usermemapproleappid = (long)(A493UserMemAppRoleAppId);
 			obj147.gxTpr_Usermemapproleroleid = (long)(A494UserMemAppRoleRoleId);
@@ -2315,20 +2315,20 @@ namespace GeneXus.Security.API
 			obj147.gxTpr_Usermemapprolecreuser_Z = (string)(Z949UserMemAppRoleCreUser);
 			obj147.gxTpr_Usermemapproleupddate_Z = (DateTime)(Z950UserMemAppRoleUpdDate);
 			obj147.gxTpr_Usermemapproleupduser_Z = (string)(Z951UserMemAppRoleUpdUser);
-			obj147.gxTpr_Usermemapproleroleextid_N = (short)(Convert.ToInt16(n1058UserMemAppRoleRoleExtId));
-			obj147.gxTpr_Usermemapprolerolename_N = (short)(Convert.ToInt16(n1059UserMemAppRoleRoleName));
-			obj147.gxTpr_Usermemapproleroledsc_N = (short)(Convert.ToInt16(n1060UserMemAppRoleRoleDsc));
-			obj147.gxTpr_Usermemapprolerolesecpolid_N = (short)(Convert.ToInt16(n1061UserMemAppRoleRoleSecPolId));
-			obj147.gxTpr_Usermemapprolecredate_N = (short)(Convert.ToInt16(n948UserMemAppRoleCreDate));
-			obj147.gxTpr_Usermemapprolecreuser_N = (short)(Convert.ToInt16(n949UserMemAppRoleCreUser));
-			obj147.gxTpr_Usermemapproleupddate_N = (short)(Convert.ToInt16(n950UserMemAppRoleUpdDate));
-			obj147.gxTpr_Usermemapproleupduser_N = (short)(Convert.ToInt16(n951UserMemAppRoleUpdUser));
+			obj147.gxTpr_Usermemapproleroleextid_N = Convert.ToInt16(n1058UserMemAppRoleRoleExtId);
+			obj147.gxTpr_Usermemapprolerolename_N = Convert.ToInt16(n1059UserMemAppRoleRoleName);
+			obj147.gxTpr_Usermemapproleroledsc_N = Convert.ToInt16(n1060UserMemAppRoleRoleDsc);
+			obj147.gxTpr_Usermemapprolerolesecpolid_N = Convert.ToInt16(n1061UserMemAppRoleRoleSecPolId);
+			obj147.gxTpr_Usermemapprolecredate_N = Convert.ToInt16(n948UserMemAppRoleCreDate);
+			obj147.gxTpr_Usermemapprolecreuser_N = Convert.ToInt16(n949UserMemAppRoleCreUser);
+			obj147.gxTpr_Usermemapproleupddate_N = Convert.ToInt16(n950UserMemAppRoleUpdDate);
+			obj147.gxTpr_Usermemapproleupduser_N = Convert.ToInt16(n951UserMemAppRoleUpdUser);
 			obj147.gxTpr_Mode = Gx_mode;
 		}
 
 		public void KeyVarsToRow147( SdtUserMemAppRole obj147 )
 		{
-			obj147.gxTpr_Userguid = (string)(A286UserGUID);
+			obj147.gxTpr_Userguid = A286UserGUID;
 			obj147.gxTpr_Repid = (int)(A1RepId);
 			obj147.gxTpr_Usermemapproleappid = (long)(A493UserMemAppRoleAppId);
 			obj147.gxTpr_Usermemapproleroleid = (long)(A494UserMemAppRoleRoleId);
@@ -2390,28 +2390,28 @@ namespace GeneXus.Security.API
 			Z951UserMemAppRoleUpdUser = (string)(obj147.gxTpr_Usermemapproleupduser_Z);
 			// The null flags are set to false above and then overwritten here from the SDT's _N
 			// values. The SDT decides which fields are null.
-			n1058UserMemAppRoleRoleExtId = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapproleroleextid_N));
-			n1059UserMemAppRoleRoleName = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapprolerolename_N));
-			n1060UserMemAppRoleRoleDsc = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapproleroledsc_N));
-			n1061UserMemAppRoleRoleSecPolId = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapprolerolesecpolid_N));
-			n948UserMemAppRoleCreDate = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapprolecredate_N));
-			n949UserMemAppRoleCreUser = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapprolecreuser_N));
-			n950UserMemAppRoleUpdDate = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapproleupddate_N));
-			n951UserMemAppRoleUpdUser = (bool)(Convert.ToBoolean(obj147.gxTpr_Usermemapproleupduser_N));
+			n1058UserMemAppRoleRoleExtId = Convert.ToBoolean(obj147.gxTpr_Usermemapproleroleextid_N);
+			n1059UserMemAppRoleRoleName = Convert.ToBoolean(obj147.gxTpr_Usermemapprolerolename_N);
+			n1060UserMemAppRoleRoleDsc = Convert.ToBoolean(obj147.gxTpr_Usermemapproleroledsc_N);
+			n1061UserMemAppRoleRoleSecPolId = Convert.ToBoolean(obj147.gxTpr_Usermemapprolerolesecpolid_N);
+			n948UserMemAppRoleCreDate = Convert.ToBoolean(obj147.gxTpr_Usermemapprolecredate_N);
+			n949UserMemAppRoleCreUser = Convert.ToBoolean(obj147.gxTpr_Usermemapprolecreuser_N);
+			n950UserMemAppRoleUpdDate = Convert.ToBoolean(obj147.gxTpr_Usermemapproleupddate_N);
+			n951UserMemAppRoleUpdUser = Convert.ToBoolean(obj147.gxTpr_Usermemapproleupduser_N);
 			Gx_mode = obj147.gxTpr_Mode;
 		}
 
 		public void VarsToRow179( SdtUserMemAppRole_Rest obj179 )
 		{
-			obj179.gxTpr_Mode = (string)(Gx_mode);
-			obj179.gxTpr_Usermemapproleresttoken = (string)(A1001UserMemAppRoleRestToken);
+			obj179.gxTpr_Mode = Gx_mode;
+			obj179.gxTpr_Usermemapproleresttoken = A1001UserMemAppRoleRestToken;
 			obj179.gxTpr_Usermemapproleresttoken_Z = (string)(Z1001UserMemAppRoleRestToken);
 			obj179.gxTpr_Modified = (short)(nIsMod_179);
 		}
 
 		public void KeyVarsToRow179( SdtUserMemAppRole_Rest obj179 )
 		{
-			obj179.gxTpr_Usermemapproleresttoken = (string)(A1001UserMemAppRoleRestToken);
+			obj179.gxTpr_Usermemapproleresttoken = A1001UserMemAppRoleRestToken;
 		}
 
 		/// <summary>
@@ -2429,10 +2429,10 @@ namespace GeneXus.Security.API
 
 		public void VarsToRow186( SdtUserMemAppRole_Property obj186 )
 		{
-			obj186.gxTpr_Mode = (string)(Gx_mode);
-			obj186.gxTpr_Usermemapprolepropvalue = (string)(A1074UserMemAppRolePropValue);
-			obj186.gxTpr_Usermemapprolepropid = (string)(A1072UserMemAppRolePropId);
-			obj186.gxTpr_Usermemapproleproptoken = (string)(A1073UserMemAppRolePropToken);
+			obj186.gxTpr_Mode = Gx_mode;
+			obj186.gxTpr_Usermemapprolepropvalue = A1074UserMemAppRolePropValue;
+			obj186.gxTpr_Usermemapprolepropid = A1072UserMemAppRolePropId;
+			obj186.gxTpr_Usermemapproleproptoken = A1073UserMemAppRolePropToken;
 			obj186.gxTpr_Usermemapprolepropid_Z = (string)(Z1072UserMemAppRolePropId);
 			obj186.gxTpr_Usermemapproleproptoken_Z = (string)(Z1073UserMemAppRolePropToken);
 			obj186.gxTpr_Usermemapprolepropvalue_Z = (string)(Z1074UserMemAppRolePropValue);
@@ -2441,8 +2441,8 @@ namespace GeneXus.Security.API
 
 		public void KeyVarsToRow186( SdtUserMemAppRole_Property obj186 )
 		{
-			obj186.gxTpr_Usermemapprolepropid = (string)(A1072UserMemAppRolePropId);
-			obj186.gxTpr_Usermemapproleproptoken = (string)(A1073UserMemAppRolePropToken);
+			obj186.gxTpr_Usermemapprolepropid = A1072UserMemAppRolePropId;
+			obj186.gxTpr_Usermemapproleproptoken = A1073UserMemAppRolePropToken;
 		}
 
 		public void RowToVars186( SdtUserMemAppRole_Property obj186 ,
