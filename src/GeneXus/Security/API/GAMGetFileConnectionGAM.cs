@@ -74,9 +74,7 @@ namespace GeneXus.Security.API
 			// Tracing settings are read first so that S121 can decide whether to report what was
 			// loaded.
 			new getgeneralsettingenabletracing(context ).execute( ref  AV19GAMGeneralSettingSDT) ;
-			GXt_char1 = AV30SysConnCfgKey;
-			new getconnectionkey(context ).execute( out  GXt_char1) ;
-			AV30SysConnCfgKey = GXt_char1;
+			new getconnectionkey(context ).execute( out  AV30SysConnCfgKey) ;
 			S111 ();
 			if ( returnInSub )
 			{
@@ -186,7 +184,6 @@ namespace GeneXus.Security.API
 			AV8Connections = new GXBaseCollection<SdtConnection>( context, "Connection", "");
 			AV19GAMGeneralSettingSDT = new SdtGAMGeneralSettingSDT(context);
 			AV30SysConnCfgKey = "";
-			GXt_char1 = "";
 			AV20Message = "";
 			P00CB2_A1142SysConnCfgJson = new string[] {""} ;
 			P00CB2_n1142SysConnCfgJson = new bool[] {false} ;
@@ -218,7 +215,6 @@ namespace GeneXus.Security.API
 
 		private int AV33GXV1 ;
 		private string AV30SysConnCfgKey ;
-		private string GXt_char1 ;
 		private string AV20Message ;
 		private string A1144SysConnCfgKey ;
 		private string A1145SysConnCfgRep ;

@@ -135,9 +135,7 @@ namespace GeneXus.Security.API {
                // only if its token equals the header token and its application id is set.
                if ( 0 == AV10AppId )
                {
-                  GXt_SdtSessionSDT2 = AV16Session;
-                  new gamreadwebsessionsession(context ).execute( out  GXt_SdtSessionSDT2) ;
-                  AV16Session = GXt_SdtSessionSDT2;
+                  new gamreadwebsessionsession(context ).execute( out  AV16Session) ;
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV16Session.gxTpr_Token)) && ( StringUtil.StrCmp(AV16Session.gxTpr_Token, AV14HeaderToken) == 0 ) && ( AV16Session.gxTpr_Applicationid != 0 ) )
                   {
                      AV10AppId = AV16Session.gxTpr_Applicationid;
@@ -161,9 +159,7 @@ namespace GeneXus.Security.API {
          // an application id was found, including all requests not from a device.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV13HeaderAppClientID)) && ( 0 == AV10AppId ) )
          {
-            GXt_char3 = AV9AppGUID;
-            new gamgetwebapplicationguid(context ).execute(  AV11CacheRepository, out  GXt_char3) ;
-            AV9AppGUID = GXt_char3;
+            new gamgetwebapplicationguid(context ).execute(  AV11CacheRepository, out  AV9AppGUID) ;
             if ( ( AV11CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled() )
             {
                AV12GAMDictionary = new SdtGAMDictionary(context);
@@ -199,8 +195,6 @@ namespace GeneXus.Security.API {
          P00W12_n1031SesAppId = new bool[] {false} ;
          A276SesToken = "" ;
          AV16Session = new SdtSessionSDT(context);
-         GXt_SdtSessionSDT2 = new SdtSessionSDT(context);
-         GXt_char3 = "" ;
          // The provider buffers here are the arrays the session cursor fills; their order must
          // match the column order in getResults.
          pr_default = new DataStoreProvider(context, new getcurrentapplication_internal__default(),
@@ -224,7 +218,6 @@ namespace GeneXus.Security.API {
       private string AV13HeaderAppClientID ;
       private string AV20Sessions_2_token ;
       private string A276SesToken ;
-      private string GXt_char3 ;
       private bool AV15isFromDevice ;
       private bool GXt_boolean1 ;
       private bool n1031SesAppId ;
@@ -239,7 +232,6 @@ namespace GeneXus.Security.API {
       private long[] P00W12_A1031SesAppId ;
       private bool[] P00W12_n1031SesAppId ;
       private SdtSessionSDT AV16Session ;
-      private SdtSessionSDT GXt_SdtSessionSDT2 ;
       private long aP1_AppId ;
       private string aP2_AppGUID ;
       private string aP3_AppClientID ;

@@ -36,7 +36,6 @@ namespace GeneXus.Security.API {
       String Z551OpeSysVer ;
       private String A551OpeSysVer ;
       private String AV8UserGUIDLoged ;
-      private String GXt_char1 ;
       private String sMode96 ;
       DateTime Z935OpeSysCreDate ;
       private DateTime A935OpeSysCreDate ;
@@ -256,9 +255,7 @@ namespace GeneXus.Security.API {
          }
          if ( ! IsDsp( ) )
          {
-            GXt_char1 = AV8UserGUIDLoged;
-            new getuserguidlogged(context ).execute( out  GXt_char1) ;
-            AV8UserGUIDLoged = GXt_char1;
+            new getuserguidlogged(context ).execute( out  AV8UserGUIDLoged) ;
          }
          // Creation user and date are filled only on insert and only when still empty or MinValue,
          // so values supplied by the caller or already loaded are kept.
@@ -1367,7 +1364,6 @@ namespace GeneXus.Security.API {
          A938OpeSysUpdUser = "";
          AV7Now = (DateTime)(DateTime.MinValue);
          AV8UserGUIDLoged = "";
-         GXt_char1 = "";
          BC00154_A86OpeSysId = new short[1] ;
          BC00154_n86OpeSysId = new bool[] {false} ;
          BC00154_A550OpeSysDsc = new String[] {""} ;

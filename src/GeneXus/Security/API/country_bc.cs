@@ -257,9 +257,7 @@ namespace GeneXus.Security.API {
 			// The current time and the logged-in user are taken here, once per pass, and reused
 			// for the creation and update stamps.
 			AV7Now = DateTimeUtil.Now( context);
-			GXt_char1 = AV8UserGUIDLoged;
-			new getuserguidlogged(context ).execute( out  GXt_char1) ;
-			AV8UserGUIDLoged = GXt_char1;
+			new getuserguidlogged(context ).execute( out  AV8UserGUIDLoged) ;
 			Gx_BScreen = 0;
 		}
 
@@ -1935,7 +1933,6 @@ namespace GeneXus.Security.API {
 			A771CountryUpdUser = "";
 			AV7Now = (DateTime)(DateTime.MinValue);
 			AV8UserGUIDLoged = "";
-			GXt_char1 = "";
 			BC001F6_A510CountryId = new string[] {""} ;
 			BC001F6_n510CountryId = new bool[] {false} ;
 			BC001F6_A726CountryName = new string[] {""} ;
@@ -2124,7 +2121,6 @@ namespace GeneXus.Security.API {
 		private string Z727Country_iso_3 ;
 		private string A727Country_iso_3 ;
 		private string AV8UserGUIDLoged ;
-		private string GXt_char1 ;
 		private string Z729CountryNameLng ;
 		private string A729CountryNameLng ;
 		private string Z728CountryLngId ;

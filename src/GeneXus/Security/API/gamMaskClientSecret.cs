@@ -55,9 +55,7 @@ namespace GeneXus.Security.API {
       {
          // The output starts out empty, so an empty string is returned if the masking call leaves
          // it unset.
-         GXt_char1 = AV9MaskClientSecret;
-         new generatelogmaskkeys(context ).execute(  AV8ClientSecret, out  GXt_char1) ;
-         AV9MaskClientSecret = GXt_char1;
+         new generatelogmaskkeys(context ).execute(  AV8ClientSecret, out  AV9MaskClientSecret) ;
          cleanup();
       }
 
@@ -74,12 +72,10 @@ namespace GeneXus.Security.API {
       public override void initialize( )
       {
          AV9MaskClientSecret = "" ;
-         GXt_char1 = "" ;
       }
 
       private string AV8ClientSecret ;
       private string AV9MaskClientSecret ;
-      private string GXt_char1 ;
       private string aP1_MaskClientSecret ;
    }
 

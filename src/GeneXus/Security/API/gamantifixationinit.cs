@@ -67,9 +67,7 @@ namespace GeneXus.Security.API
          // The delete must come before the new identifier is generated. Reversing the order would
          // let the new cookie and session value be wiped straight after they are set.
          new gamdeletewebsessionandcookie(context ).execute(  AV8CacheRepository,  AV20isLoginFromGAMRemote);
-         GXt_char1 = AV10GUIDString;
-         new gamgenerateguid(context ).execute( out  GXt_char1) ;
-         AV10GUIDString = GXt_char1;
+         new gamgenerateguid(context ).execute( out  AV10GUIDString) ;
          new getscriptpathtocookie(context ).execute( AV8CacheRepository, ref  AV19ScriptPath) ;
          // The cookie is scoped to the script path and takes an expiry of DateTime.MinValue. It is
          // marked secure only when the request itself came over a secure connection.
@@ -99,7 +97,6 @@ namespace GeneXus.Security.API
       public override void initialize( )
       {
          AV10GUIDString = "";
-         GXt_char1 = "";
          AV19ScriptPath = "";
          AV17HTTPRequest = new GxHttpRequest( context);
          AV11WebSession = context.GetSession();
@@ -107,7 +104,6 @@ namespace GeneXus.Security.API
 
       private short AV12res ;
       private string AV10GUIDString ;
-      private string GXt_char1 ;
       private bool AV20isLoginFromGAMRemote ;
       private string AV19ScriptPath ;
       private GxHttpRequest AV17HTTPRequest ;

@@ -93,9 +93,7 @@ namespace GeneXus.Security.API
          {
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14CacheRepository.gxTpr_Guid)) )
             {
-               GXt_char1 = AV26GAMCacheValue;
-               new gamgetcache(context ).execute( AV14CacheRepository, "com.genexus.gam.repositories", AV28GAMCacheAdditionalName, ref AV25GAMCacheKey, out AV24Cache, out  GXt_char1) ;
-               AV26GAMCacheValue = GXt_char1;
+               new gamgetcache(context ).execute( AV14CacheRepository, "com.genexus.gam.repositories", AV28GAMCacheAdditionalName, ref AV25GAMCacheKey, out AV24Cache, out  AV26GAMCacheValue) ;
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV26GAMCacheValue)) )
                {
                   AV14CacheRepository.FromJSonString(AV26GAMCacheValue, null);

@@ -21,8 +21,6 @@ namespace GeneXus.Security.API {
    public class gamchangerepositoryinexternaltokenssorest : GXProcedure
    {
       private GxSimpleCollection<String> AV9aTokenSplit ;
-      private String GXt_char2 ;
-      private GxSimpleCollection<String> GXt_objcol_char1 ;
       private String AV13RepositoryGUID ;
       private bool AV12isOK ;
       private GxSimpleCollection<String> AV18GAMArraySpecialToken ;
@@ -91,9 +89,7 @@ namespace GeneXus.Security.API {
 
       protected override void ExecutePrivate( )
       {
-         GXt_objcol_char1 = AV9aTokenSplit;
-         new gamspecialtokengetparts(context ).execute(  AV16TokenSSORestFull, out  GXt_objcol_char1) ;
-         AV9aTokenSplit = GXt_objcol_char1;
+         new gamspecialtokengetparts(context ).execute(  AV16TokenSSORestFull, out  AV9aTokenSplit) ;
          // At least two parts are required so that element 1 holds the token. Anything shorter
          // leaves isOK false and the output token "".
          if ( AV9aTokenSplit.Count > 1 )
@@ -110,9 +106,7 @@ namespace GeneXus.Security.API {
                // The client id is element 3 of the identified special-token array, the same
                // position read in GetGAMValidHeaderTokenAndSetRepository.
                AV11GAMGenerateSSORestToken_SDT.gxTpr_Clientidssorest = ((IGxCollection)(AV18GAMArraySpecialToken)).Item(3).ToString();
-               GXt_char2 = AV15TokenSSORest;
-               new gamgenerateexternaltokenssorest(context ).execute(  AV10CacheRepository,  AV11GAMGenerateSSORestToken_SDT, out  GXt_char2) ;
-               AV15TokenSSORest = GXt_char2;
+               new gamgenerateexternaltokenssorest(context ).execute(  AV10CacheRepository,  AV11GAMGenerateSSORestToken_SDT, out  AV15TokenSSORest) ;
             }
          }
          cleanup();
@@ -132,10 +126,8 @@ namespace GeneXus.Security.API {
       {
          AV15TokenSSORest = "";
          AV9aTokenSplit = new GxSimpleCollection<String>();
-         GXt_objcol_char1 = new GxSimpleCollection<String>();
          AV18GAMArraySpecialToken = new GxSimpleCollection<String>();
          AV11GAMGenerateSSORestToken_SDT = new SdtGAMGenerateSSORestToken_SDT(context);
-         GXt_char2 = "";
          /* GeneXus formulas. */
       }
 

@@ -125,9 +125,7 @@ namespace GeneXus.Security.API {
 					AV16ParentSesAutTypeName = A1093SesAutTypeName;
 					// The caller's external token is overwritten whenever a parent row is found,
 					// even if both parent token parts are empty.
-					GXt_char1 = AV15ExternalToken;
-					new gamexternaltokencompose(context ).execute(  A1067SesExtToken2,  A1127SesExtToken3, out  GXt_char1) ;
-					AV15ExternalToken = GXt_char1;
+					new gamexternaltokencompose(context ).execute(  A1067SesExtToken2,  A1127SesExtToken3, out  AV15ExternalToken) ;
 					break;
 				}
 				pr_default.close(1);
@@ -136,15 +134,11 @@ namespace GeneXus.Security.API {
 			// blank, the caller's type name is used.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV16ParentSesAutTypeName)) )
 			{
-				GXt_SdtAuthenticationTypeGenericSDT2 = AV14AuthType;
-				new gamgetauthtypesignouturlgivenauthtypename(context ).execute(  AV8CacheRepository,  AV16ParentSesAutTypeName, out  GXt_SdtAuthenticationTypeGenericSDT2) ;
-				AV14AuthType = GXt_SdtAuthenticationTypeGenericSDT2;
+				new gamgetauthtypesignouturlgivenauthtypename(context ).execute(  AV8CacheRepository,  AV16ParentSesAutTypeName, out  AV14AuthType) ;
 			}
 			else
 			{
-				GXt_SdtAuthenticationTypeGenericSDT2 = AV14AuthType;
-				new gamgetauthtypesignouturlgivenauthtypename(context ).execute(  AV8CacheRepository,  AV13SesAutTypeName, out  GXt_SdtAuthenticationTypeGenericSDT2) ;
-				AV14AuthType = GXt_SdtAuthenticationTypeGenericSDT2;
+				new gamgetauthtypesignouturlgivenauthtypename(context ).execute(  AV8CacheRepository,  AV13SesAutTypeName, out  AV14AuthType) ;
 			}
 			// SLO also needs a non-empty external token; without one, the result stays 0 or 2.
 			if ( AV14AuthType.gxTpr_Sloenable && ! String.IsNullOrEmpty(StringUtil.RTrim( AV15ExternalToken)) )
@@ -207,9 +201,7 @@ namespace GeneXus.Security.API {
 			A1067SesExtToken2 = "";
 			A1127SesExtToken3 = "";
 			AV16ParentSesAutTypeName = "";
-			GXt_char1 = "";
 			AV14AuthType = new SdtAuthenticationTypeGenericSDT(context);
-			GXt_SdtAuthenticationTypeGenericSDT2 = new SdtAuthenticationTypeGenericSDT(context);
 			AV17GAMDictionary = new SdtGAMDictionary(context);
 			// The buffer arrays passed here are filled by gamevallogouttype__default.getResults;
 			// their order must match that method's cases.
@@ -239,7 +231,6 @@ namespace GeneXus.Security.API {
 		private string A276SesToken ;
 		private string A1093SesAutTypeName ;
 		private string AV16ParentSesAutTypeName ;
-		private string GXt_char1 ;
 		private string AV20Pgmname ;
 		private bool n286UserGUID ;
 		private bool n1093SesAutTypeName ;
@@ -269,7 +260,6 @@ namespace GeneXus.Security.API {
 		private string[] P00VA3_A1127SesExtToken3 ;
 		private bool[] P00VA3_n1127SesExtToken3 ;
 		private SdtAuthenticationTypeGenericSDT AV14AuthType ;
-		private SdtAuthenticationTypeGenericSDT GXt_SdtAuthenticationTypeGenericSDT2 ;
 		private SdtGAMDictionary AV17GAMDictionary ;
 		private short aP6_GAMLogoutType ;
 	}

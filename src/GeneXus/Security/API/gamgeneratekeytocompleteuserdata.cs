@@ -80,9 +80,7 @@ namespace GeneXus.Security.API
          AV9Now = DateTimeUtil.Now( context);
          // The expiry is 900 seconds, that is 15 minutes, after now; for 10:00:00 it is 10:15:00.
          AV8ExpDate = DateTimeUtil.TAdd( AV9Now, 900);
-         GXt_char1 = AV11Key;
-         new gamgenerateuserkey(context ).execute( AV12CacheRepository, out  GXt_char1) ;
-         AV11Key = GXt_char1;
+         new gamgenerateuserkey(context ).execute( AV12CacheRepository, out  AV11Key) ;
          // The stamp is written with an 8-digit date and time down to seconds, in 12-hour form
          // only when the language time_fmt is "12". Whoever reads the key must parse it the same
          // way and split at the first semicolon.
@@ -106,12 +104,10 @@ namespace GeneXus.Security.API
          AV9Now = (DateTime)(DateTime.MinValue);
          AV8ExpDate = (DateTime)(DateTime.MinValue);
          AV11Key = "";
-         GXt_char1 = "";
       }
 
       private string AV10UserDataReqCompleteKey ;
       private string AV11Key ;
-      private string GXt_char1 ;
       private DateTime AV9Now ;
       private DateTime AV8ExpDate ;
       private SdtCacheRepository AV12CacheRepository ;

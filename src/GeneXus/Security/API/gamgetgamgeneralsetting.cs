@@ -69,7 +69,6 @@ namespace GeneXus.Security.API
             AV8GAMGeneralSettingSDT.gxTpr_Issdtloaded = true;
             new gamsetcache(context ).execute( AV9CacheRepository, ref  AV11Cache, AV10GAMCacheKey, AV8GAMGeneralSettingSDT.ToJSonString(false, true)) ;
          }
-         GXt_int1 = 0;
          new getenvironmentloglevel(context ).execute( out  GXt_int1) ;
          if ( GXt_int1 > 0 )
          {

@@ -131,9 +131,7 @@ namespace GeneXus.Security.API
          /* 'LOADMAILREGULAREXPRESSION' Routine */
          returnInSub = false;
          AV13GAMCacheKey = "GeneralSettings";
-         GXt_char1 = AV14GAMCacheValue;
-         new gamgetcache(context ).execute( AV12CacheRepository, "com.genexus.gam.general", AV15GAMChacheAdditionalName, ref AV13GAMCacheKey, out AV11Cache, out  GXt_char1) ;
-         AV14GAMCacheValue = GXt_char1;
+         new gamgetcache(context ).execute( AV12CacheRepository, "com.genexus.gam.general", AV15GAMChacheAdditionalName, ref AV13GAMCacheKey, out AV11Cache, out  AV14GAMCacheValue) ;
          // A non-blank cached value is taken as the whole general-settings JSON, and the database
          // is not read.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14GAMCacheValue)) )
@@ -181,7 +179,6 @@ namespace GeneXus.Security.API
          AV10GAMGeneralSettingSDT = new SdtGAMGeneralSettingSDT(context);
          AV13GAMCacheKey = "";
          AV14GAMCacheValue = "";
-         GXt_char1 = "";
          AV12CacheRepository = new SdtCacheRepository(context);
          AV15GAMChacheAdditionalName = "";
          AV11Cache = new GeneXus.Utils.CacheAPI();
@@ -201,7 +198,6 @@ namespace GeneXus.Security.API
       }
 
       private string AV13GAMCacheKey ;
-      private string GXt_char1 ;
       private string A36SysParId ;
       private string A37SysParVal ;
       private bool AV8isEmail ;

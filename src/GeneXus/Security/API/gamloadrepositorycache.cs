@@ -16,9 +16,7 @@ namespace GeneXus.Security.API
 		/// </summary>
 		protected override void ExecutePrivate()
 		{
-			GXt_int1 = AV51EnvironmentLogLevel;
-			new getenvironmentloglevel(context ).execute( out  GXt_int1) ;
-			AV51EnvironmentLogLevel = GXt_int1;
+			new getenvironmentloglevel(context ).execute( out  AV51EnvironmentLogLevel) ;
 			// Acts as a found flag: it stays 0 when the cursor returns no row, which is what
 			// triggers the not-found error below.
 			AV52GXLvl2 = 0;

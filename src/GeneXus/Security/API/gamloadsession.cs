@@ -72,9 +72,7 @@ namespace GeneXus.Security.API
 				context.StatusMessage( "GAMTrace-==+++GAMLoadSession ====== START  ---") ;
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( AV14CacheRepository.gxTpr_Id, 9, 0))) ;
 			}
-			GXt_boolean1 = AV9isFromDevice;
-			new gamaccessfromdevice(context ).execute( out  AV10OauthToken, out  AV18AppClientID, out  GXt_boolean1) ;
-			AV9isFromDevice = GXt_boolean1;
+			new gamaccessfromdevice(context ).execute( out  AV10OauthToken, out  AV18AppClientID, out  AV9isFromDevice) ;
 			// On a device, the OAuth token comes first and the web session is read only when that
 			// token is blank.
 			if ( AV9isFromDevice )
@@ -163,7 +161,6 @@ namespace GeneXus.Security.API
 		private string AV18AppClientID ;
 		private string AV26Token ;
 		private bool AV9isFromDevice ;
-		private bool GXt_boolean1 ;
 		private SdtCacheRepository AV14CacheRepository ;
 		private SdtSessionSDT AV8Session ;
 		private GXBaseCollection<SdtErrorSDT> AV17Errors ;

@@ -128,9 +128,7 @@ namespace GeneXus.Security.API
 		{
 			/* 'PROCESSWITHEMAIL' Routine */
 			returnInSub = false ;
-			GXt_char1 = AV27LanguageCulture;
-			new usergetlanguageculturebyguid(context ).execute(  AV19User.gxTpr_Guid, out  GXt_char1) ;
-			AV27LanguageCulture = GXt_char1;
+			new usergetlanguageculturebyguid(context ).execute(  AV19User.gxTpr_Guid, out  AV27LanguageCulture) ;
 			new authenticationtypegetemailtext(context ).execute(  "OTP",  AV27LanguageCulture,  AV9AuthenticationType.gxTpr_Name, out  AV16MailMessageSubject, out  AV23MailMessageBody, out  AV12Errors) ;
 			if ( string.IsNullOrEmpty(StringUtil.RTrim( AV16MailMessageSubject)) )
 			{
@@ -227,7 +225,6 @@ namespace GeneXus.Security.API
 		{
 			AV12Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
 			AV27LanguageCulture = "" ;
-			GXt_char1 = "" ;
 			AV16MailMessageSubject = "" ;
 			AV23MailMessageBody = "" ;
 			AV22TextToRepalceSubject = "" ;
@@ -242,7 +239,6 @@ namespace GeneXus.Security.API
 		private short AV24PosCode ;
 		private short AV25PosCode2 ;
 		private string AV27LanguageCulture ;
-		private string GXt_char1 ;
 		private string AV16MailMessageSubject ;
 		private string AV13EventOutput ;
 		private bool AV21isSendOK ;

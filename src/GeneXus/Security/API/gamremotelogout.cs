@@ -126,9 +126,7 @@ namespace GeneXus.Security.API {
          // The helper splits the received token into a server token and an SSO-REST token, and
          // reports whether the token is of the SSO-REST kind; later branches pick cursors and
          // tokens by that flag.
-         GXt_boolean1 = AV51isSSORest;
-         new GeneXus.Security.API.gamspecialtokenisssorest(context ).execute(  AV44TokenToFinish, out  AV52ServerToken, out  AV53TokenSSORest, out  AV54GAMArraySpecialToken, out  GXt_boolean1) ;
-         AV51isSSORest = GXt_boolean1;
+         new GeneXus.Security.API.gamspecialtokenisssorest(context ).execute(  AV44TokenToFinish, out  AV52ServerToken, out  AV53TokenSSORest, out  AV54GAMArraySpecialToken, out  AV51isSSORest) ;
          /* Execute user subroutine: 'NORMALREMOTELOGOUT' */
          S111 ();
          if (returnInSub)
@@ -596,9 +594,7 @@ namespace GeneXus.Security.API {
          }
          else
          {
-            GXt_SdtApplicationSDT2 = AV11Application;
-            new GeneXus.Security.API.gamgetcacheapplicationdata(context ).execute(  AV15CacheRepository,  AV40SesAppId,  "",  "", ref  GXt_SdtApplicationSDT2) ;
-            AV11Application = GXt_SdtApplicationSDT2;
+            new GeneXus.Security.API.gamgetcacheapplicationdata(context ).execute(  AV15CacheRepository,  AV40SesAppId,  "",  "", ref  AV11Application) ;
          }
          AV12ApplicationCliId = AV11Application.gxTpr_Clientid;
          // Only an SSO-REST application in client mode provides a server URL; any other
@@ -682,7 +678,6 @@ namespace GeneXus.Security.API {
          // back into the login parameters, which are returned to the caller.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV9AppCliEncKey)) )
          {
-            GXt_char3 = "";
             new GeneXus.Security.API.gamurlencode(context ).execute(  AV72LoginTmpRemotePar.gxTpr_Clienturl, out  GXt_char3) ;
             AV72LoginTmpRemotePar.gxTpr_Clienturl = GXt_char3;
          }
@@ -694,7 +689,6 @@ namespace GeneXus.Security.API {
             // With a key the receiver gets only key=<encoded cipher text>, and must hold the same
             // key to read redirect_uri, token and state.
             AV28GAMRemoteParam = Encrypt64( AV28GAMRemoteParam, AV9AppCliEncKey);
-            GXt_char3 = AV28GAMRemoteParam;
             new GeneXus.Security.API.gamurlencode(context ).execute(  AV28GAMRemoteParam, out  GXt_char3) ;
             AV28GAMRemoteParam = GXt_char3;
             AV28GAMRemoteParam = "key=" + AV28GAMRemoteParam;
@@ -906,9 +900,7 @@ namespace GeneXus.Security.API {
                // goes on.
                if ( 0 != AV40SesAppId )
                {
-                  GXt_SdtApplicationSDT2 = AV11Application;
-                  new GeneXus.Security.API.gamgetcacheapplicationdata(context ).execute(  AV15CacheRepository,  AV40SesAppId,  "",  "", ref  GXt_SdtApplicationSDT2) ;
-                  AV11Application = GXt_SdtApplicationSDT2;
+                  new GeneXus.Security.API.gamgetcacheapplicationdata(context ).execute(  AV15CacheRepository,  AV40SesAppId,  "",  "", ref  AV11Application) ;
                   if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
                   {
                      context.StatusMessage( "GAMTrace-"+"GAMRemoteLogout"+" "+"- Application.ClientId:"+StringUtil.Trim( AV11Application.gxTpr_Clientid)+context.GetMessage( "   DisableSLO:", "")+StringUtil.BoolToStr( AV11Application.gxTpr_Clientsinglelogoutdisableslo));
@@ -929,15 +921,11 @@ namespace GeneXus.Security.API {
                      if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV11Application.gxTpr_Clientsinglelogoutcustomurlsslo)) )
                      {
                         AV68isCustomURLSLO = true;
-                        GXt_char3 = AV67AppEndpointURL;
-                        new GeneXus.Security.API.gamremotlogoutdetectappslourl(context ).execute(  AV15CacheRepository,  AV11Application,  AV49SesURL, out  GXt_char3) ;
-                        AV67AppEndpointURL = GXt_char3;
+                        new GeneXus.Security.API.gamremotlogoutdetectappslourl(context ).execute(  AV15CacheRepository,  AV11Application,  AV49SesURL, out  AV67AppEndpointURL) ;
                      }
                      else
                      {
-                        GXt_char3 = AV67AppEndpointURL;
-                        new GeneXus.Security.API.gamremotlogoutdetectappcallbackurl(context ).execute(  AV15CacheRepository,  AV11Application,  AV49SesURL, out  GXt_char3) ;
-                        AV67AppEndpointURL = GXt_char3;
+                        new GeneXus.Security.API.gamremotlogoutdetectappcallbackurl(context ).execute(  AV15CacheRepository,  AV11Application,  AV49SesURL, out  AV67AppEndpointURL) ;
                         // The standard sign-out path is appended only to a non-custom callback URL
                         // that was actually found.
                         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV67AppEndpointURL)) && ! AV11Application.gxTpr_Clientcallbackurliscustom )
@@ -953,9 +941,7 @@ namespace GeneXus.Security.API {
                         // an empty result keeps the plain token.
                         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV55GAMSessionJSON_SDT.gxTpr_Tokenssorest)) )
                         {
-                           GXt_char3 = AV58SSORestToken;
-                           new GeneXus.Security.API.gamgenerateexternaltokenssorestserver(context ).execute(  AV15CacheRepository,  AV44TokenToFinish,  AV56ParentToken,  AV55GAMSessionJSON_SDT.gxTpr_Tokenssorest, out  GXt_char3) ;
-                           AV58SSORestToken = GXt_char3;
+                           new GeneXus.Security.API.gamgenerateexternaltokenssorestserver(context ).execute(  AV15CacheRepository,  AV44TokenToFinish,  AV56ParentToken,  AV55GAMSessionJSON_SDT.gxTpr_Tokenssorest, out  AV58SSORestToken) ;
                            if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV58SSORestToken)) )
                            {
                               AV44TokenToFinish = AV58SSORestToken;
@@ -1089,7 +1075,6 @@ namespace GeneXus.Security.API {
          AV49SesURL = "";
          AV56ParentToken = "";
          AV57SesJson = "";
-         GXt_SdtApplicationSDT2 = new SdtApplicationSDT(context);
          AV55GAMSessionJSON_SDT = new SdtGAMSessionJSON_SDT(context);
          AV58SSORestToken = "";
          GXt_char3 = "";
@@ -1166,7 +1151,6 @@ namespace GeneXus.Security.API {
       private DateTime AV36Now ;
       private DateTime A94SesEndDate ;
       private bool AV51isSSORest ;
-      private bool GXt_boolean1 ;
       private bool returnInSub ;
       private bool AV69isOK ;
       private bool n1031SesAppId ;
@@ -1272,7 +1256,6 @@ namespace GeneXus.Security.API {
       private long[] P00MM11_A1031SesAppId ;
       private bool[] P00MM11_n1031SesAppId ;
       private string[] P00MM11_A83SesURL ;
-      private SdtApplicationSDT GXt_SdtApplicationSDT2 ;
       private SdtGAMSessionJSON_SDT AV55GAMSessionJSON_SDT ;
    }
 

@@ -359,13 +359,11 @@ namespace GeneXus.Security.API
 			// token.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
 			{
-				GXt_char1 = "";
 				new gamgenerateexternaltokenssorestserver(context ).execute( AV13CacheRepository,  AV39Session.gxTpr_Token,  AV43SessionPar.gxTpr_Parenttoken,  AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
 				AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 			}
 			else
 			{
-				GXt_char1 = "";
 				new gamgenerateexternaltokenssorestclient(context ).execute( AV13CacheRepository,  AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
 				AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 			}
@@ -400,9 +398,7 @@ namespace GeneXus.Security.API
 			}
 			else
 			{
-				GXt_SdtSessionSDT4 = AV39Session;
-				new gamreadwebsessionsession(context ).execute( out  GXt_SdtSessionSDT4) ;
-				AV39Session = GXt_SdtSessionSDT4;
+				new gamreadwebsessionsession(context ).execute( out  AV39Session) ;
 				// For other session types, only sessions with status A, P or D are reused; any
 				// other status, including empty, starts a new session.
 				if ( ( StringUtil.StrCmp(AV39Session.gxTpr_Status, "A") != 0 ) && ( StringUtil.StrCmp(AV39Session.gxTpr_Status, "P") != 0 ) && ( StringUtil.StrCmp(AV39Session.gxTpr_Status, "D") != 0 ) )
@@ -416,9 +412,7 @@ namespace GeneXus.Security.API
 			{
 				S193( ) ;
 				if (returnInSub) return;
-				GXt_char1 = AV49Token;
-				new gamgeneratetoken(context ).execute( AV13CacheRepository,  115, ref  AV27Now, out  GXt_char1) ;
-				AV49Token = GXt_char1;
+				new gamgeneratetoken(context ).execute( AV13CacheRepository,  115, ref  AV27Now, out  AV49Token) ;
 				AV39Session.gxTpr_Token = AV49Token;
 			}
 			else

@@ -47,12 +47,8 @@ namespace GeneXus.Security.API {
          }
          AV64doCommit = false;
          AV35RepositoryId = AV13CacheRepository.gxTpr_Id;
-         GXt_char1 = AV20IPAddress;
-         new gamreturncurrentipaddress(context).execute( out  GXt_char1) ;
-         AV20IPAddress = GXt_char1;
-         GXt_int2 = AV12BrowserId;
-         new gamreturncurrentbrowserid(context).execute( out  GXt_int2) ;
-         AV12BrowserId = GXt_int2;
+         new gamreturncurrentipaddress(context).execute( out  AV20IPAddress) ;
+         new gamreturncurrentbrowserid(context).execute( out  AV12BrowserId) ;
          AV29OpeSystemId = 0;
          AV27Now = DateTimeUtil.Now( context);
          new gamreturncurrenturl(context).execute( out  AV8CurrentURL) ;
@@ -61,9 +57,7 @@ namespace GeneXus.Security.API {
          // their session type stays exactly as passed in.
          if ( ( StringUtil.StrCmp(AV43SessionPar.gxTpr_Mode, "LOGINFROMADMIN") != 0 ) && ( StringUtil.StrCmp(AV43SessionPar.gxTpr_Mode, "CHKGIVTOKEN") != 0 ) )
          {
-            GXt_boolean3 = AV80isFromDevice;
-            new gamaccessfromdevice(context).execute( out  AV78OauthToken, out  AV132AppClientID, out  GXt_boolean3) ;
-            AV80isFromDevice = GXt_boolean3;
+            new gamaccessfromdevice(context).execute( out  AV78OauthToken, out  AV132AppClientID, out  AV80isFromDevice) ;
             // A device (OAuth) access always forces session type 3. Otherwise a missing type (0)
             // becomes 1, the web session; any other value passed in is kept.
             if ( AV80isFromDevice )
@@ -525,13 +519,11 @@ namespace GeneXus.Security.API {
                // client generator is used, based on the external token.
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
                {
-                  GXt_char1 = "";
                   new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
                else
                {
-                  GXt_char1 = "";
                   new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
@@ -568,9 +560,7 @@ namespace GeneXus.Security.API {
                   if (returnInSub) return;
                   if ( String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
                   {
-                     GXt_char1 = AV49Token;
-                     new gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  GXt_char1) ;
-                     AV49Token = GXt_char1;
+                     new gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  AV49Token) ;
                   }
                   else
                   {
@@ -589,13 +579,11 @@ namespace GeneXus.Security.API {
                   AV39Session.gxTpr_Idtoken = AV43SessionPar.gxTpr_Idtoken;
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
                   {
-                     GXt_char1 = "";
                      new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository, AV39Session.gxTpr_Token, AV43SessionPar.gxTpr_Parenttoken, AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
                      AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                   }
                   else
                   {
-                     GXt_char1 = "";
                      new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository, AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
                      AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                   }

@@ -285,7 +285,6 @@ namespace GeneXus.Security.API
 							AV39Session.gxTpr_Authenticationtypename = GXt_char1;
 							AV39Session.gxTpr_Authenticationtype = AV113AuthenticationType.gxTpr_Type;
 							AV39Session.gxTpr_Parenttoken = StringUtil.Trim( A534SesExtToken);
-							GXt_char1 = "";
 							new gamexternaltokencompose(context ).execute(  A1067SesExtToken2,  A1127SesExtToken3, out  GXt_char1) ;
 							AV39Session.gxTpr_Externaltoken = GXt_char1;
 							AV39Session.gxTpr_Externalexpires = A1128SesExtTokenExpires;
@@ -293,13 +292,11 @@ namespace GeneXus.Security.API
 							AV39Session.gxTpr_Idtoken = A1151SesIdToken;
 							if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV135GAMSessionJSON_SDT.gxTpr_Tokenssorest)) )
 							{
-								GXt_char1 = "";
 								new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Token,  AV39Session.gxTpr_Parenttoken,  AV135GAMSessionJSON_SDT.gxTpr_Tokenssorest, out  GXt_char1) ;
 								AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 							}
 							else
 							{
-								GXt_char1 = "";
 								new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Externaltoken, out  GXt_char1) ;
 								AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 							}

@@ -42,13 +42,11 @@ public partial class gamsessionapi : GXProcedure
 		// the session and parent tokens; without one, it comes from the external token.
 		if ( ! string.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
 		{
-			GXt_char1 = "";
 			new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Token,  AV43SessionPar.gxTpr_Parenttoken,  AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
 			AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 		}
 		else
 		{
-			GXt_char1 = "";
 			new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository,  AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
 			AV39Session.gxTpr_Ssoresttoken = GXt_char1;
 		}

@@ -51,13 +51,11 @@ namespace GeneXus.Security.API {
                // from the external token.
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest)) )
                {
-                  GXt_char1 = "";
                   new gamgenerateexternaltokenssorestserver(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Token,  AV43SessionPar.gxTpr_Parenttoken,  AV43SessionPar.gxTpr_Sessionjson.gxTpr_Tokenssorest, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
                else
                {
-                  GXt_char1 = "";
                   new gamgenerateexternaltokenssorestclient(context ).execute(  AV13CacheRepository,  AV43SessionPar.gxTpr_Externaltoken, out  GXt_char1) ;
                   AV39Session.gxTpr_Ssoresttoken = GXt_char1;
                }
@@ -132,7 +130,6 @@ namespace GeneXus.Security.API {
                // token is blank.
                if ( string.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
                {
-                  GXt_char1 = "";
                   new gamgeneratetoken(context ).execute(  AV13CacheRepository,  115,  ref  AV27Now, out  GXt_char1) ;
                   AV39Session.gxTpr_Token = GXt_char1;
                }
@@ -443,9 +440,7 @@ namespace GeneXus.Security.API {
             }
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
             {
-               GXt_SdtAuthenticationTypeGenericSDT6 = AV130AuthType;
-               new gamgetauthtypelogouturlgivenauthtypename(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Authenticationtypename, out  GXt_SdtAuthenticationTypeGenericSDT6) ;
-               AV130AuthType = GXt_SdtAuthenticationTypeGenericSDT6;
+               new gamgetauthtypelogouturlgivenauthtypename(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Authenticationtypename, out  AV130AuthType) ;
                if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
                {
                   context.StatusMessage( "GAMTrace- &SessionPar.LogoutURL:"+StringUtil.Trim( AV130AuthType.gxTpr_Logouturl));
@@ -521,9 +516,7 @@ namespace GeneXus.Security.API {
             }
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV39Session.gxTpr_Token)) )
             {
-               GXt_SdtAuthenticationTypeGenericSDT6 = AV130AuthType;
-               new gamgetauthtypelogouturlgivenauthtypename(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Authenticationtypename, out  GXt_SdtAuthenticationTypeGenericSDT6) ;
-               AV130AuthType = GXt_SdtAuthenticationTypeGenericSDT6;
+               new gamgetauthtypelogouturlgivenauthtypename(context ).execute(  AV13CacheRepository,  AV39Session.gxTpr_Authenticationtypename, out  AV130AuthType) ;
                if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
                {
                   context.StatusMessage( "GAMTrace-FinishToken &SessionPar.LogoutURL:"+StringUtil.Trim( AV130AuthType.gxTpr_Logouturl));
@@ -761,9 +754,7 @@ namespace GeneXus.Security.API {
                   // is handled as a new in-memory session.
                   if ( AV39Session.gxTpr_Isanonymous && ( StringUtil.StrCmp(AV39Session.gxTpr_User.gxTpr_Guid, AV13CacheRepository.gxTpr_Anonymoususerguid) == 0 ) )
                   {
-                     GXt_char1 = AV34RepositoryGUID;
-                     new gamgetrepositoryguidgiventoken(context ).execute(  AV39Session.gxTpr_Token, out  GXt_char1) ;
-                     AV34RepositoryGUID = GXt_char1;
+                     new gamgetrepositoryguidgiventoken(context ).execute(  AV39Session.gxTpr_Token, out  AV34RepositoryGUID) ;
                      if ( StringUtil.StrCmp(AV34RepositoryGUID, AV13CacheRepository.gxTpr_Guid) != 0 )
                      {
                         AV39Session.gxTpr_Sessionindb = false;

@@ -96,9 +96,7 @@ namespace GeneXus.Security.API
 				// A maximum of zero or fewer renewals means no refresh token is issued.
 				if ( AV11OAuthTokenMaximumRenovations > 0 )
 				{
-					GXt_char1 = AV12RefreshToken;
-					new GeneXus.Security.API.gamgeneraterefreshtoken(context ).execute( AV8CacheRepository, 1, out  GXt_char1) ;
-					AV12RefreshToken = GXt_char1;
+					new GeneXus.Security.API.gamgeneraterefreshtoken(context ).execute( AV8CacheRepository, 1, out  AV12RefreshToken) ;
 					// Trims the generated token so no padding is returned to callers.
 					AV12RefreshToken = StringUtil.Trim( AV12RefreshToken);
 				}
@@ -123,13 +121,11 @@ namespace GeneXus.Security.API
 		public override void initialize( )
 		{
 			AV12RefreshToken = "";
-			GXt_char1 = "";
 		}
 
 		private short AV9SessionType ;
 		private short AV11OAuthTokenMaximumRenovations ;
 		private string AV12RefreshToken ;
-		private string GXt_char1 ;
 		private bool AV10IsAutoRegisteredUser ;
 		private SdtCacheRepository AV8CacheRepository ;
 		private string aP4_RefreshToken ;

@@ -309,9 +309,7 @@ namespace GeneXus.Security.API
 		{
 			// Cleared so an anonymous web session yields "" even if the instance ran before.
 			AV8UserLogin = "";
-			GXt_SdtSessionSDT1 = AV13Session;
-			new gamreadwebsessionsession(context ).execute( out  GXt_SdtSessionSDT1) ;
-			AV13Session = GXt_SdtSessionSDT1;
+			new gamreadwebsessionsession(context ).execute( out  AV13Session) ;
 			// Returns the user GUID only when the web session holds a token; otherwise the result
 			// stays "".
 			if ( StringUtil.Len( StringUtil.RTrim( AV13Session.gxTpr_Token)) > 0 )
@@ -335,12 +333,10 @@ namespace GeneXus.Security.API
 		{
 			AV8UserLogin = "";
 			AV13Session = new SdtSessionSDT(context);
-			GXt_SdtSessionSDT1 = new SdtSessionSDT(context);
 		}
 
 		private string AV8UserLogin ;
 		private SdtSessionSDT AV13Session ;
-		private SdtSessionSDT GXt_SdtSessionSDT1 ;
 		private string aP0_UserLogin ;
 	}
 

@@ -116,20 +116,14 @@ namespace GeneXus.Security.API
          // result into the session JSON.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV17Session.gxTpr_Externaltoken)) )
          {
-            // The output goes through a temporary boolean, and the flag is reassigned from it
-            // after each call.
-            GXt_boolean1 = AV11isSSORest ;
             // A match on the external token alone sets the flag but does not store a token in the
             // session JSON, unlike the SSO REST token branches.
-            new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Externaltoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  GXt_boolean1) ;
-            AV11isSSORest = GXt_boolean1 ;
+            new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Externaltoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  AV11isSSORest) ;
             if ( ! AV11isSSORest )
             {
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV17Session.gxTpr_Ssoresttoken)) )
                {
-                  GXt_boolean1 = AV11isSSORest ;
-                  new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Ssoresttoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  GXt_boolean1) ;
-                  AV11isSSORest = GXt_boolean1 ;
+                  new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Ssoresttoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  AV11isSSORest) ;
                   if ( AV11isSSORest )
                   {
                      AV10GAMSessionJSON_SDT.gxTpr_Tokenssorest = AV20TokenSSORest ;
@@ -141,9 +135,7 @@ namespace GeneXus.Security.API
          {
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV17Session.gxTpr_Ssoresttoken)) )
             {
-               GXt_boolean1 = AV11isSSORest ;
-               new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Ssoresttoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  GXt_boolean1) ;
-               AV11isSSORest = GXt_boolean1 ;
+               new gamspecialtokenisssorest(context ).execute(  AV17Session.gxTpr_Ssoresttoken, out  AV13ServerToken, out  AV20TokenSSORest, out  AV9GAMArraySpecialToken, out  AV11isSSORest) ;
                if ( AV11isSSORest )
                {
                   AV10GAMSessionJSON_SDT.gxTpr_Tokenssorest = AV20TokenSSORest ;
@@ -426,7 +418,6 @@ namespace GeneXus.Security.API
       private DateTime A1152SesOTPExpire ;
       private bool AV18success ;
       private bool AV11isSSORest ;
-      private bool GXt_boolean1 ;
       private bool n1138SesJson ;
       private bool n1043SesDeviceId ;
       private bool n85BrwId ;

@@ -151,10 +151,8 @@ namespace GeneXus.Security.API {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV12Token), "") != 0 )
             {
                // The session type, timeout, last access and app-token expiry from the row decide
-               // expiry; the result comes back through a temporary flag.
-               GXt_boolean1 = AV23isExpired;
-               new gamvalidsessionexpired_internal(context ).execute(  AV8CacheRepository, AV22SesType, AV21SesTimeOut, AV20SesLastAcc, AV15SesAppTokenExp, out  GXt_boolean1) ;
-               AV23isExpired = GXt_boolean1;
+               // expiry.
+               new gamvalidsessionexpired_internal(context ).execute(  AV8CacheRepository, AV22SesType, AV21SesTimeOut, AV20SesLastAcc, AV15SesAppTokenExp, out  AV23isExpired) ;
                if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
                {
                   if ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled())
@@ -328,7 +326,6 @@ namespace GeneXus.Security.API {
       private bool n286UserGUID ;
       private bool n892SesAppTokenExp ;
       private bool AV23isExpired ;
-      private bool GXt_boolean1 ;
       private bool returnInSub ;
       private IGxDataStore dsGAM ;
       private IGxDataStore dsDefault ;

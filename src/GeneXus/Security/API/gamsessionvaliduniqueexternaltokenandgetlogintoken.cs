@@ -185,9 +185,7 @@ namespace GeneXus.Security.API
                         }
                         else
                         {
-                           GXt_char1 = AV10NewToken;
-                           new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  GXt_char1) ;
-                           AV10NewToken = GXt_char1;
+                           new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  AV10NewToken) ;
                            AV14Session.gxTpr_Externaltoken = AV15SessionPar.gxTpr_Externaltoken;
                         }
                         // Marks the external token columns as non-null before P00VM3 clears
@@ -332,9 +330,7 @@ namespace GeneXus.Security.API
             {
                if ( String.IsNullOrEmpty(StringUtil.RTrim( AV14Session.gxTpr_Token)) )
                {
-                  GXt_char1 = AV10NewToken;
-                  new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  GXt_char1) ;
-                  AV10NewToken = GXt_char1;
+                  new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  AV10NewToken) ;
                }
                else
                {
@@ -355,9 +351,7 @@ namespace GeneXus.Security.API
          // Last resort, so Session.Token is never left empty.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV10NewToken)) )
          {
-            GXt_char1 = AV10NewToken;
-            new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  GXt_char1) ;
-            AV10NewToken = GXt_char1;
+            new gamgeneratetoken(context ).execute(  AV9CacheRepository,  115, ref AV11Now, out  AV10NewToken) ;
          }
          AV14Session.gxTpr_Token = AV10NewToken;
          if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
@@ -429,7 +423,6 @@ namespace GeneXus.Security.API
          AV10NewToken = "";
          AV26TokenReuseExpire = (DateTime)(DateTime.MinValue);
          AV25TokenReuse = "";
-         GXt_char1 = "";
          // The buffer list per cursor must match getResults' index order; the two UPDATE cursors
          // return no columns.
          pr_default = new DataStoreProvider(context, new gamsessionvaliduniqueexternaltokenandgetlogintoken__default(),
@@ -469,7 +462,6 @@ namespace GeneXus.Security.API
       private string AV29Pgmname ;
       private string AV10NewToken ;
       private string AV25TokenReuse ;
-      private string GXt_char1 ;
       private DateTime AV11Now ;
       private DateTime A87SesLastAcc ;
       private DateTime A892SesAppTokenExp ;

@@ -166,9 +166,7 @@ namespace GeneXus.Security.API {
                // also committed.
                context.CommitDataStores("gamstateidpapi",pr_default);
                AV25GAMCacheKey = "LastRunDemon";
-               GXt_char1 = AV26GAMCacheValue;
-               new gamgetcache(context ).execute(  AV19CacheRepository,  "com.genexus.gam.general",  AV28GAMCacheAdditionalName, ref  AV25GAMCacheKey, out  AV24Cache, out  GXt_char1) ;
-               AV26GAMCacheValue = GXt_char1;
+               new gamgetcache(context ).execute(  AV19CacheRepository,  "com.genexus.gam.general",  AV28GAMCacheAdditionalName, ref  AV25GAMCacheKey, out  AV24Cache, out  AV26GAMCacheValue) ;
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV26GAMCacheValue)) )
                {
                   AV22LastRunDemon = context.localUtil.CToT( AV26GAMCacheValue, 6);
@@ -342,7 +340,6 @@ namespace GeneXus.Security.API {
          AV16Error = new SdtErrorSDT(context);
          AV25GAMCacheKey = "";
          AV26GAMCacheValue = "";
-         GXt_char1 = "";
          AV28GAMCacheAdditionalName = "";
          AV24Cache = new GeneXus.Utils.CacheAPI();
          AV22LastRunDemon = (DateTime)(DateTime.MinValue);
@@ -391,7 +388,6 @@ namespace GeneXus.Security.API {
       private string A1113LoginTmpTokenState ;
       private string Gx_emsg ;
       private string AV25GAMCacheKey ;
-      private string GXt_char1 ;
       private DateTime AV12Now ;
       private DateTime A1120LoginTmpDateTime ;
       private DateTime AV22LastRunDemon ;

@@ -65,9 +65,7 @@ namespace GeneXus.Security.API {
          // the lookup is skipped and error 39 is recorded.
          if ( ( 0 != AV20AppId ) || ! String.IsNullOrEmpty(StringUtil.RTrim( AV21AppGUID)) || ! String.IsNullOrEmpty(StringUtil.RTrim( AV22AppClientID)) )
          {
-            GXt_SdtApplicationSDT1 = AV15Application;
-            new gamgetcacheapplicationdata(context ).execute(  AV9CacheRepository,  AV20AppId,  AV21AppGUID,  AV22AppClientID, ref  GXt_SdtApplicationSDT1) ;
-            AV15Application = GXt_SdtApplicationSDT1;
+            new gamgetcacheapplicationdata(context ).execute(  AV9CacheRepository,  AV20AppId,  AV21AppGUID,  AV22AppClientID, ref  AV15Application) ;
             // An empty GUID after the lookup is taken to mean the application data was not found,
             // and is reported with the same code 39 but a different log label.
             if ( String.IsNullOrEmpty(StringUtil.RTrim( AV15Application.gxTpr_Guid)) )
@@ -122,7 +120,6 @@ namespace GeneXus.Security.API {
          AV24Pgmname = "" ;
          AV21AppGUID = "" ;
          AV22AppClientID = "" ;
-         GXt_SdtApplicationSDT1 = new SdtApplicationSDT(context);
          AV10Error = new SdtErrorSDT(context);
          AV11Errors = new GeneXus.Utils.GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
          /* GeneXus formula. */
@@ -136,7 +133,6 @@ namespace GeneXus.Security.API {
       private SdtCacheRepository AV9CacheRepository ;
       private SdtApplicationSDT AV15Application ;
       private SdtGAMDictionary AV23GAMDictionary ;
-      private SdtApplicationSDT GXt_SdtApplicationSDT1 ;
       private SdtErrorSDT AV10Error ;
       private GeneXus.Utils.GXBaseCollection<SdtErrorSDT> AV11Errors ;
       private SdtApplicationSDT aP1_Application ;

@@ -67,7 +67,6 @@ namespace GeneXus.Security.API
          // When neither source gives a key, the migration procedure runs and gives the key.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8SysConnCfgKey)) )
          {
-            GXt_char1 = "";
             new migraconnectiongamfileto405(context ).execute( out  GXt_char1) ;
             AV8SysConnCfgKey = GXt_char1;
          }

@@ -28,7 +28,6 @@ namespace GeneXus.Security.API {
       private String AV14RepositoryGUID ;
       private String AV23ApplicationCliId ;
       private bool AV13isSSORest ;
-      private bool GXt_boolean1 ;
       private bool AV22setRepo ;
       private String AV11HeaderToken ;
       private String AV16TokenSSORest ;
@@ -147,11 +146,7 @@ namespace GeneXus.Security.API {
             cleanup();
             return  ;
          }
-         // The flag passes through a temporary because it is an out argument of the call below and
-         // is copied back afterwards.
-         GXt_boolean1 = AV13isSSORest;
-         new gamspecialtokenisssorest(context ).execute(  AV11HeaderToken,  out AV15ServerToken,  out AV16TokenSSORest, out  AV9GAMArraySpecialToken, out  GXt_boolean1) ;
-         AV13isSSORest = GXt_boolean1;
+         new gamspecialtokenisssorest(context ).execute(  AV11HeaderToken,  out AV15ServerToken,  out AV16TokenSSORest, out  AV9GAMArraySpecialToken, out  AV13isSSORest) ;
          if ( AV17GAMGeneralSettingSDT.gxTpr_Enabletracing > 0 )
          {
             if ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled())

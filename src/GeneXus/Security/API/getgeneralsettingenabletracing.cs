@@ -63,9 +63,6 @@ public class getgeneralsettingenabletracing : GXProcedure
 
 	protected override void ExecutePrivate( )
 	{
-		// The seed value for the out argument does not matter, because getenvironmentloglevel
-		// overwrites GXt_int1.
-		GXt_int1 = (short)(Math.Round(AV14Environmentloglevel, 18, MidpointRounding.ToEven)) ;
 		new GeneXus.Security.API.getenvironmentloglevel(context ).execute( out  GXt_int1) ;
 		AV14Environmentloglevel = (decimal)(GXt_int1) ;
 		// A positive environment log level overrides any stored value and marks the object as
@@ -79,9 +76,7 @@ public class getgeneralsettingenabletracing : GXProcedure
 		else if ( ! AV13GAMGeneralSettingSDT.gxTpr_Issdtloaded )
 		{
 			AV10GAMCacheKey = "GeneralSettings";
-			GXt_char2 = AV11GAMCacheValue;
-			new GeneXus.Security.API.gamgetcache(context ).execute( AV9CacheRepository, "com.genexus.gam.general", AV12GAMChacheAdditionalName, ref  AV10GAMCacheKey, out  AV8Cache, out  GXt_char2) ;
-			AV11GAMCacheValue = GXt_char2;
+			new GeneXus.Security.API.gamgetcache(context ).execute( AV9CacheRepository, "com.genexus.gam.general", AV12GAMChacheAdditionalName, ref  AV10GAMCacheKey, out  AV8Cache, out  AV11GAMCacheValue) ;
 			// A blank or whitespace-only cache entry counts as a cache miss. A non-blank entry
 			// replaces the object's fields from its JSON and skips the table.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV11GAMCacheValue)) )
@@ -128,7 +123,6 @@ public class getgeneralsettingenabletracing : GXProcedure
 	{
 		AV10GAMCacheKey = "" ;
 		AV11GAMCacheValue = "" ;
-		GXt_char2 = "" ;
 		AV9CacheRepository = new SdtCacheRepository(context) ;
 		AV12GAMChacheAdditionalName = "" ;
 		AV8Cache = new GeneXus.Utils.CacheAPI();
@@ -148,7 +142,6 @@ public class getgeneralsettingenabletracing : GXProcedure
 	private short GXt_int1 ;
 	private decimal AV14Environmentloglevel ;
 	private string AV10GAMCacheKey ;
-	private string GXt_char2 ;
 	private string A36SysParId ;
 	private string A37SysParVal ;
 	private string AV11GAMCacheValue ;

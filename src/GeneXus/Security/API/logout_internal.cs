@@ -56,7 +56,6 @@ namespace GeneXus.Security.API
     SdtGAMExternalAuthenticationOutputSDT AV51GAMExternalAuthenticationOutput ;
     GXBaseCollection<SdtErrorSDT> AV59SgnoutErrors ;
     SdtErrorSDT AV18Error ;
-    SdtApplicationSDT GXt_SdtApplicationSDT1 ;
     string aP5_RedirToURL ;
     bool aP6_isOK ;
     GXBaseCollection<SdtErrorSDT> aP7_Errors ;
@@ -343,9 +342,7 @@ namespace GeneXus.Security.API
          }
          AV65GXV1 = AV65GXV1+1;
       }
-      GXt_SdtApplicationSDT1 = AV12Application;
-      new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
-      AV12Application = GXt_SdtApplicationSDT1;
+      new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  AV12Application) ;
       AV50GAMExternalAuthenticatinInputSDT.gxTpr_Application = AV12Application;
       // Mode 9 is passed to the external authentication routine. The address it returns becomes
       // the redirect.
@@ -382,9 +379,7 @@ namespace GeneXus.Security.API
          }
          AV66GXV2 = AV66GXV2+1;
       }
-      GXt_SdtApplicationSDT1 = AV12Application;
-      new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
-      AV12Application = GXt_SdtApplicationSDT1;
+      new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  AV12Application) ;
       AV50GAMExternalAuthenticatinInputSDT.gxTpr_Application = AV12Application;
       new gamexternalauthenticationsaml20(context ).execute( 9,  AV15CacheRepository,  AV13AuthenticationType, ref  AV54APIStateClientPar, ref  AV50GAMExternalAuthenticatinInputSDT, ref  AV61ValidRequiredDataParSDT, ref  AV60User, ref  AV49FinishSession, out  AV56RedirToURL, out  AV51GAMExternalAuthenticationOutput, out  AV59SgnoutErrors) ;
       if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV56RedirToURL)) )
@@ -415,7 +410,6 @@ namespace GeneXus.Security.API
       if ( String.IsNullOrEmpty(StringUtil.RTrim( AV54APIStateClientPar.gxTpr_Gamtokenstate)) )
       {
          AV62newState = true;
-         GXt_char2 = "";
          new generatestates(context ).execute( 1, out  GXt_char2) ;
          AV54APIStateClientPar.gxTpr_Gamtokenstate = GXt_char2;
       }
@@ -448,9 +442,7 @@ namespace GeneXus.Security.API
          }
          if ( AV29isOKAuthType )
          {
-            GXt_SdtApplicationSDT1 = AV12Application;
-            new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
-            AV12Application = GXt_SdtApplicationSDT1;
+            new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  AV12Application) ;
             AV9AppCliID = AV12Application.gxTpr_Clientid;
             // This reads the logout type of the restored state, not the session's type. The
             // environment URL is placed directly before "oauth/gam/signout", so it must end with
@@ -469,9 +461,7 @@ namespace GeneXus.Security.API
                new gamvalidapplicationurl(context ).execute( AV15CacheRepository,  AV12Application, ref  AV34RedirAfterLogoutURL) ;
                if ( String.IsNullOrEmpty(StringUtil.RTrim( AV34RedirAfterLogoutURL)) )
                {
-                  GXt_char2 = AV34RedirAfterLogoutURL;
-                  new gamreturncurrenturl(context ).execute( out  GXt_char2) ;
-                  AV34RedirAfterLogoutURL = GXt_char2;
+                  new gamreturncurrenturl(context ).execute( out  AV34RedirAfterLogoutURL) ;
                }
             }
             // These overwrite the application's client id with the remote server's credentials,
@@ -499,9 +489,7 @@ namespace GeneXus.Security.API
          // Only this branch sets a repository GUID, so only type 2 and 3 URLs carry the repository
          // parameter.
          AV24GUIDRepServer = AV15CacheRepository.gxTpr_Guid;
-         GXt_SdtApplicationSDT1 = AV12Application;
-         new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  GXt_SdtApplicationSDT1) ;
-         AV12Application = GXt_SdtApplicationSDT1;
+         new gamgetcacheapplicationdata(context ).execute( AV15CacheRepository,  AV41SessionPar.gxTpr_Applicationid,  AV11AppGUID,  "", ref  AV12Application) ;
          AV9AppCliID = AV12Application.gxTpr_Clientid;
          // A trailing slash is removed so the "%1/oauth" format gives one slash. For example,
          // "x/app/" becomes "x/app".
@@ -518,9 +506,7 @@ namespace GeneXus.Security.API
          new gamvalidapplicationurl(context ).execute( AV15CacheRepository,  AV12Application, ref  AV34RedirAfterLogoutURL) ;
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV34RedirAfterLogoutURL)) )
          {
-            GXt_char2 = AV34RedirAfterLogoutURL;
-            new gamreturncurrenturl(context ).execute( out  GXt_char2) ;
-            AV34RedirAfterLogoutURL = GXt_char2;
+            new gamreturncurrenturl(context ).execute( out  AV34RedirAfterLogoutURL) ;
          }
          // A newly generated state is saved with the session data and the return URL, so the
          // remote server's callback can find it. The out parameter replaces AV19Errors.
@@ -554,7 +540,6 @@ namespace GeneXus.Security.API
          // string is encrypted and then encoded, so the URI is not encoded on its own.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV34RedirAfterLogoutURL)) && String.IsNullOrEmpty(StringUtil.RTrim( AV35Remoteencriptionkey)) )
          {
-            GXt_char2 = AV34RedirAfterLogoutURL;
             new gamurlencode(context ).execute( AV34RedirAfterLogoutURL, out  GXt_char2) ;
             AV34RedirAfterLogoutURL = GXt_char2;
          }
@@ -565,7 +550,6 @@ namespace GeneXus.Security.API
             // The encrypted text is URL-encoded and sent as a single "key=" parameter in place of
             // the plain parameters.
             AV22GAMRemoteParam = Encrypt64( AV22GAMRemoteParam, AV35Remoteencriptionkey);
-            GXt_char2 = AV22GAMRemoteParam;
             new gamurlencode(context ).execute( AV22GAMRemoteParam, out  GXt_char2) ;
             AV22GAMRemoteParam = GXt_char2;
             AV22GAMRemoteParam = "key=" + AV22GAMRemoteParam;
@@ -616,9 +600,7 @@ namespace GeneXus.Security.API
       /* 'REDIRECTAPPLICATIONLOGOUTOBJECT' Routine */
       returnInSub = false;
       AV8isLogoutOK = true;
-      GXt_char2 = AV34RedirAfterLogoutURL;
-      new gamgetapplogoutobjecturl(context ).execute( AV15CacheRepository, out  GXt_char2) ;
-      AV34RedirAfterLogoutURL = GXt_char2;
+      new gamgetapplogoutobjecturl(context ).execute( AV15CacheRepository, out  AV34RedirAfterLogoutURL) ;
       if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
       {
          if (new SdtLog(context).isdebugenabled())
@@ -673,7 +655,6 @@ namespace GeneXus.Security.API
       AV37ServerURL = "";
       AV18Error = new SdtErrorSDT(context);
       AV24GUIDRepServer = "";
-      GXt_SdtApplicationSDT1 = new SdtApplicationSDT(context);
       AV22GAMRemoteParam = "";
       AV23GAMRemoteServer = "";
       GXt_char2 = "";

@@ -446,9 +446,7 @@ namespace GeneXus.Security.API
 			}
 			if ( ! IsDsp( ) )
 			{
-				GXt_char1 = AV16UserGUIDLoged;
-				new getuserguidlogged(context ).execute( out  GXt_char1) ;
-				AV16UserGUIDLoged = GXt_char1;
+				new getuserguidlogged(context ).execute( out  AV16UserGUIDLoged) ;
 			}
 			// The creation user and date are filled only on insert, and only when the caller left
 			// them blank or at DateTime.MinValue. A value supplied by the caller is kept.
@@ -3136,7 +3134,6 @@ namespace GeneXus.Security.API
 			A1060UserMemAppRoleRoleDsc = "";
 			AV15Now = (DateTime)(DateTime.MinValue);
 			AV16UserGUIDLoged = "";
-			GXt_char1 = "";
 			BC001311_A1057UserMemAppRoleRoleGUID = new string[] {""} ;
 			BC001311_A1058UserMemAppRoleRoleExtId = new string[] {""} ;
 			BC001311_n1058UserMemAppRoleRoleExtId = new bool[] {false} ;
@@ -3458,7 +3455,6 @@ namespace GeneXus.Security.API
 		private String Z1060UserMemAppRoleRoleDsc ;
 		private String A1060UserMemAppRoleRoleDsc ;
 		private String AV16UserGUIDLoged ;
-		private String GXt_char1 ;
 		private String Z1001UserMemAppRoleRestToken ;
 		private String A1001UserMemAppRoleRestToken ;
 		private String sMode179 ;

@@ -20,7 +20,6 @@ namespace GeneXus.Security.API {
    {
       private bool AV15isOK ;
       private String AV14RepGUID ;
-      private String GXt_char1 ;
       private String AV21Pgmname ;
       private SdtCacheRepository AV8CacheRepository ;
       private String AV9ExternalToken ;
@@ -77,10 +76,7 @@ namespace GeneXus.Security.API {
          // A blank token is never OK, and no repository lookup is made for it.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9ExternalToken)) )
          {
-            GXt_char1 = AV14RepGUID;
-            // The GUID goes through a temporary because it is an out argument of the call.
-            new gamgetrepositoryguidgiventoken(context ).execute(  AV9ExternalToken, out  GXt_char1) ;
-            AV14RepGUID = GXt_char1;
+            new gamgetrepositoryguidgiventoken(context ).execute(  AV9ExternalToken, out  AV14RepGUID) ;
             // This is an exact, case-sensitive string comparison. An empty GUID from the lookup
             // matches only a cache whose GUID is also empty.
             if ( StringUtil.StrCmp(AV8CacheRepository.gxTpr_Guid, AV14RepGUID) == 0 )
@@ -113,7 +109,6 @@ namespace GeneXus.Security.API {
       public override void initialize( )
       {
          AV14RepGUID = "";
-         GXt_char1 = "";
          AV20GAMDictionary = new SdtGAMDictionary(context);
          AV21Pgmname = "";
          /* GeneXus formulas. */
