@@ -27,7 +27,7 @@ namespace GeneXus.Security.API
          for ( int i = 0 ; i < keys.Length ; i++ )
             prmLoad[i] = new ParDef("?Key" + i, ( keys[i] is string ? GXType.NChar : GXType.Int64 ), 40, 0);
          return new Cursor[] {
-          new ForEachCursor(new CursorDef("Load", sql, false, GxErrorMask.GX_NOMASK, false, this, prmLoad, 1, 0, true, true))
+          new ForEachCursor(new CursorDef("Load", sql, false, GxErrorMask.GX_NOMASK, false, this, prmLoad, 1, GxCacheFrequency.OFF, true, true))
          };
       }
 

@@ -67,14 +67,14 @@ public class syspar_bc__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXu
      // Cursor 0 locks the row for update; cursors 2 and 7 have identical text and a fetch size of
      // 100, the others a size of 1.
      def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-         new GeneXus.Data.NTier.ADO.CursorDef("BC00042", "SELECT \"SYSPARID\", \"SYSPARVAL\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ?  FOR UPDATE OF \"SYSPARVAL\"",true, GxErrorMask.GX_NOMASK, false, this,prmBC00042,1,0,true,false ),
-         new GeneXus.Data.NTier.ADO.CursorDef("BC00043", "SELECT \"SYSPARID\", \"SYSPARVAL\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ? ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00043,1,0,true,false ),
-         new GeneXus.Data.NTier.ADO.CursorDef("BC00044", "SELECT TM1.\"SYSPARID\", TM1.\"SYSPARVAL\" FROM \"SYSPAR\" TM1 WHERE TM1.\"SYSPARID\" = ? ORDER BY TM1.\"SYSPARID\" ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00044,100,0,true,false ),
-         new GeneXus.Data.NTier.ADO.CursorDef("BC00045", "SELECT \"SYSPARID\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ? ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00045,1,0,true,false ),
+         new GeneXus.Data.NTier.ADO.CursorDef("BC00042", "SELECT \"SYSPARID\", \"SYSPARVAL\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ?  FOR UPDATE OF \"SYSPARVAL\"",true, GxErrorMask.GX_NOMASK, false, this,prmBC00042,1,GeneXus.Data.NTier.ADO.GxCacheFrequency.OFF,true,false ),
+         new GeneXus.Data.NTier.ADO.CursorDef("BC00043", "SELECT \"SYSPARID\", \"SYSPARVAL\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ? ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00043,1,GeneXus.Data.NTier.ADO.GxCacheFrequency.OFF,true,false ),
+         new GeneXus.Data.NTier.ADO.CursorDef("BC00044", "SELECT TM1.\"SYSPARID\", TM1.\"SYSPARVAL\" FROM \"SYSPAR\" TM1 WHERE TM1.\"SYSPARID\" = ? ORDER BY TM1.\"SYSPARID\" ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00044,100,GeneXus.Data.NTier.ADO.GxCacheFrequency.OFF,true,false ),
+         new GeneXus.Data.NTier.ADO.CursorDef("BC00045", "SELECT \"SYSPARID\" FROM \"SYSPAR\" WHERE \"SYSPARID\" = ? ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00045,1,GeneXus.Data.NTier.ADO.GxCacheFrequency.OFF,true,false ),
          new GeneXus.Data.NTier.ADO.CursorDef("BC00046", "INSERT INTO \"SYSPAR\"(\"SYSPARID\", \"SYSPARVAL\") VALUES(?, ?)", GxErrorMask.GX_NOMASK,prmBC00046)
          ,new GeneXus.Data.NTier.ADO.CursorDef("BC00047", "UPDATE \"SYSPAR\" SET \"SYSPARVAL\"=?  WHERE \"SYSPARID\" = ?", GxErrorMask.GX_NOMASK,prmBC00047)
          ,new GeneXus.Data.NTier.ADO.CursorDef("BC00048", "DELETE FROM \"SYSPAR\"  WHERE \"SYSPARID\" = ?", GxErrorMask.GX_NOMASK,prmBC00048)
-         ,new GeneXus.Data.NTier.ADO.CursorDef("BC00049", "SELECT TM1.\"SYSPARID\", TM1.\"SYSPARVAL\" FROM \"SYSPAR\" TM1 WHERE TM1.\"SYSPARID\" = ? ORDER BY TM1.\"SYSPARID\" ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00049,100,0,true,false )
+         ,new GeneXus.Data.NTier.ADO.CursorDef("BC00049", "SELECT TM1.\"SYSPARID\", TM1.\"SYSPARVAL\" FROM \"SYSPAR\" TM1 WHERE TM1.\"SYSPARID\" = ? ORDER BY TM1.\"SYSPARID\" ",true, GxErrorMask.GX_NOMASK, false, this,prmBC00049,100,GeneXus.Data.NTier.ADO.GxCacheFrequency.OFF,true,false )
      };
    }
  }
