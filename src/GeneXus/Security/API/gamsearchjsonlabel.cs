@@ -127,11 +127,12 @@ namespace GeneXus.Security.API
                // Unquoted values such as numbers or true run up to the next comma or the next
                // closing brace, whichever comes first. The length is kept in a short.
                AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, ",", AV31EndLevel)-AV31EndLevel);
-               if ( ! ( AV10EndJson > 0 ) || ( ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) > 0 ) && ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel)-AV31EndLevel < AV10EndJson ) ) )
+               int braceAt = StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel);
+               if ( ! ( AV10EndJson > 0 ) || ( ( braceAt > 0 ) && ( braceAt-AV31EndLevel < AV10EndJson ) ) )
                {
                   // A negative comma distance also lands here, when StringSearch returns 0 and 0 -
                   // EndLevel is below zero.
-                  AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel)-AV31EndLevel);
+                  AV10EndJson = (short)(braceAt-AV31EndLevel);
                }
                AV15jsonValueResponse = StringUtil.Substring( AV12jsonIn, AV31EndLevel, AV10EndJson);
             }
