@@ -235,7 +235,7 @@ namespace GeneXus.Security.API
 		{
 			AV14SesAppTokenExp = DateTime.MinValue;
 			AV23TokenReuse = "";
-			AV10Now = (DateTime)(DateTime.MinValue);
+			AV10Now = DateTime.MinValue;
 			AV24GAMDictionary = new SdtGAMDictionary(context);
 			AV25Pgmname = "";
 			A82SesSts = "";
@@ -264,16 +264,16 @@ namespace GeneXus.Security.API
 			P00VU2_A80SesDate = new DateTime[] {DateTime.MinValue} ;
 			A276SesToken = "";
 			A534SesExtToken = "";
-			A87SesLastAcc = (DateTime)(DateTime.MinValue);
-			A892SesAppTokenExp = (DateTime)(DateTime.MinValue);
-			A1128SesExtTokenExpires = (DateTime)(DateTime.MinValue);
-			A80SesDate = (DateTime)(DateTime.MinValue);
+			A87SesLastAcc = DateTime.MinValue;
+			A892SesAppTokenExp = DateTime.MinValue;
+			A1128SesExtTokenExpires = DateTime.MinValue;
+			A80SesDate = DateTime.MinValue;
 			AV20SesTimeOut = 0;
 			AV22Token = "";
 			AV19SessionUserGUID = "";
 			AV12ParentToken = "";
-			AV16SesLastAcc = (DateTime)(DateTime.MinValue);
-			AV15SesExtTokenExpires = (DateTime)(DateTime.MinValue);
+			AV16SesLastAcc = DateTime.MinValue;
+			AV15SesExtTokenExpires = DateTime.MinValue;
 			AV11ParentExternalToken = "";
 			// The P00VU2 arrays are the buffers the cursor fills for each row, and their order
 			// must match the columns selected by gamsessionvalidtokenreuse__default.

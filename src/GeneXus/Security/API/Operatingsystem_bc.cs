@@ -771,11 +771,11 @@ namespace GeneXus.Security.API {
 
       protected void InitializeNonKey1596( )
       {
-         AV7Now = (DateTime)(DateTime.MinValue);
+         AV7Now = DateTime.MinValue;
          AV8UserGUIDLoged = "";
          A550OpeSysDsc = "";
          A551OpeSysVer = "";
-         A937OpeSysUpdDate = (DateTime)(DateTime.MinValue);
+         A937OpeSysUpdDate = DateTime.MinValue;
          n937OpeSysUpdDate = false;
          A938OpeSysUpdUser = "";
          n938OpeSysUpdUser = false;
@@ -787,9 +787,9 @@ namespace GeneXus.Security.API {
          n936OpeSysCreUser = false;
          Z550OpeSysDsc = "";
          Z551OpeSysVer = "";
-         Z935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         Z935OpeSysCreDate = DateTime.MinValue;
          Z936OpeSysCreUser = "";
-         Z937OpeSysUpdDate = (DateTime)(DateTime.MinValue);
+         Z937OpeSysUpdDate = DateTime.MinValue;
          Z938OpeSysUpdUser = "";
       }
 
@@ -1354,15 +1354,15 @@ namespace GeneXus.Security.API {
          A550OpeSysDsc = "";
          Z551OpeSysVer = "";
          A551OpeSysVer = "";
-         Z935OpeSysCreDate = (DateTime)(DateTime.MinValue);
-         A935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         Z935OpeSysCreDate = DateTime.MinValue;
+         A935OpeSysCreDate = DateTime.MinValue;
          Z936OpeSysCreUser = "";
          A936OpeSysCreUser = "";
-         Z937OpeSysUpdDate = (DateTime)(DateTime.MinValue);
-         A937OpeSysUpdDate = (DateTime)(DateTime.MinValue);
+         Z937OpeSysUpdDate = DateTime.MinValue;
+         A937OpeSysUpdDate = DateTime.MinValue;
          Z938OpeSysUpdUser = "";
          A938OpeSysUpdUser = "";
-         AV7Now = (DateTime)(DateTime.MinValue);
+         AV7Now = DateTime.MinValue;
          AV8UserGUIDLoged = "";
          BC00154_A86OpeSysId = new short[1] ;
          BC00154_n86OpeSysId = new bool[] {false} ;
@@ -1420,7 +1420,7 @@ namespace GeneXus.Security.API {
          BC001511_A938OpeSysUpdUser = new String[] {""} ;
          BC001511_n938OpeSysUpdUser = new bool[] {false} ;
          i936OpeSysCreUser = "";
-         i935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         i935OpeSysCreDate = DateTime.MinValue;
          BackMsgLst = new msglist();
          LclMsgLst = new msglist();
          // Each inner array binds the output buffers of one pr_default cursor by index: 0
@@ -1465,11 +1465,11 @@ namespace GeneXus.Security.API {
                }
             }
          );
-         Z935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         Z935OpeSysCreDate = DateTime.MinValue;
          n935OpeSysCreDate = false;
-         A935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         A935OpeSysCreDate = DateTime.MinValue;
          n935OpeSysCreDate = false;
-         i935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+         i935OpeSysCreDate = DateTime.MinValue;
          n935OpeSysCreDate = false;
          Z936OpeSysCreUser = "";
          n936OpeSysCreUser = false;

@@ -1923,15 +1923,15 @@ namespace GeneXus.Security.API {
 			A726CountryName = "";
 			Z727Country_iso_3 = "";
 			A727Country_iso_3 = "";
-			Z768CountryCreDate = (DateTime)(DateTime.MinValue);
-			A768CountryCreDate = (DateTime)(DateTime.MinValue);
+			Z768CountryCreDate = DateTime.MinValue;
+			A768CountryCreDate = DateTime.MinValue;
 			Z769CountryCreUser = "";
 			A769CountryCreUser = "";
-			Z770CountryUpdDate = (DateTime)(DateTime.MinValue);
-			A770CountryUpdDate = (DateTime)(DateTime.MinValue);
+			Z770CountryUpdDate = DateTime.MinValue;
+			A770CountryUpdDate = DateTime.MinValue;
 			Z771CountryUpdUser = "";
 			A771CountryUpdUser = "";
-			AV7Now = (DateTime)(DateTime.MinValue);
+			AV7Now = DateTime.MinValue;
 			AV8UserGUIDLoged = "";
 			BC001F6_A510CountryId = new string[] {""} ;
 			BC001F6_n510CountryId = new bool[] {false} ;
@@ -2012,7 +2012,7 @@ namespace GeneXus.Security.API {
 			BC001F19_A728CountryLngId = new string[] {""} ;
 			BC001F19_A729CountryNameLng = new string[] {""} ;
 			i769CountryCreUser = "";
-			i768CountryCreDate = (DateTime)(DateTime.MinValue);
+			i768CountryCreDate = DateTime.MinValue;
 			BackMsgLst = new msglist();
 			LclMsgLst = new msglist();
 			pr_gam = new DataStoreProvider(context, new country_bc__gam(),
@@ -2072,11 +2072,11 @@ namespace GeneXus.Security.API {
 			);
 			// Creation date and user start empty and non-null, so standaloneModal treats them as
 			// unset and stamps them on the first insert.
-			Z768CountryCreDate = (DateTime)(DateTime.MinValue);
+			Z768CountryCreDate = DateTime.MinValue;
 			n768CountryCreDate = false ;
-			A768CountryCreDate = (DateTime)(DateTime.MinValue);
+			A768CountryCreDate = DateTime.MinValue;
 			n768CountryCreDate = false ;
-			i768CountryCreDate = (DateTime)(DateTime.MinValue);
+			i768CountryCreDate = DateTime.MinValue;
 			n768CountryCreDate = false ;
 			Z769CountryCreUser = "";
 			n769CountryCreUser = false ;

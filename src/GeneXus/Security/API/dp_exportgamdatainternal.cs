@@ -2319,7 +2319,7 @@ namespace GeneXus.Security.API
 			AV29char = "";
 			AV13AppGUIDCollection = new GxSimpleCollection<string>();
 			AV35DirPath = "";
-			AV65Start = (DateTime)(DateTime.MinValue);
+			AV65Start = DateTime.MinValue;
 			AV95PrintMessage = "";
 			AV41file_path = "";
 			P00J84_A37SysParVal = new string[] {""} ;
@@ -2346,7 +2346,7 @@ namespace GeneXus.Security.API
 			P00J88_A935OpeSysCreDate = new DateTime[] {DateTime.MinValue} ;
 			P00J88_n935OpeSysCreDate = new bool[] {false} ;
 			P00J88_A86OpeSysId = new short[1] ;
-			A935OpeSysCreDate = (DateTime)(DateTime.MinValue);
+			A935OpeSysCreDate = DateTime.MinValue;
 			AV50OperatingSystem = new SdtOperatingSystem(context);
 			P00J89_A285RepGUID = new string[] {""} ;
 			P00J89_A1RepId = new int[1] ;
@@ -2366,7 +2366,7 @@ namespace GeneXus.Security.API
 			P00J811_n781RepCountryCreDate = new bool[] {false} ;
 			P00J811_A510CountryId = new string[] {""} ;
 			P00J811_n510CountryId = new bool[] {false} ;
-			A781RepCountryCreDate = (DateTime)(DateTime.MinValue);
+			A781RepCountryCreDate = DateTime.MinValue;
 			A510CountryId = "";
 			AV56RepositoryCountry = new SdtRepositoryCountry(context);
 			AV34CountryIdCollection = new GxSimpleCollection<string>();
@@ -2440,7 +2440,7 @@ namespace GeneXus.Security.API
 			P00J823_n779UserRepQstUserId = new bool[] {false} ;
 			P00J823_A510CountryId = new string[] {""} ;
 			P00J823_n510CountryId = new bool[] {false} ;
-			A439UserRepCreDate = (DateTime)(DateTime.MinValue);
+			A439UserRepCreDate = DateTime.MinValue;
 			A40UserName = "";
 			A286UserGUID = "";
 			AV70User = new SdtUser(context);
@@ -2480,7 +2480,7 @@ namespace GeneXus.Security.API
 			P00J830_A1103EveSusId = new string[] {""} ;
 			A1103EveSusId = "";
 			AV91EventSuscription = new SdtEventSuscription(context);
-			AV36End = (DateTime)(DateTime.MinValue);
+			AV36End = DateTime.MinValue;
 			// File paths are resolved against the application's physical path. A relative target
 			// folder is taken relative to it.
 			AV98File = new GxFile(context.GetPhysicalPath( ));

@@ -174,7 +174,7 @@ namespace GeneXus.Security.API
          AV24Cache = new GeneXus.Utils.CacheAPI();
          AV9Error = new SdtErrorSDT(context);
          GXt_char1 = "";
-         AV23Now = (DateTime)(DateTime.MinValue);
+         AV23Now = DateTime.MinValue;
       }
 
       private string AV8GAMMode ;

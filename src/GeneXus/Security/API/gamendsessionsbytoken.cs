@@ -299,7 +299,7 @@ namespace GeneXus.Security.API
 
       public override void initialize( )
       {
-         A94SesEndDate = (DateTime)(DateTime.MinValue) ;
+         A94SesEndDate = DateTime.MinValue ;
          A82SesSts = "" ;
          AV11ParentToken = "" ;
          P00J15_A286UserGUID = new string[] {""} ;

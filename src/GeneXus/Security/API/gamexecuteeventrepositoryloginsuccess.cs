@@ -190,13 +190,13 @@ namespace GeneXus.Security.API
 			AV10Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
 			AV19GAMDictionary = new SdtGAMDictionary(context);
 			AV20Pgmname = "";
-			AV16Now = (DateTime)(DateTime.MinValue);
+			AV16Now = DateTime.MinValue;
 			AV12ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
 			AV11EventOutput = "";
 			AV9Error = new SdtErrorSDT(context);
 			AV23Sessions_2_token = "";
-			A94SesEndDate = (DateTime)(DateTime.MinValue);
-			A87SesLastAcc = (DateTime)(DateTime.MinValue);
+			A94SesEndDate = DateTime.MinValue;
+			A87SesLastAcc = DateTime.MinValue;
 			// The GAM helper defines no cursors; the session update runs through pr_default on the
 			// cursor named P00VH2.
 			pr_gam = new DataStoreProvider(context, new gamexecuteeventrepositoryloginsuccess__gam(),

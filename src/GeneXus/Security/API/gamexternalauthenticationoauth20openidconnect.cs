@@ -38,9 +38,9 @@ namespace GeneXus.Security.API
 			AV12Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
 			AV26TraceTXT = "";
 			AV10CertificateFile = new GxFile(context.GetPhysicalPath());
-			AV45Now = (DateTime)(DateTime.MinValue);
+			AV45Now = DateTime.MinValue;
 			AV23OIDCServerCertificate = new GeneXus.Programs.securityapicommons.SdtCertificate(context);
-			AV46CertificateFileValidUntil = (DateTime)(DateTime.MinValue);
+			AV46CertificateFileValidUntil = DateTime.MinValue;
 			AV36DiscoveryURL = "";
 			AV17jsonIDTokenHeader = "";
 			AV21JWTCreator = new GeneXus.Programs.genexusjwt.SdtJWTCreator(context);

@@ -101,8 +101,8 @@ namespace GeneXus.Security.API
       public override void initialize( )
       {
          AV10UserDataReqCompleteKey = "";
-         AV9Now = (DateTime)(DateTime.MinValue);
-         AV8ExpDate = (DateTime)(DateTime.MinValue);
+         AV9Now = DateTime.MinValue;
+         AV8ExpDate = DateTime.MinValue;
          AV11Key = "";
       }
 

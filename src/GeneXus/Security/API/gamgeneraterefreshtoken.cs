@@ -92,8 +92,8 @@ namespace GeneXus.Security.API
 			AV9RefreshToken = "";
 			AV10Token = "";
 			GXt_char1 = "";
-			AV12Now = (DateTime)(DateTime.MinValue);
-			GXt_dtime2 = (DateTime)(DateTime.MinValue);
+			AV12Now = DateTime.MinValue;
+			GXt_dtime2 = DateTime.MinValue;
 		}
 
 		private short AV8RefreshNro ;

@@ -65,7 +65,7 @@ namespace GeneXus.Security.API
 
       public override void initialize( )
       {
-         AV8OlderThan = (DateTime)(DateTime.MinValue);
+         AV8OlderThan = DateTime.MinValue;
          pr_default = new DataStoreProvider(context, new gamlogintmpdemon__default(),
             new Object[][] {
                 new Object[] {

@@ -991,7 +991,7 @@ namespace GeneXus.Security.API {
          AV39RedirToURL = "";
          AV24GAMExternalAuthenticationOutputSDT = new SdtGAMExternalAuthenticationOutputSDT(context);
          AV18Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
-         AV36Now = (DateTime)(DateTime.MinValue);
+         AV36Now = DateTime.MinValue;
          AV44TokenToFinish = "";
          AV52ServerToken = "";
          AV53TokenSSORest = "";
@@ -1025,7 +1025,7 @@ namespace GeneXus.Security.API {
          P00MM4_A1RepId = new int[1] ;
          P00MM4_A276SesToken = new string[] {""} ;
          A82SesSts = "";
-         A94SesEndDate = (DateTime)(DateTime.MinValue);
+         A94SesEndDate = DateTime.MinValue;
          AV20ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
          AV19EventOutput = "";
          AV16CurrentSessionUserGUID = "";

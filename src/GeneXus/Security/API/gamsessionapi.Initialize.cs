@@ -22,7 +22,7 @@ namespace GeneXus.Security.API {
 			AV20IPAddress = "";
 			// DateTime.MinValue serves as the "no date yet" value for date fields here and must
 			// not be read as a real time.
-			AV27Now = (DateTime)(DateTime.MinValue);
+			AV27Now = DateTime.MinValue;
 			AV8CurrentURL = "";
 			AV78OauthToken = "";
 			AV132AppClientID = "";
@@ -33,8 +33,8 @@ namespace GeneXus.Security.API {
 			AV105EventOutput = "";
 			AV14Error = new GeneXus.Security.API.SdtErrorSDT(context);
 			AV164Sessions_2_token = "";
-			A94SesEndDate = (DateTime)(DateTime.MinValue);
-			A87SesLastAcc = (DateTime)(DateTime.MinValue);
+			A94SesEndDate = DateTime.MinValue;
+			A87SesLastAcc = DateTime.MinValue;
 			AV52User = new GeneXus.Security.API.SdtUserSDT(context);
 			AV49Token = "";
 			AV139SesSharedData = "";
@@ -110,15 +110,15 @@ namespace GeneXus.Security.API {
 			A1127SesExtToken3 = "";
 			A93SesSharedData = "";
 			A1030SesRefreshToken = "";
-			A892SesAppTokenExp = (DateTime)(DateTime.MinValue);
+			A892SesAppTokenExp = DateTime.MinValue;
 			A339SesLastURL = "";
 			A82SesSts = "";
 			A276SesToken = "";
-			A1152SesOTPExpire = (DateTime)(DateTime.MinValue);
+			A1152SesOTPExpire = DateTime.MinValue;
 			A1150SesOTP = "";
 			A1151SesIdToken = "";
 			A1129SesExtTokenRefresh = "";
-			A1128SesExtTokenExpires = (DateTime)(DateTime.MinValue);
+			A1128SesExtTokenExpires = DateTime.MinValue;
 			A1085SesOauthScope = "";
 			A1093SesAutTypeName = "";
 			A1067SesExtToken2 = "";
@@ -126,10 +126,10 @@ namespace GeneXus.Security.API {
 			A286UserGUID = "";
 			A534SesExtToken = "";
 			A502SesLogin = "";
-			A91SesLogDate = (DateTime)(DateTime.MinValue);
+			A91SesLogDate = DateTime.MinValue;
 			A84SesIPAdd = "";
 			A83SesURL = "";
-			A80SesDate = (DateTime)(DateTime.MinValue);
+			A80SesDate = DateTime.MinValue;
 			AV111SesToken = "";
 			AV38SecurityPolicy = new GeneXus.Security.API.SdtSecurityPolicySDT(context);
 			// Each W-prefixed field has an A-prefixed counterpart of the same type, such as
@@ -176,7 +176,7 @@ namespace GeneXus.Security.API {
 			P000A7_A1114SesLogGuid = new string[] {""} ;
 			A1119SesLogDetail = "";
 			A1118SesLogType = "";
-			A1122SesLogDateTime = (DateTime)(DateTime.MinValue);
+			A1122SesLogDateTime = DateTime.MinValue;
 			A1114SesLogGuid = "";
 			W1114SesLogGuid = "";
 			W1122SesLogDateTime = DateTime.MinValue;
@@ -218,7 +218,7 @@ namespace GeneXus.Security.API {
 			P000A16_A437UserNameSpace = new string[] {""} ;
 			P000A16_A546UserBlkLastDate = new DateTime[] {DateTime.MinValue} ;
 			P000A16_n546UserBlkLastDate = new bool[] {false} ;
-			A546UserBlkLastDate = (DateTime)(DateTime.MinValue);
+			A546UserBlkLastDate = DateTime.MinValue;
 			// The web session is taken from the context once, here, so later steps use this
 			// instance rather than fetching it again.
 			AV59WebSession = context.GetSession();
@@ -236,12 +236,12 @@ namespace GeneXus.Security.API {
 			P000A18_n1141UserFailedLoginAttempts = new bool[] {false} ;
 			P000A18_A1155UserLastFailedLoginAttempt = new DateTime[] {DateTime.MinValue} ;
 			P000A18_n1155UserLastFailedLoginAttempt = new bool[] {false} ;
-			A1155UserLastFailedLoginAttempt = (DateTime)(DateTime.MinValue);
-			AV157UserLastFailedLoginAttempt = (DateTime)(DateTime.MinValue);
+			A1155UserLastFailedLoginAttempt = DateTime.MinValue;
+			AV157UserLastFailedLoginAttempt = DateTime.MinValue;
 			AV159UserIsBlk = false;
-			AV158UserBlkLastDate = (DateTime)(DateTime.MinValue);
+			AV158UserBlkLastDate = DateTime.MinValue;
 			GXt_SdtSessionSDT4 = new GeneXus.Security.API.SdtSessionSDT(context);
-			AV104PasswordTimeOut = (DateTime)(DateTime.MinValue);
+			AV104PasswordTimeOut = DateTime.MinValue;
 			AV149GAMGetSessionFromDBValid_SDT = new SdtGAMGetSessionFromDBValid_SDT(context);
 			AV148GAMGetSessionFromDBForeach_SDT = new SdtGAMGetSessionFromDBForeach_SDT(context);
 			AV150GAMGetSessionFromDBOutput_SDT = new SdtGAMGetSessionFromDBOutput_SDT(context);

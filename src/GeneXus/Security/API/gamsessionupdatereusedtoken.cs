@@ -305,7 +305,7 @@ namespace GeneXus.Security.API
       /// </summary>
       public override void initialize( )
       {
-         AV21Now = (DateTime)(DateTime.MinValue);
+         AV21Now = DateTime.MinValue;
          AV14SesExtToken2 = "";
          AV15SesExtToken3 = "";
          AV10GAMSessionJSON_SDT = new SdtGAMSessionJSON_SDT(context);
@@ -363,16 +363,16 @@ namespace GeneXus.Security.API
          A534SesExtToken = "";
          A1067SesExtToken2 = "";
          A1127SesExtToken3 = "";
-         A1128SesExtTokenExpires = (DateTime)(DateTime.MinValue);
+         A1128SesExtTokenExpires = DateTime.MinValue;
          A1129SesExtTokenRefresh = "";
          A1151SesIdToken = "";
-         A892SesAppTokenExp = (DateTime)(DateTime.MinValue);
+         A892SesAppTokenExp = DateTime.MinValue;
          A1030SesRefreshToken = "";
          A1085SesOauthScope = "";
-         A87SesLastAcc = (DateTime)(DateTime.MinValue);
+         A87SesLastAcc = DateTime.MinValue;
          A339SesLastURL = "";
          A1150SesOTP = "";
-         A1152SesOTPExpire = (DateTime)(DateTime.MinValue);
+         A1152SesOTPExpire = DateTime.MinValue;
          AV26GAMDictionary = new SdtGAMDictionary(context);
          AV28Pgmname = "";
          // The first cursor definition receives the row buffers, in the same order as the fields

@@ -254,7 +254,7 @@ namespace GeneXus.Security.API {
       public override void initialize( )
       {
          AV24ReusedToken = "";
-         AV13Now = (DateTime)(DateTime.MinValue);
+         AV13Now = DateTime.MinValue;
          AV12Token = "";
          AV26Pgmname = "";
          P00VJ2_A94SesEndDate = new DateTime[] {DateTime.MinValue} ;
@@ -271,18 +271,18 @@ namespace GeneXus.Security.API {
          P00VJ2_A275SesTimeOut = new short[1] ;
          P00VJ2_A892SesAppTokenExp = new DateTime[] {DateTime.MinValue} ;
          P00VJ2_n892SesAppTokenExp = new bool[] {false} ;
-         A94SesEndDate = (DateTime)(DateTime.MinValue);
+         A94SesEndDate = DateTime.MinValue;
          A82SesSts = "";
          A286UserGUID = "";
          A534SesExtToken = "";
          A276SesToken = "";
-         A87SesLastAcc = (DateTime)(DateTime.MinValue);
-         A892SesAppTokenExp = (DateTime)(DateTime.MinValue);
+         A87SesLastAcc = DateTime.MinValue;
+         A892SesAppTokenExp = DateTime.MinValue;
          AV21SesTimeOut = 0;
-         AV20SesLastAcc = (DateTime)(DateTime.MinValue);
-         AV15SesAppTokenExp = (DateTime)(DateTime.MinValue);
+         AV20SesLastAcc = DateTime.MinValue;
+         AV15SesAppTokenExp = DateTime.MinValue;
          AV25GAMDictionary = new SdtGAMDictionary(context);
-         AV19MaxTimeToLogin = (DateTime)(DateTime.MinValue);
+         AV19MaxTimeToLogin = DateTime.MinValue;
          // The first buffer set receives the lookup's columns in SELECT order; the delete cursor
          // returns no columns, so its set is empty.
          pr_default = new DataStoreProvider(context, new gamsessionvalidchildrenuserapplication__default(),

@@ -382,7 +382,7 @@ namespace GeneXus.Security.API
 
       public override void initialize( )
       {
-         AV11Now = (DateTime)(DateTime.MinValue);
+         AV11Now = DateTime.MinValue;
          P00VM2_A1RepId = new int[1] ;
          P00VM2_A1067SesExtToken2 = new string[] {""} ;
          P00VM2_n1067SesExtToken2 = new bool[] {false} ;
@@ -406,22 +406,22 @@ namespace GeneXus.Security.API
          A276SesToken = "";
          A286UserGUID = "";
          A534SesExtToken = "";
-         A87SesLastAcc = (DateTime)(DateTime.MinValue);
-         A892SesAppTokenExp = (DateTime)(DateTime.MinValue);
-         A1128SesExtTokenExpires = (DateTime)(DateTime.MinValue);
-         A80SesDate = (DateTime)(DateTime.MinValue);
+         A87SesLastAcc = DateTime.MinValue;
+         A892SesAppTokenExp = DateTime.MinValue;
+         A1128SesExtTokenExpires = DateTime.MinValue;
+         A80SesDate = DateTime.MinValue;
          AV22SesTimeOut = 0;
          AV19Token = "";
          AV17SessionUserGUID = "";
          AV12ParentToken = "";
-         AV23SesLastAcc = (DateTime)(DateTime.MinValue);
-         AV20SesAppTokenExp = (DateTime)(DateTime.MinValue);
-         AV21SesExtTokenExpires = (DateTime)(DateTime.MinValue);
+         AV23SesLastAcc = DateTime.MinValue;
+         AV20SesAppTokenExp = DateTime.MinValue;
+         AV21SesExtTokenExpires = DateTime.MinValue;
          AV27GAMDictionary = new SdtGAMDictionary(context);
          AV29Pgmname = "";
          AV24ParentExternalToken = "";
          AV10NewToken = "";
-         AV26TokenReuseExpire = (DateTime)(DateTime.MinValue);
+         AV26TokenReuseExpire = DateTime.MinValue;
          AV25TokenReuse = "";
          // The buffer list per cursor must match getResults' index order; the two UPDATE cursors
          // return no columns.

@@ -330,10 +330,10 @@ namespace GeneXus.Security.API {
          AV8Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
          AV32GAMDictionary = new SdtGAMDictionary(context);
          AV33Pgmname = "";
-         AV12Now = (DateTime)(DateTime.MinValue);
+         AV12Now = DateTime.MinValue;
          AV23LoginTmpTokenState = "";
          A1113LoginTmpTokenState = "";
-         A1120LoginTmpDateTime = (DateTime)(DateTime.MinValue);
+         A1120LoginTmpDateTime = DateTime.MinValue;
          A1121LoginTmpData = "";
          Gx_emsg = "";
          P00FA3_A1113LoginTmpTokenState = new string[] {""} ;
@@ -342,11 +342,11 @@ namespace GeneXus.Security.API {
          AV26GAMCacheValue = "";
          AV28GAMCacheAdditionalName = "";
          AV24Cache = new GeneXus.Utils.CacheAPI();
-         AV22LastRunDemon = (DateTime)(DateTime.MinValue);
+         AV22LastRunDemon = DateTime.MinValue;
          P00FA5_A1113LoginTmpTokenState = new string[] {""} ;
          P00FA5_A1120LoginTmpDateTime = new DateTime[] {DateTime.MinValue} ;
          P00FA5_A1121LoginTmpData = new string[] {""} ;
-         AV15LoginTmpDateTime = (DateTime)(DateTime.MinValue);
+         AV15LoginTmpDateTime = DateTime.MinValue;
          AV14LoginTmpData = "";
          AV30RecibedState = "";
          // Empty cursor set. The GAM store helper defines no statements, and all LoginTmp access

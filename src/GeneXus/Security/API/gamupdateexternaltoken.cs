@@ -116,10 +116,10 @@ namespace GeneXus.Security.API
 			AV11SesExtToken3 = "" ;
 			AV15Sessions_2_token = "" ;
 			A1129SesExtTokenRefresh = "" ;
-			A1128SesExtTokenExpires = (DateTime)(DateTime.MinValue) ;
+			A1128SesExtTokenExpires = DateTime.MinValue ;
 			A1127SesExtToken3 = "" ;
 			A1067SesExtToken2 = "" ;
-			A87SesLastAcc = (DateTime)(DateTime.MinValue) ;
+			A87SesLastAcc = DateTime.MinValue ;
 			pr_default = new DataStoreProvider(context, new gamupdateexternaltoken__default(),
 				new Object[][] {
 				    new Object[] {

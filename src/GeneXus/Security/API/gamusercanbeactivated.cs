@@ -98,7 +98,7 @@ namespace GeneXus.Security.API
 
       public override void initialize( )
       {
-         AV10Now = (DateTime)(DateTime.MinValue);
+         AV10Now = DateTime.MinValue;
       }
 
       private DateTime AV9UserInitDate ;

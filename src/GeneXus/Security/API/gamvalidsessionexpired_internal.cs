@@ -154,10 +154,10 @@ namespace GeneXus.Security.API {
 
       public override void initialize( )
       {
-         AV14Now = (DateTime)(DateTime.MinValue);
+         AV14Now = DateTime.MinValue;
          AV28GAMDictionary = new SdtGAMDictionary(context);
          AV29Pgmname = "";
-         AV20ExpiredTime = (DateTime)(DateTime.MinValue);
+         AV20ExpiredTime = DateTime.MinValue;
          /* GeneXus formulas. */
          AV29Pgmname = "GAMValidSessionExpired_internal";
          AV29Pgmname = "GAMValidSessionExpired_internal";

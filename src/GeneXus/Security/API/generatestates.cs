@@ -95,8 +95,8 @@ namespace GeneXus.Security.API
 			AV9State = "";
 			GXt_char1 = "";
 			AV11CacheRepository = new SdtCacheRepository(context);
-			AV12Now = (DateTime)(DateTime.MinValue);
-			GXt_dtime2 = (DateTime)(DateTime.MinValue);
+			AV12Now = DateTime.MinValue;
+			GXt_dtime2 = DateTime.MinValue;
 		}
 
 		private short AV8Type ;

@@ -2183,7 +2183,7 @@ namespace GeneXus.Security.API
 		/// </summary>
 		protected void InitializeNonKey13147( )
 		{
-			AV15Now = (DateTime)(DateTime.MinValue);
+			AV15Now = DateTime.MinValue;
 			AV16UserGUIDLoged = "";
 			A1057UserMemAppRoleRoleGUID = "";
 			A1058UserMemAppRoleRoleExtId = "";
@@ -2194,7 +2194,7 @@ namespace GeneXus.Security.API
 			n1060UserMemAppRoleRoleDsc = false;
 			A1061UserMemAppRoleRoleSecPolId = 0;
 			n1061UserMemAppRoleRoleSecPolId = false;
-			A950UserMemAppRoleUpdDate = (DateTime)(DateTime.MinValue);
+			A950UserMemAppRoleUpdDate = DateTime.MinValue;
 			n950UserMemAppRoleUpdDate = false;
 			A951UserMemAppRoleUpdUser = "";
 			n951UserMemAppRoleUpdUser = false;
@@ -2202,9 +2202,9 @@ namespace GeneXus.Security.API
 			n948UserMemAppRoleCreDate = false;
 			A949UserMemAppRoleCreUser = AV16UserGUIDLoged;
 			n949UserMemAppRoleCreUser = false;
-			Z948UserMemAppRoleCreDate = (DateTime)(DateTime.MinValue);
+			Z948UserMemAppRoleCreDate = DateTime.MinValue;
 			Z949UserMemAppRoleCreUser = "";
-			Z950UserMemAppRoleUpdDate = (DateTime)(DateTime.MinValue);
+			Z950UserMemAppRoleUpdDate = DateTime.MinValue;
 			Z951UserMemAppRoleUpdUser = "";
 		}
 
@@ -2292,9 +2292,9 @@ namespace GeneXus.Security.API
 			obj147.gxTpr_Usermemapprolerolename = A1059UserMemAppRoleRoleName;
 			obj147.gxTpr_Usermemapproleroledsc = A1060UserMemAppRoleRoleDsc;
 			obj147.gxTpr_Usermemapprolerolesecpolid = (int)(A1061UserMemAppRoleRoleSecPolId);
-			obj147.gxTpr_Usermemapproleupddate = (DateTime)(A950UserMemAppRoleUpdDate);
+			obj147.gxTpr_Usermemapproleupddate = A950UserMemAppRoleUpdDate;
 			obj147.gxTpr_Usermemapproleupduser = A951UserMemAppRoleUpdUser;
-			obj147.gxTpr_Usermemapprolecredate = (DateTime)(A948UserMemAppRoleCreDate);
+			obj147.gxTpr_Usermemapprolecredate = A948UserMemAppRoleCreDate;
 			obj147.gxTpr_Usermemapprolecreuser = A949UserMemAppRoleCreUser;
 			obj147.gxTpr_Userguid = A286UserGUID;
 			obj147.gxTpr_Repid = (int)(A1RepId);
@@ -2309,9 +2309,9 @@ namespace GeneXus.Security.API
 			obj147.gxTpr_Usermemapprolerolename_Z = (string)(Z1059UserMemAppRoleRoleName);
 			obj147.gxTpr_Usermemapproleroledsc_Z = (string)(Z1060UserMemAppRoleRoleDsc);
 			obj147.gxTpr_Usermemapprolerolesecpolid_Z = (int)(Z1061UserMemAppRoleRoleSecPolId);
-			obj147.gxTpr_Usermemapprolecredate_Z = (DateTime)(Z948UserMemAppRoleCreDate);
+			obj147.gxTpr_Usermemapprolecredate_Z = Z948UserMemAppRoleCreDate;
 			obj147.gxTpr_Usermemapprolecreuser_Z = (string)(Z949UserMemAppRoleCreUser);
-			obj147.gxTpr_Usermemapproleupddate_Z = (DateTime)(Z950UserMemAppRoleUpdDate);
+			obj147.gxTpr_Usermemapproleupddate_Z = Z950UserMemAppRoleUpdDate;
 			obj147.gxTpr_Usermemapproleupduser_Z = (string)(Z951UserMemAppRoleUpdUser);
 			obj147.gxTpr_Usermemapproleroleextid_N = Convert.ToInt16(n1058UserMemAppRoleRoleExtId);
 			obj147.gxTpr_Usermemapprolerolename_N = Convert.ToInt16(n1059UserMemAppRoleRoleName);
@@ -2351,7 +2351,7 @@ namespace GeneXus.Security.API
 			n1061UserMemAppRoleRoleSecPolId = false;
 			if ( (forceLoad == 1) )
 			{
-				A950UserMemAppRoleUpdDate = (DateTime)(obj147.gxTpr_Usermemapproleupddate);
+				A950UserMemAppRoleUpdDate = obj147.gxTpr_Usermemapproleupddate;
 				n950UserMemAppRoleUpdDate = false;
 			}
 			if ( (forceLoad == 1) )
@@ -2361,7 +2361,7 @@ namespace GeneXus.Security.API
 			}
 			if ( (forceLoad == 1) )
 			{
-				A948UserMemAppRoleCreDate = (DateTime)(obj147.gxTpr_Usermemapprolecredate);
+				A948UserMemAppRoleCreDate = obj147.gxTpr_Usermemapprolecredate;
 				n948UserMemAppRoleCreDate = false;
 			}
 			if ( (forceLoad == 1) )
@@ -2382,9 +2382,9 @@ namespace GeneXus.Security.API
 			Z1059UserMemAppRoleRoleName = (string)(obj147.gxTpr_Usermemapprolerolename_Z);
 			Z1060UserMemAppRoleRoleDsc = (string)(obj147.gxTpr_Usermemapproleroledsc_Z);
 			Z1061UserMemAppRoleRoleSecPolId = (int)(obj147.gxTpr_Usermemapprolerolesecpolid_Z);
-			Z948UserMemAppRoleCreDate = (DateTime)(obj147.gxTpr_Usermemapprolecredate_Z);
+			Z948UserMemAppRoleCreDate = obj147.gxTpr_Usermemapprolecredate_Z;
 			Z949UserMemAppRoleCreUser = (string)(obj147.gxTpr_Usermemapprolecreuser_Z);
-			Z950UserMemAppRoleUpdDate = (DateTime)(obj147.gxTpr_Usermemapproleupddate_Z);
+			Z950UserMemAppRoleUpdDate = obj147.gxTpr_Usermemapproleupddate_Z;
 			Z951UserMemAppRoleUpdUser = (string)(obj147.gxTpr_Usermemapproleupduser_Z);
 			// The null flags are set to false above and then overwritten here from the SDT's _N
 			// values. The SDT decides which fields are null.
@@ -3132,7 +3132,7 @@ namespace GeneXus.Security.API
 			A1059UserMemAppRoleRoleName = "";
 			Z1060UserMemAppRoleRoleDsc = "";
 			A1060UserMemAppRoleRoleDsc = "";
-			AV15Now = (DateTime)(DateTime.MinValue);
+			AV15Now = DateTime.MinValue;
 			AV16UserGUIDLoged = "";
 			BC001311_A1057UserMemAppRoleRoleGUID = new string[] {""} ;
 			BC001311_A1058UserMemAppRoleRoleExtId = new string[] {""} ;
@@ -3392,11 +3392,11 @@ namespace GeneXus.Security.API
 					}
 				}
 			);
-			Z948UserMemAppRoleCreDate = (DateTime)(DateTime.MinValue);
+			Z948UserMemAppRoleCreDate = DateTime.MinValue;
 			n948UserMemAppRoleCreDate = false;
-			A948UserMemAppRoleCreDate = (DateTime)(DateTime.MinValue);
+			A948UserMemAppRoleCreDate = DateTime.MinValue;
 			n948UserMemAppRoleCreDate = false;
-			i948UserMemAppRoleCreDate = (DateTime)(DateTime.MinValue);
+			i948UserMemAppRoleCreDate = DateTime.MinValue;
 			n948UserMemAppRoleCreDate = false;
 			Z949UserMemAppRoleCreUser = "";
 			n949UserMemAppRoleCreUser = false;
