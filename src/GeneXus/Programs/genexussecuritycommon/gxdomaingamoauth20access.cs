@@ -12,9 +12,9 @@ namespace GeneXus.Programs.genexussecuritycommon {
       private static Dictionary<short,string> domain = new Dictionary<short,string>();
       static gxdomaingamoauth20access ()
       {
-         domain[(short)1] = "Authorize";
-         domain[(short)2] = "Token";
-         domain[(short)3] = "Other";
+         domain[1] = "Authorize";
+         domain[2] = "Token";
+         domain[3] = "Other";
       }
 
       public static string getDescription( IGxContext context ,

@@ -1235,7 +1235,7 @@ namespace GeneXus.Security.API {
       {
          if ( AnyError == 0 )
          {
-            return (int)(0) ;
+            return 0 ;
          }
          return 1 ;
       }

@@ -98,7 +98,7 @@ namespace GeneXus.Security.API
 				AV15GAMDictionary = new SdtGAMDictionary(context);
 				AV15GAMDictionary.set("Parm1", AV9CacheRepository.gxTpr_Id);
 				AV15GAMDictionary.set("Parm2", AV8Application.gxTpr_Clientallowremoteauthenticationoauth20option);
-				AV15GAMDictionary.set("Parm3", gxdomaingamoauth20access.getDescription(context,(short)AV10GAMOAuth20Access));
+				AV15GAMDictionary.set("Parm3", gxdomaingamoauth20access.getDescription(context,AV10GAMOAuth20Access));
 				AV15GAMDictionary.set("Parm4", AV13ValidApplicationOAuth20ProtocolSDT);
 				new SdtLog(context).write("Start_Method", "$genexus.security.api."+AV16Pgmname, 5, AV15GAMDictionary.tojsonstring());
 			}
@@ -119,7 +119,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 525;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -130,7 +130,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 525;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -150,7 +150,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 527;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -161,7 +161,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 528;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -187,7 +187,7 @@ namespace GeneXus.Security.API
 					{
 						AV11Error = new SdtErrorSDT(context);
 						AV11Error.gxTpr_Code = 527;
-						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+						AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 						AV12Errors.Add(AV11Error, 0);
 					}
 				}
@@ -204,7 +204,7 @@ namespace GeneXus.Security.API
 						{
 							AV11Error = new SdtErrorSDT(context);
 							AV11Error.gxTpr_Code = 528;
-							AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV11Error.gxTpr_Code);
+							AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 							AV12Errors.Add(AV11Error, 0);
 						}
 						else

@@ -715,7 +715,7 @@ namespace GeneXus.Security.API {
 						bcCountry.gxTpr_Lng.RemoveElement(nGXsfl_150_idx);
 						// Stepping back one compensates for the removal, so the next read lands on
 						// the element that moved into this slot.
-						nGXsfl_150_idx = (int)(nGXsfl_150_idx-1);
+						nGXsfl_150_idx = nGXsfl_150_idx-1;
 					}
 					else
 					{
@@ -1259,7 +1259,7 @@ namespace GeneXus.Security.API {
 		{
 			// The index is advanced before the read, so it starts at 0 and the first row read is
 			// item 1; the collection is addressed from 1.
-			nGXsfl_150_idx = (int)(nGXsfl_150_idx+1);
+			nGXsfl_150_idx = nGXsfl_150_idx+1;
 			RowToVars150( (SdtCountry_Language)((SdtCountry_Language)bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx)), 1) ;
 		}
 
@@ -1481,7 +1481,7 @@ namespace GeneXus.Security.API {
 					nRcdExists_150 = 1;
 					nIsMod_150 = 0;
 					AddRow1F150( ) ;
-					nGXsfl_150_idx = (int)(nGXsfl_150_idx+1);
+					nGXsfl_150_idx = nGXsfl_150_idx+1;
 					ScanKeyNext1F150( ) ;
 				}
 				ScanKeyEnd1F150( ) ;
@@ -1533,7 +1533,7 @@ namespace GeneXus.Security.API {
 					nRcdExists_150 = 1;
 					nIsMod_150 = 0;
 					AddRow1F150( ) ;
-					nGXsfl_150_idx = (int)(nGXsfl_150_idx+1);
+					nGXsfl_150_idx = nGXsfl_150_idx+1;
 					ScanKeyNext1F150( ) ;
 				}
 				ScanKeyEnd1F150( ) ;

@@ -443,7 +443,7 @@ namespace GeneXus.Security.API
 					AV102GXV2 = 1;
 					while ( AV102GXV2 <= AV83TmpRoleIdCollection.Count )
 					{
-						AV61RoleId = (long)(AV83TmpRoleIdCollection.GetNumeric(AV102GXV2));
+						AV61RoleId = AV83TmpRoleIdCollection.GetNumeric(AV102GXV2);
 						/* Execute user subroutine: S141 */
 						S141 ();
 						if ( returnInSub )
@@ -2252,7 +2252,7 @@ namespace GeneXus.Security.API
 			AV45Index = 1;
 			while ( AV45Index <= AV62RoleIdCollection.Count )
 			{
-				if ( AV61RoleId == ((long)AV62RoleIdCollection.Item(AV45Index)) )
+				if ( AV61RoleId == AV62RoleIdCollection.Item(AV45Index) )
 				{
 					AV8AddToCollection = false;
 					if (true) break;

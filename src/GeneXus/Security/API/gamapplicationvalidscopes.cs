@@ -88,7 +88,7 @@ namespace GeneXus.Security.API
                   AV12GAMApplicationValidScopes_SDT.gxTpr_Gam_idp = true;
                }
             }
-            AV16i = (int)(AV16i+1);
+            AV16i = AV16i+1;
          }
          cleanup();
       }

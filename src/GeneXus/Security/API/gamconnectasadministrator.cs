@@ -64,7 +64,7 @@ namespace GeneXus.Security.API
          {
             AV14Error = new SdtErrorSDT(context);
             AV14Error.gxTpr_Code = ( AV12UserFound ? 33 : 7 );
-            AV14Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code), StringUtil.Trim( AV8UserName), "", "", "", "", "", "", "", "");
+            AV14Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code), StringUtil.Trim( AV8UserName), "", "", "", "", "", "", "", "");
             AV11Errors.Add(AV14Error, 0);
          }
          cleanup();

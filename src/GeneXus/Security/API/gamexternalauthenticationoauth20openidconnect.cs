@@ -182,7 +182,7 @@ namespace GeneXus.Security.API
 				// The certificate counts as valid only while now is before its NotAfter date with
 				// the time cut off. On the expiry day itself it is already treated as invalid, so
 				// the discovery URL is used if one is set.
-				AV44IsCertificateValid = (bool)((AV45Now<AV46CertificateFileValidUntil));
+				AV44IsCertificateValid = AV45Now<AV46CertificateFileValidUntil;
 				if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 				{
 					context.StatusMessage( "GAMTrace-OIDC - &IsCertificateValid: "+StringUtil.BoolToStr( AV44IsCertificateValid)) ;

@@ -105,7 +105,7 @@ namespace GeneXus.Security.API
                AV33GAMDictionary = new SdtGAMDictionary(context);
                AV33GAMDictionary.set("GAMExternalAuthenticationService", AV14GAMExternalAuthenticationService);
                AV33GAMDictionary.set("AuthenticationExternalUserRoles", AV8AuthenticationExternalUserRoles);
-               new SdtLog(context).write( "Start_Method", "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+               new SdtLog(context).write( "Start_Method", "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
             }
          }
          AV17httpClient = new GxHttpClient( context);
@@ -120,7 +120,7 @@ namespace GeneXus.Security.API
                {
                   AV33GAMDictionary = new SdtGAMDictionary(context);
                   AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Header_key, AV8AuthenticationExternalUserRoles.gxTpr_Header_value);
-                  new SdtLog(context).write( "Add-Header"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                  new SdtLog(context).write( "Add-Header"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                }
             }
             AV17httpClient.AddHeader(AV8AuthenticationExternalUserRoles.gxTpr_Header_key, AV8AuthenticationExternalUserRoles.gxTpr_Header_value);
@@ -138,7 +138,7 @@ namespace GeneXus.Security.API
                   // The token value is masked in the trace, unlike the header and user id values
                   // logged in other branches.
                   AV33GAMDictionary.set("Authorization", "********");
-                  new SdtLog(context).write( "Add-Authorization"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                  new SdtLog(context).write( "Add-Authorization"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                }
             }
             AV17httpClient.AddHeader("Authorization", AV29TagAuthorization);
@@ -151,7 +151,7 @@ namespace GeneXus.Security.API
                {
                   AV33GAMDictionary = new SdtGAMDictionary(context);
                   AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Userid_name, AV14GAMExternalAuthenticationService.gxTpr_Userexternalid);
-                  new SdtLog(context).write( "Add-Header"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                  new SdtLog(context).write( "Add-Header"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                }
             }
             AV17httpClient.AddHeader(AV8AuthenticationExternalUserRoles.gxTpr_Userid_name, AV14GAMExternalAuthenticationService.gxTpr_Userexternalid);
@@ -179,7 +179,7 @@ namespace GeneXus.Security.API
                   {
                      AV33GAMDictionary = new SdtGAMDictionary(context);
                      AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Accesstoken_name, "********");
-                     new SdtLog(context).write( "Add-AccessToken"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                     new SdtLog(context).write( "Add-AccessToken"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                   }
                }
                AV17httpClient.AddVariable(AV8AuthenticationExternalUserRoles.gxTpr_Accesstoken_name, AV14GAMExternalAuthenticationService.gxTpr_Externaltoken);
@@ -192,7 +192,7 @@ namespace GeneXus.Security.API
                   {
                      AV33GAMDictionary = new SdtGAMDictionary(context);
                      AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Clientid_name, AV14GAMExternalAuthenticationService.gxTpr_Clientid);
-                     new SdtLog(context).write( "Add-ClientID"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                     new SdtLog(context).write( "Add-ClientID"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                   }
                }
                AV17httpClient.AddVariable(AV8AuthenticationExternalUserRoles.gxTpr_Clientid_name, AV14GAMExternalAuthenticationService.gxTpr_Clientid);
@@ -205,7 +205,7 @@ namespace GeneXus.Security.API
                   {
                      AV33GAMDictionary = new SdtGAMDictionary(context);
                      AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Clientsecret_name, "********");
-                     new SdtLog(context).write( "Add-ClientSecret"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                     new SdtLog(context).write( "Add-ClientSecret"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                   }
                }
                AV17httpClient.AddVariable(AV8AuthenticationExternalUserRoles.gxTpr_Clientsecret_name, AV14GAMExternalAuthenticationService.gxTpr_Clientsecret);
@@ -218,7 +218,7 @@ namespace GeneXus.Security.API
                   {
                      AV33GAMDictionary = new SdtGAMDictionary(context);
                      AV33GAMDictionary.set(AV8AuthenticationExternalUserRoles.gxTpr_Userid_name, AV14GAMExternalAuthenticationService.gxTpr_Userexternalid);
-                     new SdtLog(context).write( "Add-UserID"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                     new SdtLog(context).write( "Add-UserID"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                   }
                }
                AV17httpClient.AddVariable(AV8AuthenticationExternalUserRoles.gxTpr_Userid_name, AV14GAMExternalAuthenticationService.gxTpr_Userexternalid);
@@ -280,7 +280,7 @@ namespace GeneXus.Security.API
                   // This trace writes the full query string, including the access token and client
                   // secret values when they are included.
                   AV33GAMDictionary.set("Parms", AV31URLParameters);
-                  new SdtLog(context).write( "Get-URLParms"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                  new SdtLog(context).write( "Get-URLParms"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                }
             }
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV31URLParameters)) )
@@ -310,7 +310,7 @@ namespace GeneXus.Security.API
                AV33GAMDictionary = new SdtGAMDictionary(context);
                AV33GAMDictionary.set("IDPUserRolesURL", AV19IDPUserRolesURL);
                AV33GAMDictionary.set("ResultHttpC", AV25ResultHttpC);
-               new SdtLog(context).write( "Response"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+               new SdtLog(context).write( "Response"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
             }
          }
          if ( AV17httpClient.StatusCode == 200 )
@@ -324,7 +324,7 @@ namespace GeneXus.Security.API
                {
                   AV33GAMDictionary = new SdtGAMDictionary(context);
                   AV33GAMDictionary.set("ResultHttpC", AV25ResultHttpC);
-                  new SdtLog(context).write( "Status-200"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                  new SdtLog(context).write( "Status-200"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                }
             }
             /* Execute user subroutine: 'CHECK FOR RESPONSE ERROR' */
@@ -402,7 +402,7 @@ namespace GeneXus.Security.API
                                        AV33GAMDictionary = new SdtGAMDictionary(context);
                                        AV33GAMDictionary.set("GetUserRoles-Property", AV24PropertySimpleSDT.gxTpr_Value);
                                        AV33GAMDictionary.set("Value", AV27RolePropValue);
-                                       new SdtLog(context).write( "Role"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                                       new SdtLog(context).write( "Role"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                                     }
                                  }
                                  // Extra property values beyond the number of roles are dropped;
@@ -427,7 +427,7 @@ namespace GeneXus.Security.API
                         {
                            AV33GAMDictionary = new SdtGAMDictionary(context);
                            AV33GAMDictionary.set("Roles", AV15GAMExternalAuthenticationUserRoles);
-                           new SdtLog(context).write( "GetUserRoles"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, (short)(5), AV33GAMDictionary.tojsonstring());
+                           new SdtLog(context).write( "GetUserRoles"+AV30TraceTXT, "$genexus.security.api."+AV34Pgmname, 5, AV33GAMDictionary.tojsonstring());
                         }
                      }
                   }

@@ -76,7 +76,7 @@ namespace GeneXus.Security.API {
 			{
 				AV20GAMDictionary = new SdtGAMDictionary(context);
 				AV20GAMDictionary.set("Parm1", AV8GUIDRepServer);
-				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV21Pgmname, (short)5, AV20GAMDictionary.tojsonstring());
+				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV21Pgmname, 5, AV20GAMDictionary.tojsonstring());
 			}
 			// Resolution order: an explicit GUID first, then the configured default repository,
 			// and last the repository from the connection lookup.
@@ -108,7 +108,7 @@ namespace GeneXus.Security.API {
 					{
 						AV20GAMDictionary = new SdtGAMDictionary(context);
 						AV20GAMDictionary.set("Repository:", AV8GUIDRepServer);
-						new GeneXus.Core.genexus.common.SdtLog(context).write("Load-Default-Repository", "$genexus.security.api."+AV21Pgmname, (short)5, AV20GAMDictionary.tojsonstring());
+						new GeneXus.Core.genexus.common.SdtLog(context).write("Load-Default-Repository", "$genexus.security.api."+AV21Pgmname, 5, AV20GAMDictionary.tojsonstring());
 					}
 					/* Execute user subroutine: 'LOADREPOSITORYCONNECTION' */
 					S111 ();
@@ -144,7 +144,7 @@ namespace GeneXus.Security.API {
 				AV20GAMDictionary.set("GAMConnectionName", AV10GAMConnectionName);
 				AV20GAMDictionary.set("CacheRepository", AV9CacheRepository.gxTpr_Guid);
 				AV20GAMDictionary.set("Errors", AV13Errors);
-				new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV21Pgmname, (short)5, AV20GAMDictionary.tojsonstring());
+				new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV21Pgmname, 5, AV20GAMDictionary.tojsonstring());
 			}
 			 cleanup();
 		}
@@ -162,7 +162,7 @@ namespace GeneXus.Security.API {
 			// call this check uses a newly initialized repository.
 			if ( ( AV9CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled() )
 			{
-				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Sub-LoadRepositoryConnection", "$genexus.security.api."+AV21Pgmname, (short)5);
+				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Sub-LoadRepositoryConnection", "$genexus.security.api."+AV21Pgmname, 5);
 			}
 			new GeneXus.Security.API.gamgetcacherepository(context ).execute(  AV8GUIDRepServer, out  AV9CacheRepository, out  AV13Errors) ;
 			if ( AV13Errors.Count == 0 )

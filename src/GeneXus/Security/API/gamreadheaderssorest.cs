@@ -97,7 +97,7 @@ namespace GeneXus.Security.API
 					AV14GAMDictionary = new SdtGAMDictionary(context);
 					AV14GAMDictionary.set("ApplicationCliId", AV8ApplicationCliId);
 					AV14GAMDictionary.set("RepositoryGUID", AV11RepositoryGUID);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV15Pgmname, ((short)(5)), AV14GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV15Pgmname, 5, AV14GAMDictionary.tojsonstring());
 				}
 			}
 			cleanup();

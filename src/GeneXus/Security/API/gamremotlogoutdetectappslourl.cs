@@ -57,7 +57,7 @@ namespace GeneXus.Security.API
                AV11AppSLOURL = AV15SLOURL;
                if (true) break;
             }
-            AV14i = (int)(AV14i+1);
+            AV14i = AV14i+1;
          }
          if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
          {

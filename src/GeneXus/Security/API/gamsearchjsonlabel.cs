@@ -103,13 +103,13 @@ namespace GeneXus.Security.API
          // becomes "\"id\":" with a length of 6, so {"id" : 5} is not matched.
          AV13jsonLabelName = "\"" + AV13jsonLabelName + "\":";
          AV14jsonLabelNameLen = (short)(StringUtil.Len( AV13jsonLabelName));
-         AV30StartLevel = (int)(StringUtil.StringSearch( AV12jsonIn, AV13jsonLabelName, 1));
+         AV30StartLevel = StringUtil.StringSearch( AV12jsonIn, AV13jsonLabelName, 1);
          if ( AV30StartLevel > 0 )
          {
             // StringSearch is 1-based, so EndLevel points at the first character after the colon.
             // For {"id":5}, the label starts at 2 and the value at 2+6=8. A space after the colon
             // would leave it pointing at the space.
-            AV31EndLevel = (int)(AV30StartLevel+AV14jsonLabelNameLen);
+            AV31EndLevel = AV30StartLevel+AV14jsonLabelNameLen;
             if ( StringUtil.StrCmp(StringUtil.Substring( AV12jsonIn, AV31EndLevel, 1), "{") == 0 )
             {
                AV22subJsonIN = StringUtil.Substring( AV12jsonIn, AV31EndLevel, -1);
@@ -145,7 +145,7 @@ namespace GeneXus.Security.API
                if ( AV21jsonValueResponseColl.Count > 0 )
                {
                   AV15jsonValueResponse = ((GxRegexMatch)(AV21jsonValueResponseColl.Item(1))).Value;
-                  AV15jsonValueResponse = StringUtil.Substring( AV15jsonValueResponse, 2, (int)(StringUtil.Len( AV15jsonValueResponse)-2));
+                  AV15jsonValueResponse = StringUtil.Substring( AV15jsonValueResponse, 2, StringUtil.Len( AV15jsonValueResponse)-2);
                }
             }
             // The value is trimmed, so leading and trailing spaces inside a string value are lost.

@@ -91,7 +91,7 @@ namespace GeneXus.Security.API
 					AV22GAMDictionary = new SdtGAMDictionary(context);
 					AV22GAMDictionary.set("Parm1", AV10jsonIn);
 					AV22GAMDictionary.set("Parm2", AV17SearchLabel);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api." + AV23Pgmname, ((short)(5)), AV22GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api." + AV23Pgmname, 5, AV22GAMDictionary.tojsonstring());
 				}
 			}
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( AV19TraceLabel)) )
@@ -147,7 +147,7 @@ namespace GeneXus.Security.API
 					AV22GAMDictionary = new SdtGAMDictionary(context);
 					AV22GAMDictionary.set("jsonLabelName", AV11jsonLabelName);
 					AV22GAMDictionary.set("Values", AV21Values);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV23Pgmname, ((short)(5)), AV22GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV23Pgmname, 5, AV22GAMDictionary.tojsonstring());
 				}
 			}
 			// cleanup must run last; it closes connections only when this instance created its own

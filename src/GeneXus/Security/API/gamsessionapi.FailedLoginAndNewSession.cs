@@ -42,7 +42,7 @@ namespace GeneXus.Security.API
 					AV25LoginAttempt.gxTpr_Number = (short)(AV25LoginAttempt.gxTpr_Number+1);
 					if (true) break;
 				}
-				AV177GXV2 = (int)(AV177GXV2+1);
+				AV177GXV2 = AV177GXV2+1;
 			}
 			// A login not yet in the list starts at 1, so the first failure for a new login
 			// already counts toward the lock threshold.
@@ -102,7 +102,7 @@ namespace GeneXus.Security.API
 						// entry alone.
 						if (true) break;
 					}
-					AV178GXV3 = (int)(AV178GXV3+1);
+					AV178GXV3 = AV178GXV3+1;
 				}
 				if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 				{

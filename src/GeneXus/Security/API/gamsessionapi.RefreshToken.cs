@@ -123,11 +123,11 @@ namespace GeneXus.Security.API
 					// An empty expiry always counts as expired. Otherwise the refresh window is
 					// the token expiry plus the policy's minutes. For example, expiry 10:00 with
 					// 43200 minutes allows refresh until 10:00 thirty days later.
-					if ( ( DateTime.MinValue == A892SesAppTokenExp ) || ( DateTimeUtil.TAdd( A892SesAppTokenExp, (long)(60*AV38SecurityPolicy.gxTpr_Oauthrefreshtokenexpire)) < AV27Now ) )
+					if ( ( DateTime.MinValue == A892SesAppTokenExp ) || ( DateTimeUtil.TAdd( A892SesAppTokenExp, 60*AV38SecurityPolicy.gxTpr_Oauthrefreshtokenexpire) < AV27Now ) )
 					{
 						AV14Error = new SdtErrorSDT(context);
 						AV14Error.gxTpr_Code = 103;
-						AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+						AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 						AV15Errors.Add(AV14Error, 0);
 						AV161isExpiredSession = true;
 					}
@@ -146,7 +146,7 @@ namespace GeneXus.Security.API
 							{
 								AV14Error = new SdtErrorSDT(context);
 								AV14Error.gxTpr_Code = 168;
-								AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+								AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 								AV15Errors.Add(AV14Error, 0);
 								AV109isRevokedSession = true;
 							}
@@ -161,7 +161,7 @@ namespace GeneXus.Security.API
 							// revoked with error 103.
 							AV14Error = new SdtErrorSDT(context);
 							AV14Error.gxTpr_Code = 103;
-							AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+							AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 							AV15Errors.Add(AV14Error, 0);
 							AV109isRevokedSession = true;
 						}
@@ -255,7 +255,7 @@ namespace GeneXus.Security.API
 							n1030SesRefreshToken = false;
 							// The new expiry is the current time plus the session's OAuth lifetime
 							// in minutes. For example, 60 gives now plus one hour.
-							A892SesAppTokenExp = DateTimeUtil.TAdd( AV27Now, (long)(60*A1084SesOauthTokenExpires));
+							A892SesAppTokenExp = DateTimeUtil.TAdd( AV27Now, 60*A1084SesOauthTokenExpires);
 							n892SesAppTokenExp = false;
 							n1083SesOauthTokenMaxRenew = false;
 							n1084SesOauthTokenExpires = false;
@@ -277,7 +277,7 @@ namespace GeneXus.Security.API
 							AV39Session.gxTpr_Operatingsystemid = A86OpeSysId;
 							AV39Session.gxTpr_Loginretrycount = A90SesLogAtt;
 							AV39Session.gxTpr_Logindate = A91SesLogDate;
-							AV39Session.gxTpr_Securitypolicy.gxTpr_Websessiontimeout = (int)(A275SesTimeOut);
+							AV39Session.gxTpr_Securitypolicy.gxTpr_Websessiontimeout = A275SesTimeOut;
 							AV39Session.gxTpr_Authenticatedlogin = StringUtil.Trim( A502SesLogin);
 							AV39Session.gxTpr_Authenticationtypename = StringUtil.Trim( A1093SesAutTypeName);
 							GXt_char1 = AV39Session.gxTpr_Authenticationtypename;
@@ -479,7 +479,7 @@ namespace GeneXus.Security.API
 				{
 					AV14Error = new SdtErrorSDT(context);
 					AV14Error.gxTpr_Code = 101;
-					AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+					AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 					AV15Errors.Add(AV14Error, 0);
 				}
 				if ( AV15Errors.Count == 0 )
@@ -546,7 +546,7 @@ namespace GeneXus.Security.API
 			{
 				AV14Error = new SdtErrorSDT(context);
 				AV14Error.gxTpr_Code = 101;
-				AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+				AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 				AV15Errors.Add(AV14Error, 0);
 			}
 		}

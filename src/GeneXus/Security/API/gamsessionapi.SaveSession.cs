@@ -60,7 +60,7 @@ public partial class gamsessionapi : GXProcedure
 			{
 				AV14Error = new SdtErrorSDT(context);
 				AV14Error.gxTpr_Code = 400;
-				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 				AV15Errors.Add(AV14Error, 1);
 			}
 			else if ( AV43SessionPar.gxTpr_Twofactorauthentication.gxTpr_Enable )
@@ -69,7 +69,7 @@ public partial class gamsessionapi : GXProcedure
 				{
 					AV14Error = new SdtErrorSDT(context);
 					AV14Error.gxTpr_Code = 410;
-					AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+					AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 					AV15Errors.Add(AV14Error, 1);
 				}
 			}
@@ -208,7 +208,7 @@ public partial class gamsessionapi : GXProcedure
 			{
 				AV14Error = new SdtErrorSDT(context);
 				AV14Error.gxTpr_Code = 25;
-				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 				AV15Errors.Add(AV14Error, 0);
 				new gamdeletewebsessionandcookie(context ).execute(  AV13CacheRepository, false) ;
 				if ( AV39Session.gxTpr_Sessionindb )
@@ -322,13 +322,13 @@ public partial class gamsessionapi : GXProcedure
 					AV76hasError = true;
 					break;
 				}
-				AV176GXV1 = (int)(AV176GXV1+1);
+				AV176GXV1 = AV176GXV1+1;
 			}
 			if ( ! AV76hasError )
 			{
 				AV14Error = new SdtErrorSDT(context);
 				AV14Error.gxTpr_Code = 13;
-				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 				AV15Errors.Add(AV14Error, 0);
 			}
 		}
@@ -336,7 +336,7 @@ public partial class gamsessionapi : GXProcedure
 		{
 			AV14Error = new SdtErrorSDT(context);
 			AV14Error.gxTpr_Code = 103;
-			AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+			AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 			AV15Errors.Add(AV14Error, 0);
 		}
 	}
@@ -409,7 +409,7 @@ public partial class gamsessionapi : GXProcedure
 							{
 								AV14Error = new SdtErrorSDT(context);
 								AV14Error.gxTpr_Code = 85;
-								AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+								AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 								AV15Errors.Add(AV14Error, 0);
 							}
 						}
@@ -549,7 +549,7 @@ public partial class gamsessionapi : GXProcedure
 			// Error 98 covers both an empty user GUID and the anonymous user.
 			AV14Error = new SdtErrorSDT(context);
 			AV14Error.gxTpr_Code = 98;
-			AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV14Error.gxTpr_Code);
+			AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV14Error.gxTpr_Code);
 			AV15Errors.Add(AV14Error, 0);
 		}
 		if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )

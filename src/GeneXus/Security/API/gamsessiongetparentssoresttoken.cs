@@ -81,10 +81,10 @@ namespace GeneXus.Security.API
 				if ( new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled())
 				{
 					AV14GAMDictionary = new SdtGAMDictionary(context);
-					AV14GAMDictionary.set("Parm1", ((int)(AV8CacheRepository.gxTpr_Id)));
+					AV14GAMDictionary.set("Parm1", AV8CacheRepository.gxTpr_Id);
 					// The debug log records the repository id and the session token passed in.
 					AV14GAMDictionary.set("Parm2", AV13Token);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV15Pgmname, ((short)(5)), AV14GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV15Pgmname, 5, AV14GAMDictionary.tojsonstring());
 				}
 			}
 			// A blank token skips the lookup and generation, leaving the output "".
@@ -441,7 +441,7 @@ namespace GeneXus.Security.API
 					// The policy value is printed one digit wide, which covers the values 0 to 3
 					// handled above.
 					AV16GAMDictionary.set("AllowMultipleConcurrentWebSessions", StringUtil.Trim( StringUtil.Str( AV12AllowMultipleConcurrentWebSessions, 1, 0)));
-					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV19Pgmname, ((short)(5)), AV16GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV19Pgmname, 5, AV16GAMDictionary.tojsonstring());
 				}
 			}
 			this.cleanup();

@@ -89,7 +89,7 @@ namespace GeneXus.Security.API
 				{
 					AV8Error = new SdtErrorSDT(context);
 					AV8Error.gxTpr_Code = 30;
-					AV8Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV8Error.gxTpr_Code);
+					AV8Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code);
 					AV14Errors.Add(AV8Error, 0);
 				}
 			}
@@ -97,7 +97,7 @@ namespace GeneXus.Security.API
 			{
 				AV8Error = new SdtErrorSDT(context);
 				AV8Error.gxTpr_Code = 2;
-				AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV8Error.gxTpr_Code), AV19CacheRepository.gxTpr_Guid, "", "", "", "", "", "", "", "");
+				AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code), AV19CacheRepository.gxTpr_Guid, "", "", "", "", "", "", "", "");
 				AV14Errors.Add(AV8Error, 0);
 			}
 			// Credentials are checked only once the repository and connection checks have passed,
@@ -116,7 +116,7 @@ namespace GeneXus.Security.API
 					{
 						AV8Error = new SdtErrorSDT(context);
 						AV8Error.gxTpr_Code = 33;
-						AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV8Error.gxTpr_Code), AV17CacheConnectionCli.gxTpr_Username, "", "", "", "", "", "", "", "");
+						AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code), AV17CacheConnectionCli.gxTpr_Username, "", "", "", "", "", "", "", "");
 						AV14Errors.Add(AV8Error, 0);
 					}
 				}
@@ -124,7 +124,7 @@ namespace GeneXus.Security.API
 				{
 					AV8Error = new SdtErrorSDT(context);
 					AV8Error.gxTpr_Code = 32;
-					AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV8Error.gxTpr_Code), AV17CacheConnectionCli.gxTpr_Username, "", "", "", "", "", "", "", "");
+					AV8Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code), AV17CacheConnectionCli.gxTpr_Username, "", "", "", "", "", "", "", "");
 					AV14Errors.Add(AV8Error, 0);
 				}
 			}

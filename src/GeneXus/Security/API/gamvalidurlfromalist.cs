@@ -54,7 +54,7 @@ namespace GeneXus.Security.API
                AV14isValid = true;
                if (true) break;
             }
-            AV16i = (int)(AV16i+1);
+            AV16i = AV16i+1;
          }
          if ( ! AV14isValid )
          {

@@ -64,7 +64,7 @@ public class getgeneralsettingenabletracing : GXProcedure
 	protected override void ExecutePrivate( )
 	{
 		new GeneXus.Security.API.getenvironmentloglevel(context ).execute( out  GXt_int1) ;
-		AV14Environmentloglevel = (decimal)(GXt_int1) ;
+		AV14Environmentloglevel = GXt_int1 ;
 		// A positive environment log level overrides any stored value and marks the object as
 		// loaded. A zero or negative level falls through to the stored settings, but only when
 		// nothing has been loaded yet.

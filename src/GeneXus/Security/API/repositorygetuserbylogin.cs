@@ -85,7 +85,7 @@ namespace GeneXus.Security.API {
 				AV29GAMDictionary.set("Parm1", AV21AutTypeName);
 				AV29GAMDictionary.set("Parm2", AV22Name);
 				AV29GAMDictionary.set("CacheRepository", AV11CacheRepository);
-				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV30Pgmname, (short)5, AV29GAMDictionary.tojsonstring());
+				new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV30Pgmname, 5, AV29GAMDictionary.tojsonstring());
 			}
 			// The login is lowercased and trimmed before matching, so stored user names and
 			// e-mails must already be lowercase for a lookup to succeed.
@@ -97,7 +97,7 @@ namespace GeneXus.Security.API {
 				AV18User = new SdtUserSDT(context);
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 79;
-				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV12Error.gxTpr_Code);
+				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 				AV13Errors.Add(AV12Error, 0);
 				 cleanup();
 				 return  ;
@@ -179,7 +179,7 @@ namespace GeneXus.Security.API {
 				{
 					AV29GAMDictionary = new SdtGAMDictionary(context);
 					AV29GAMDictionary.set("GUID", AV15UserGUID);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("User", "$genexus.security.api."+AV30Pgmname, (short)5, AV29GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("User", "$genexus.security.api."+AV30Pgmname, 5, AV29GAMDictionary.tojsonstring());
 				}
 				// An empty GUID means no row matched, which gives error 7 and an empty user.
 				if ( StringUtil.StrCmp(StringUtil.RTrim( AV15UserGUID), "") != 0 )
@@ -194,7 +194,7 @@ namespace GeneXus.Security.API {
 					AV18User = new SdtUserSDT(context);
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 7;
-					AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV12Error.gxTpr_Code);
+					AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 					AV13Errors.Add(AV12Error, 0);
 				}
 			}
@@ -203,7 +203,7 @@ namespace GeneXus.Security.API {
 				// An invalid authentication type gives error 3, and the user stays as initialized.
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 3;
-				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)AV12Error.gxTpr_Code);
+				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 				AV13Errors.Add(AV12Error, 0);
 			}
 			if ( ( AV11CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled() )
@@ -211,7 +211,7 @@ namespace GeneXus.Security.API {
 				AV29GAMDictionary = new SdtGAMDictionary(context);
 				AV29GAMDictionary.set("User", AV18User);
 				AV29GAMDictionary.set("Errors", AV13Errors);
-				new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV30Pgmname, (short)5, AV29GAMDictionary.tojsonstring());
+				new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api."+AV30Pgmname, 5, AV29GAMDictionary.tojsonstring());
 			}
 			 cleanup();
 		}

@@ -2153,7 +2153,7 @@ namespace GeneXus.Security.API
 		/// </summary>
 		protected void ReadRow13179( )
 		{
-			nGXsfl_179_idx = (int)(nGXsfl_179_idx+1);
+			nGXsfl_179_idx = nGXsfl_179_idx+1;
 			RowToVars179( ((SdtUserMemAppRole_Rest)(bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx))), 1) ;
 		}
 
@@ -2172,7 +2172,7 @@ namespace GeneXus.Security.API
 
 		protected void ReadRow13186( )
 		{
-			nGXsfl_186_idx = (int)(nGXsfl_186_idx+1);
+			nGXsfl_186_idx = nGXsfl_186_idx+1;
 			RowToVars186( ((SdtUserMemAppRole_Property)(bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx))), 1) ;
 		}
 
@@ -2291,24 +2291,24 @@ namespace GeneXus.Security.API
 			obj147.gxTpr_Usermemapproleroleextid = A1058UserMemAppRoleRoleExtId;
 			obj147.gxTpr_Usermemapprolerolename = A1059UserMemAppRoleRoleName;
 			obj147.gxTpr_Usermemapproleroledsc = A1060UserMemAppRoleRoleDsc;
-			obj147.gxTpr_Usermemapprolerolesecpolid = (int)(A1061UserMemAppRoleRoleSecPolId);
+			obj147.gxTpr_Usermemapprolerolesecpolid = A1061UserMemAppRoleRoleSecPolId;
 			obj147.gxTpr_Usermemapproleupddate = A950UserMemAppRoleUpdDate;
 			obj147.gxTpr_Usermemapproleupduser = A951UserMemAppRoleUpdUser;
 			obj147.gxTpr_Usermemapprolecredate = A948UserMemAppRoleCreDate;
 			obj147.gxTpr_Usermemapprolecreuser = A949UserMemAppRoleCreUser;
 			obj147.gxTpr_Userguid = A286UserGUID;
-			obj147.gxTpr_Repid = (int)(A1RepId);
-			obj147.gxTpr_Usermemapproleappid = (long)(A493UserMemAppRoleAppId);
-			obj147.gxTpr_Usermemapproleroleid = (long)(A494UserMemAppRoleRoleId);
+			obj147.gxTpr_Repid = A1RepId;
+			obj147.gxTpr_Usermemapproleappid = A493UserMemAppRoleAppId;
+			obj147.gxTpr_Usermemapproleroleid = A494UserMemAppRoleRoleId;
 			obj147.gxTpr_Userguid_Z = (string)(Z286UserGUID);
-			obj147.gxTpr_Repid_Z = (int)(Z1RepId);
-			obj147.gxTpr_Usermemapproleappid_Z = (long)(Z493UserMemAppRoleAppId);
-			obj147.gxTpr_Usermemapproleroleid_Z = (long)(Z494UserMemAppRoleRoleId);
+			obj147.gxTpr_Repid_Z = Z1RepId;
+			obj147.gxTpr_Usermemapproleappid_Z = Z493UserMemAppRoleAppId;
+			obj147.gxTpr_Usermemapproleroleid_Z = Z494UserMemAppRoleRoleId;
 			obj147.gxTpr_Usermemapproleroleguid_Z = (string)(Z1057UserMemAppRoleRoleGUID);
 			obj147.gxTpr_Usermemapproleroleextid_Z = (string)(Z1058UserMemAppRoleRoleExtId);
 			obj147.gxTpr_Usermemapprolerolename_Z = (string)(Z1059UserMemAppRoleRoleName);
 			obj147.gxTpr_Usermemapproleroledsc_Z = (string)(Z1060UserMemAppRoleRoleDsc);
-			obj147.gxTpr_Usermemapprolerolesecpolid_Z = (int)(Z1061UserMemAppRoleRoleSecPolId);
+			obj147.gxTpr_Usermemapprolerolesecpolid_Z = Z1061UserMemAppRoleRoleSecPolId;
 			obj147.gxTpr_Usermemapprolecredate_Z = Z948UserMemAppRoleCreDate;
 			obj147.gxTpr_Usermemapprolecreuser_Z = (string)(Z949UserMemAppRoleCreUser);
 			obj147.gxTpr_Usermemapproleupddate_Z = Z950UserMemAppRoleUpdDate;
@@ -2327,9 +2327,9 @@ namespace GeneXus.Security.API
 		public void KeyVarsToRow147( SdtUserMemAppRole obj147 )
 		{
 			obj147.gxTpr_Userguid = A286UserGUID;
-			obj147.gxTpr_Repid = (int)(A1RepId);
-			obj147.gxTpr_Usermemapproleappid = (long)(A493UserMemAppRoleAppId);
-			obj147.gxTpr_Usermemapproleroleid = (long)(A494UserMemAppRoleRoleId);
+			obj147.gxTpr_Repid = A1RepId;
+			obj147.gxTpr_Usermemapproleappid = A493UserMemAppRoleAppId;
+			obj147.gxTpr_Usermemapproleroleid = A494UserMemAppRoleRoleId;
 		}
 
 		/// <summary>
@@ -2347,7 +2347,7 @@ namespace GeneXus.Security.API
 			n1059UserMemAppRoleRoleName = false;
 			A1060UserMemAppRoleRoleDsc = (string)(obj147.gxTpr_Usermemapproleroledsc);
 			n1060UserMemAppRoleRoleDsc = false;
-			A1061UserMemAppRoleRoleSecPolId = (int)(obj147.gxTpr_Usermemapprolerolesecpolid);
+			A1061UserMemAppRoleRoleSecPolId = obj147.gxTpr_Usermemapprolerolesecpolid;
 			n1061UserMemAppRoleRoleSecPolId = false;
 			if ( (forceLoad == 1) )
 			{
@@ -2370,18 +2370,18 @@ namespace GeneXus.Security.API
 				n949UserMemAppRoleCreUser = false;
 			}
 			A286UserGUID = (string)(obj147.gxTpr_Userguid);
-			A1RepId = (int)(obj147.gxTpr_Repid);
-			A493UserMemAppRoleAppId = (long)(obj147.gxTpr_Usermemapproleappid);
-			A494UserMemAppRoleRoleId = (long)(obj147.gxTpr_Usermemapproleroleid);
+			A1RepId = obj147.gxTpr_Repid;
+			A493UserMemAppRoleAppId = obj147.gxTpr_Usermemapproleappid;
+			A494UserMemAppRoleRoleId = obj147.gxTpr_Usermemapproleroleid;
 			Z286UserGUID = (string)(obj147.gxTpr_Userguid_Z);
-			Z1RepId = (int)(obj147.gxTpr_Repid_Z);
-			Z493UserMemAppRoleAppId = (long)(obj147.gxTpr_Usermemapproleappid_Z);
-			Z494UserMemAppRoleRoleId = (long)(obj147.gxTpr_Usermemapproleroleid_Z);
+			Z1RepId = obj147.gxTpr_Repid_Z;
+			Z493UserMemAppRoleAppId = obj147.gxTpr_Usermemapproleappid_Z;
+			Z494UserMemAppRoleRoleId = obj147.gxTpr_Usermemapproleroleid_Z;
 			Z1057UserMemAppRoleRoleGUID = (string)(obj147.gxTpr_Usermemapproleroleguid_Z);
 			Z1058UserMemAppRoleRoleExtId = (string)(obj147.gxTpr_Usermemapproleroleextid_Z);
 			Z1059UserMemAppRoleRoleName = (string)(obj147.gxTpr_Usermemapprolerolename_Z);
 			Z1060UserMemAppRoleRoleDsc = (string)(obj147.gxTpr_Usermemapproleroledsc_Z);
-			Z1061UserMemAppRoleRoleSecPolId = (int)(obj147.gxTpr_Usermemapprolerolesecpolid_Z);
+			Z1061UserMemAppRoleRoleSecPolId = obj147.gxTpr_Usermemapprolerolesecpolid_Z;
 			Z948UserMemAppRoleCreDate = obj147.gxTpr_Usermemapprolecredate_Z;
 			Z949UserMemAppRoleCreUser = (string)(obj147.gxTpr_Usermemapprolecreuser_Z);
 			Z950UserMemAppRoleUpdDate = obj147.gxTpr_Usermemapproleupddate_Z;
@@ -2404,7 +2404,7 @@ namespace GeneXus.Security.API
 			obj179.gxTpr_Mode = Gx_mode;
 			obj179.gxTpr_Usermemapproleresttoken = A1001UserMemAppRoleRestToken;
 			obj179.gxTpr_Usermemapproleresttoken_Z = (string)(Z1001UserMemAppRoleRestToken);
-			obj179.gxTpr_Modified = (short)(nIsMod_179);
+			obj179.gxTpr_Modified = nIsMod_179;
 		}
 
 		public void KeyVarsToRow179( SdtUserMemAppRole_Rest obj179 )
@@ -2422,7 +2422,7 @@ namespace GeneXus.Security.API
 			Gx_mode = obj179.gxTpr_Mode;
 			A1001UserMemAppRoleRestToken = (string)(obj179.gxTpr_Usermemapproleresttoken);
 			Z1001UserMemAppRoleRestToken = (string)(obj179.gxTpr_Usermemapproleresttoken_Z);
-			nIsMod_179 = (short)(obj179.gxTpr_Modified);
+			nIsMod_179 = obj179.gxTpr_Modified;
 		}
 
 		public void VarsToRow186( SdtUserMemAppRole_Property obj186 )
@@ -2434,7 +2434,7 @@ namespace GeneXus.Security.API
 			obj186.gxTpr_Usermemapprolepropid_Z = (string)(Z1072UserMemAppRolePropId);
 			obj186.gxTpr_Usermemapproleproptoken_Z = (string)(Z1073UserMemAppRolePropToken);
 			obj186.gxTpr_Usermemapprolepropvalue_Z = (string)(Z1074UserMemAppRolePropValue);
-			obj186.gxTpr_Modified = (short)(nIsMod_186);
+			obj186.gxTpr_Modified = nIsMod_186;
 		}
 
 		public void KeyVarsToRow186( SdtUserMemAppRole_Property obj186 )
@@ -2453,7 +2453,7 @@ namespace GeneXus.Security.API
 			Z1072UserMemAppRolePropId = (string)(obj186.gxTpr_Usermemapprolepropid_Z);
 			Z1073UserMemAppRolePropToken = (string)(obj186.gxTpr_Usermemapproleproptoken_Z);
 			Z1074UserMemAppRolePropValue = (string)(obj186.gxTpr_Usermemapprolepropvalue_Z);
-			nIsMod_186 = (short)(obj186.gxTpr_Modified);
+			nIsMod_186 = obj186.gxTpr_Modified;
 		}
 
 		/// <summary>
@@ -2545,7 +2545,7 @@ namespace GeneXus.Security.API
 					nRcdExists_179 = 1;
 					nIsMod_179 = 0;
 					AddRow13179( ) ;
-					nGXsfl_179_idx = (int)(nGXsfl_179_idx+1);
+					nGXsfl_179_idx = nGXsfl_179_idx+1;
 					ScanKeyNext13179( ) ;
 				}
 				ScanKeyEnd13179( ) ;
@@ -2568,7 +2568,7 @@ namespace GeneXus.Security.API
 					nRcdExists_186 = 1;
 					nIsMod_186 = 0;
 					AddRow13186( ) ;
-					nGXsfl_186_idx = (int)(nGXsfl_186_idx+1);
+					nGXsfl_186_idx = nGXsfl_186_idx+1;
 					ScanKeyNext13186( ) ;
 				}
 				ScanKeyEnd13186( ) ;
@@ -2660,7 +2660,7 @@ namespace GeneXus.Security.API
 					nRcdExists_179 = 1;
 					nIsMod_179 = 0;
 					AddRow13179( ) ;
-					nGXsfl_179_idx = (int)(nGXsfl_179_idx+1);
+					nGXsfl_179_idx = nGXsfl_179_idx+1;
 					ScanKeyNext13179( ) ;
 				}
 				ScanKeyEnd13179( ) ;
@@ -2683,7 +2683,7 @@ namespace GeneXus.Security.API
 					nRcdExists_186 = 1;
 					nIsMod_186 = 0;
 					AddRow13186( ) ;
-					nGXsfl_186_idx = (int)(nGXsfl_186_idx+1);
+					nGXsfl_186_idx = nGXsfl_186_idx+1;
 					ScanKeyNext13186( ) ;
 				}
 				ScanKeyEnd13186( ) ;

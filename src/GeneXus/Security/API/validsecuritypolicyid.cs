@@ -37,7 +37,7 @@ namespace GeneXus.Security.API {
 			this.AV8RepId = aP0_RepId;
 			// The id is both input and output: callers pass the id to check and get back either
 			// that id or 0.
-			this.AV9SecurityPolicyId = (int)(aP1_SecurityPolicyId);
+			this.AV9SecurityPolicyId = aP1_SecurityPolicyId;
 			initialize();
 			ExecutePrivate();
 			aP1_SecurityPolicyId=this.AV9SecurityPolicyId;
@@ -55,7 +55,7 @@ namespace GeneXus.Security.API {
 								   ref int aP1_SecurityPolicyId )
 		{
 			this.AV8RepId = aP0_RepId;
-			this.AV9SecurityPolicyId = (int)(aP1_SecurityPolicyId);
+			this.AV9SecurityPolicyId = aP1_SecurityPolicyId;
 			SubmitImpl();
 			aP1_SecurityPolicyId=this.AV9SecurityPolicyId;
 		}

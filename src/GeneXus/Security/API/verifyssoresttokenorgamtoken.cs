@@ -91,7 +91,7 @@ namespace GeneXus.Security.API
 				{
 					AV14GAMDictionary = new SdtGAMDictionary(context);
 					AV14GAMDictionary.set("isOK", AV11isOK);
-					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV15Pgmname, ((short)(5)), AV14GAMDictionary.tojsonstring());
+					new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV15Pgmname, 5, AV14GAMDictionary.tojsonstring());
 				}
 			}
 			cleanup();

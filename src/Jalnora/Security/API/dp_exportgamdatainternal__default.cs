@@ -917,42 +917,42 @@ namespace Jalnora.Security.API
                 // The short array built by the matching conditional_ method arrives as the leading
                 // entries of parms, one per "?" marker; a value of zero means that marker stays in
                 // the SQL, so its value is bound at the next position.
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd12 = (short)(gxdynsqlEnd12 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd12), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd12, (int)parms[1]);
                 }
                 break;
              case 13 :
                 short gxdynsqlEnd13 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd13 = (short)(gxdynsqlEnd13 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd13), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd13, (int)parms[1]);
                 }
                 break;
              case 14 :
                 short gxdynsqlEnd14 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd14 = (short)(gxdynsqlEnd14 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd14), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd14, (int)parms[1]);
                 }
                 break;
              case 15 :
                 short gxdynsqlEnd15 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd15 = (short)(gxdynsqlEnd15 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd15), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd15, (int)parms[1]);
                 }
                 break;
              case 16 :
                 short gxdynsqlEnd16 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd16 = (short)(gxdynsqlEnd16 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd16), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd16, (int)parms[1]);
                 }
                 break;
              case 17 :
@@ -960,44 +960,44 @@ namespace Jalnora.Security.API
                 // their switches and parms[3..5] the values, so the switches and the value slots
                 // must stay in the same order as the "?" markers in conditional_P00J819.
                 short gxdynsqlEnd17 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd17 = (short)(gxdynsqlEnd17 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd17), (int)parms[3]);
+                   stmt.SetParameter(gxdynsqlEnd17, (int)parms[3]);
                 }
-                if ( (short)(((short)parms[1])) == 0 )
+                if ( (short)parms[1] == 0 )
                 {
                    gxdynsqlEnd17 = (short)(gxdynsqlEnd17 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd17), (long)parms[4]);
+                   stmt.SetParameter(gxdynsqlEnd17, (long)parms[4]);
                 }
-                if ( (short)(((short)parms[2])) == 0 )
+                if ( (short)parms[2] == 0 )
                 {
                    gxdynsqlEnd17 = (short)(gxdynsqlEnd17 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd17), (short)parms[5]);
+                   stmt.SetParameter(gxdynsqlEnd17, (short)parms[5]);
                 }
                 break;
              case 18 :
                 short gxdynsqlEnd18 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd18 = (short)(gxdynsqlEnd18 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd18), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd18, (int)parms[1]);
                 }
                 break;
              case 19 :
                 short gxdynsqlEnd19 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd19 = (short)(gxdynsqlEnd19 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd19), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd19, (int)parms[1]);
                 }
                 break;
              case 20 :
                 short gxdynsqlEnd20 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd20 = (short)(gxdynsqlEnd20 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd20), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd20, (int)parms[1]);
                 }
                 break;
              case 21 :
@@ -1008,59 +1008,59 @@ namespace Jalnora.Security.API
                 // REPID = ?" in conditional_P00J824; swapping them would bind a string to the
                 // integer column.
                 short gxdynsqlEnd22 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd22 = (short)(gxdynsqlEnd22 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd22), (string)parms[2]);
+                   stmt.SetParameter(gxdynsqlEnd22, (string)parms[2]);
                 }
-                if ( (short)(((short)parms[1])) == 0 )
+                if ( (short)parms[1] == 0 )
                 {
                    gxdynsqlEnd22 = (short)(gxdynsqlEnd22 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd22), (int)parms[3]);
+                   stmt.SetParameter(gxdynsqlEnd22, (int)parms[3]);
                 }
                 break;
              case 23 :
                 short gxdynsqlEnd23 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd23 = (short)(gxdynsqlEnd23 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd23), (string)parms[2]);
+                   stmt.SetParameter(gxdynsqlEnd23, (string)parms[2]);
                 }
-                if ( (short)(((short)parms[1])) == 0 )
+                if ( (short)parms[1] == 0 )
                 {
                    gxdynsqlEnd23 = (short)(gxdynsqlEnd23 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd23), (int)parms[3]);
+                   stmt.SetParameter(gxdynsqlEnd23, (int)parms[3]);
                 }
                 break;
              case 24 :
                 // Here the repository id binds before the user GUID because conditional_P00J826
                 // writes "REPID = ? and USERGUID = ?", the reverse of cursors 22 and 23.
                 short gxdynsqlEnd24 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd24 = (short)(gxdynsqlEnd24 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd24), (int)parms[2]);
+                   stmt.SetParameter(gxdynsqlEnd24, (int)parms[2]);
                 }
-                if ( (short)(((short)parms[1])) == 0 )
+                if ( (short)parms[1] == 0 )
                 {
                    gxdynsqlEnd24 = (short)(gxdynsqlEnd24 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd24), (string)parms[3]);
+                   stmt.SetParameter(gxdynsqlEnd24, (string)parms[3]);
                 }
                 break;
              case 25 :
                 short gxdynsqlEnd25 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd25 = (short)(gxdynsqlEnd25 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd25), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd25, (int)parms[1]);
                 }
                 break;
              case 26 :
                 short gxdynsqlEnd26 = 0;
-                if ( (short)(((short)parms[0])) == 0 )
+                if ( (short)parms[0] == 0 )
                 {
                    gxdynsqlEnd26 = (short)(gxdynsqlEnd26 + 1);
-                   stmt.SetParameter((int)(gxdynsqlEnd26), (int)parms[1]);
+                   stmt.SetParameter(gxdynsqlEnd26, (int)parms[1]);
                 }
                 break;
              case 28 :
