@@ -137,7 +137,7 @@ namespace GeneXus.Security.API
 				// GeneXus collections are 1-based, so the index runs from 1 to Count inclusive.
 				while ( AV33GXV1 <= AV28SysConnCfgJsonStructure.gxTpr_Properties.Count )
 				{
-					AV29SysConnCfgJsonStructureProperty = ((SdtSysConnCfgJsonStructureSDT_Property)AV28SysConnCfgJsonStructure.gxTpr_Properties.Item(AV33GXV1));
+					AV29SysConnCfgJsonStructureProperty = AV28SysConnCfgJsonStructure.gxTpr_Properties.Item(AV33GXV1);
 					AV27ConnectionProperty.gxTpr_Id = AV29SysConnCfgJsonStructureProperty.gxTpr_Id;
 					AV27ConnectionProperty.gxTpr_Value = AV29SysConnCfgJsonStructureProperty.gxTpr_Value;
 					AV14Connection.gxTpr_Properties.Add(AV27ConnectionProperty, 0);

@@ -182,7 +182,7 @@ namespace GeneXus.Security.API {
 
       public GxContentInfo GetContentInfo( )
       {
-         return (GxContentInfo)(null) ;
+         return null ;
       }
 
       public bool Reindex( )
@@ -1103,11 +1103,11 @@ namespace GeneXus.Security.API {
             {
                auxBC.UpdateDirties(bcOperatingSystem);
                auxBC.Save();
-               bcOperatingSystem.Copy((GxUserType)(auxBC));
+               bcOperatingSystem.Copy(auxBC);
             }
             // The local message list is replaced by the auxiliary component's list, so callers of
             // GetMessages see the outcome of the nested save.
-            LclMsgLst = (msglist)(auxTrn.GetMessages());
+            LclMsgLst = auxTrn.GetMessages();
             AnyError = (short)(auxTrn.Errors());
             context.GX_msglist = LclMsgLst;
             if ( auxTrn.Errors() == 0 )
@@ -1267,7 +1267,7 @@ namespace GeneXus.Security.API {
          // The new SDT is adopted only when it is a different object. An empty mode defaults to
          // INS in both branches. sdtToBc 1 copies the component's fields into the SDT, and any
          // other value copies the SDT into the fields.
-         if ( (Object)(sdt) != (Object)(bcOperatingSystem) )
+         if ( sdt != bcOperatingSystem )
          {
             bcOperatingSystem = (SdtOperatingSystem)(sdt);
             if ( StringUtil.StrCmp(bcOperatingSystem.gxTpr_Mode, "") == 0 )

@@ -8,7 +8,7 @@ namespace GeneXus.Security.API {
 		public GeneXus.Data.NTier.ICursor[] getCursors( )
 		{
 			cursorDefinitions();
-			return(GeneXus.Data.NTier.ICursor[])(new GeneXus.Data.NTier.ADO.Cursor[]{ });
+			return new GeneXus.Data.NTier.ADO.Cursor[]{ };
 		}
 
 		public void getResults( int cursor ,
@@ -43,7 +43,7 @@ namespace GeneXus.Security.API {
 		 GeneXus.Data.NTier.IFieldSetter rslt ,
 		 Object[] buf )
 		{
-			((GeneXus.Data.NTier.DataStoreHelperBase)this).setParameters( cursor ,
+			this.setParameters( cursor ,
 			rslt ,
 			buf );
 		}

@@ -111,7 +111,7 @@ namespace GeneXus.Security.API
 				context.StatusMessage( "GAMTrace-Parm1:" + AV12EmailType);
 				context.StatusMessage( "GAMTrace-Parm2:" + AV15Language);
 				context.StatusMessage( "GAMTrace-Parm3:" + AV16AuthTypeName);
-				context.StatusMessage( "GAMTrace-&CacheRepository:" + ((GxUserType)AV9CacheRepository).ToJSonString(false, true));
+				context.StatusMessage( "GAMTrace-&CacheRepository:" + AV9CacheRepository.ToJSonString(false, true));
 				new gamgetstacktrace(context ).execute( ) ;
 			}
 			// "OTP" is the only email type handled, and the comparison is exact. Any other value

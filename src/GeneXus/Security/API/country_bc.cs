@@ -82,7 +82,7 @@ namespace GeneXus.Security.API {
 
 		public GeneXus.Utils.GxContentInfo GetContentInfo( )
 		{
-			return (GeneXus.Utils.GxContentInfo)(null) ;
+			return null ;
 		}
 
 
@@ -222,7 +222,7 @@ namespace GeneXus.Security.API {
 							}
 						}
 					}
-					VarsToRow150( (SdtCountry_Language)((SdtCountry_Language)bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx))) ;
+					VarsToRow150( bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx)) ;
 				}
 			}
 		}
@@ -687,7 +687,7 @@ namespace GeneXus.Security.API {
 						}
 					}
 				}
-				KeyVarsToRow150( (SdtCountry_Language)((SdtCountry_Language)bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx))) ;
+				KeyVarsToRow150( bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx)) ;
 			}
 			// Only after every language row is written without error does the collection get
 			// rewritten: deleted rows are dropped, and the rest are reloaded from the database and
@@ -721,7 +721,7 @@ namespace GeneXus.Security.API {
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey1F150( ) ;
-						VarsToRow150( (SdtCountry_Language)((SdtCountry_Language)bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx))) ;
+						VarsToRow150( bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx)) ;
 					}
 				}
 			}
@@ -1260,7 +1260,7 @@ namespace GeneXus.Security.API {
 			// The index is advanced before the read, so it starts at 0 and the first row read is
 			// item 1; the collection is addressed from 1.
 			nGXsfl_150_idx = nGXsfl_150_idx+1;
-			RowToVars150( (SdtCountry_Language)((SdtCountry_Language)bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx)), 1) ;
+			RowToVars150( bcCountry.gxTpr_Lng.Item(nGXsfl_150_idx), 1) ;
 		}
 
 		protected void InitializeNonKey1F149( )

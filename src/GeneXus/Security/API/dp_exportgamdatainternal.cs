@@ -510,7 +510,7 @@ namespace GeneXus.Security.API
 				A36SysParId = P00J84_A36SysParId[0];
 				AV104GXLvl88 = 1;
 				AV68SysPar.Load(A36SysParId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV68SysPar)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV68SysPar.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -567,7 +567,7 @@ namespace GeneXus.Security.API
 				A85BrwId = P00J85_A85BrwId[0];
 				AV105GXLvl108 = 1;
 				AV28Browser.Load(A85BrwId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV28Browser)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV28Browser.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -636,7 +636,7 @@ namespace GeneXus.Security.API
 				pr_default.close(5);
 				// Unlike the other tables, this record is serialised with the first flag set to
 				// false.
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV25AuditoryActionSDT)).ToJSonString(false, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV25AuditoryActionSDT.ToJSonString(false, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -688,7 +688,7 @@ namespace GeneXus.Security.API
 				A86OpeSysId = P00J88_A86OpeSysId[0];
 				AV108GXLvl155 = 1;
 				AV50OperatingSystem.Load(A86OpeSysId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV50OperatingSystem)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV50OperatingSystem.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -748,7 +748,7 @@ namespace GeneXus.Security.API
 				// The Num collection is emptied before serialising, so it is never written to the
 				// file.
 				AV54Repository.gxTpr_Num.Clear();
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV54Repository)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV54Repository.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -825,7 +825,7 @@ namespace GeneXus.Security.API
 				A261RepConName = P00J810_A261RepConName[0];
 				AV110GXLvl203 = 1;
 				AV55RepositoryConnection.Load(A1RepId, A261RepConName);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV55RepositoryConnection)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV55RepositoryConnection.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -880,7 +880,7 @@ namespace GeneXus.Security.API
 				n510CountryId = P00J811_n510CountryId[0];
 				AV111GXLvl224 = 1;
 				AV56RepositoryCountry.Load(A1RepId, A510CountryId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV56RepositoryCountry)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV56RepositoryCountry.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				// Every repository country is collected here, and the Countries section later
 				// exports only the ids in this collection. S131 then finds the id just added, so
 				// it does not add a second copy.
@@ -946,7 +946,7 @@ namespace GeneXus.Security.API
 				A344AutTypeName = P00J812_A344AutTypeName[0];
 				AV112GXLvl248 = 1;
 				AV27AuthenticationType.Load(A1RepId, A344AutTypeName);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV27AuthenticationType)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV27AuthenticationType.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -998,7 +998,7 @@ namespace GeneXus.Security.API
 				A16SecPolId = P00J813_A16SecPolId[0];
 				AV113GXLvl269 = 1;
 				AV64SecurityPolicy.Load(A1RepId, A16SecPolId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV64SecurityPolicy)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV64SecurityPolicy.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1060,7 +1060,7 @@ namespace GeneXus.Security.API
 				// As with the repository, the Num collection is cleared so it is left out of the
 				// export.
 				AV16Application.gxTpr_Num.Clear();
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV16Application)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV16Application.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1116,7 +1116,7 @@ namespace GeneXus.Security.API
 				A576AppEnvId = P00J815_A576AppEnvId[0];
 				AV115GXLvl314 = 1;
 				AV11AppEnvironment.Load(A1RepId, A131AppId, A576AppEnvId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV11AppEnvironment)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV11AppEnvironment.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1170,7 +1170,7 @@ namespace GeneXus.Security.API
 				A880AppPrmTokenTypeGUID = P00J816_A880AppPrmTokenTypeGUID[0];
 				AV116GXLvl336 = 1;
 				AV22AppPrmTokenType.Load(A1RepId, A131AppId, A880AppPrmTokenTypeGUID);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV22AppPrmTokenType)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV22AppPrmTokenType.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1226,7 +1226,7 @@ namespace GeneXus.Security.API
 				A487AppRoleAppId = P00J817_A487AppRoleAppId[0];
 				AV117GXLvl357 = 1;
 				AV23AppRole.Load(A1RepId, A487AppRoleAppId, A488AppRoleRoleId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV23AppRole)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV23AppRole.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1279,7 +1279,7 @@ namespace GeneXus.Security.API
 				A604AppMnuId = P00J818_A604AppMnuId[0];
 				AV118GXLvl378 = 1;
 				AV17AppMenu.Load(A1RepId, A131AppId, A604AppMnuId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV17AppMenu)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV17AppMenu.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				// The path has to be set again on every iteration, because the nested option
 				// export below switches it to AppMenuOptions.json.
 				AV41file_path = "AppMenus.json";
@@ -1316,7 +1316,7 @@ namespace GeneXus.Security.API
 					A614AppMnuOptId = P00J819_A614AppMnuOptId[0];
 					AV119GXLvl390 = 1;
 					AV19AppMenuOption.Load(A1RepId, A131AppId, A604AppMnuId, A614AppMnuOptId);
-					AV48json = StringUtil.StringReplace( ((GxUserType)(AV19AppMenuOption)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+					AV48json = StringUtil.StringReplace( AV19AppMenuOption.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 					/* Execute user subroutine: S111 */
 					S111 ();
 					if ( returnInSub )
@@ -1409,7 +1409,7 @@ namespace GeneXus.Security.API
 				A596AppPrmGUID = P00J820_A596AppPrmGUID[0];
 				AV120GXLvl428 = 1;
 				AV20AppPermission.Load(A1RepId, A131AppId, A596AppPrmGUID);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV20AppPermission)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV20AppPermission.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1464,7 +1464,7 @@ namespace GeneXus.Security.API
 				A671AppPrmMemPrmParent = P00J821_A671AppPrmMemPrmParent[0];
 				AV121GXLvl449 = 1;
 				AV21AppPrmMemPrm.Load(A1RepId, A131AppId, A671AppPrmMemPrmParent, A672AppPrmMemPrmChild);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV21AppPrmMemPrm)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV21AppPrmMemPrm.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1521,7 +1521,7 @@ namespace GeneXus.Security.API
 				A596AppPrmGUID = P00J822_A596AppPrmGUID[0];
 				AV122GXLvl470 = 1;
 				AV60RoleAppPrm.Load(A1RepId, A2RoleId, A131AppId, A596AppPrmGUID, A889RoleAppPrmToken);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV60RoleAppPrm)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV60RoleAppPrm.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -1586,7 +1586,7 @@ namespace GeneXus.Security.API
 				if ( ( AV40ExportUser ) || ( StringUtil.StrCmp(AV10AdminUser, A40UserName) == 0 ) )
 				{
 					AV70User.Load(A286UserGUID);
-					AV48json = StringUtil.StringReplace( ((GxUserType)(AV70User)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+					AV48json = StringUtil.StringReplace( AV70User.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 					AV41file_path = "Users.json";
 					/* Execute user subroutine: S111 */
 					S111 ();
@@ -1603,7 +1603,7 @@ namespace GeneXus.Security.API
 						AV90UserError = true;
 					}
 					AV75UserRepository.Load(A286UserGUID, A1RepId);
-					AV48json = StringUtil.StringReplace( ((GxUserType)(AV75UserRepository)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+					AV48json = StringUtil.StringReplace( AV75UserRepository.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 					AV41file_path = "UserRepositories.json";
 					/* Execute user subroutine: S111 */
 					S111 ();
@@ -1620,7 +1620,7 @@ namespace GeneXus.Security.API
 					// The question-user record is loaded with the id read from the user row, which
 					// may be null in the database.
 					AV58RepositoryQuestionUser.Load(A1RepId, A779UserRepQstUserId);
-					AV48json = StringUtil.StringReplace( ((GxUserType)(AV58RepositoryQuestionUser)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+					AV48json = StringUtil.StringReplace( AV58RepositoryQuestionUser.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 					AV41file_path = "RepositoryQuestionUsers.json";
 					/* Execute user subroutine: S111 */
 					S111 ();
@@ -1662,7 +1662,7 @@ namespace GeneXus.Security.API
 						n952UserMemRoleCreUser = P00J824_n952UserMemRoleCreUser[0];
 						AV124GXLvl529 = 1;
 						AV74UserMemRole.Load(A286UserGUID, A1RepId, A78UserMemRoleRoleId);
-						AV48json = StringUtil.StringReplace( ((GxUserType)(AV74UserMemRole)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+						AV48json = StringUtil.StringReplace( AV74UserMemRole.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 						/* Execute user subroutine: S111 */
 						S111 ();
 						if ( returnInSub )
@@ -1723,7 +1723,7 @@ namespace GeneXus.Security.API
 						A286UserGUID = P00J825_A286UserGUID[0];
 						AV125GXLvl553 = 1;
 						AV73UserMemAppRole.Load(A286UserGUID, A1RepId, A493UserMemAppRoleAppId, A494UserMemAppRoleRoleId);
-						AV48json = StringUtil.StringReplace( ((GxUserType)(AV73UserMemAppRole)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+						AV48json = StringUtil.StringReplace( AV73UserMemAppRole.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 						/* Execute user subroutine: S111 */
 						S111 ();
 						if ( returnInSub )
@@ -1782,7 +1782,7 @@ namespace GeneXus.Security.API
 						A596AppPrmGUID = P00J826_A596AppPrmGUID[0];
 						AV126GXLvl576 = 1;
 						AV71UserAppPrm.Load(A1RepId, A286UserGUID, A131AppId, A596AppPrmGUID, A1005UserAppPrmToken);
-						AV48json = StringUtil.StringReplace( ((GxUserType)(AV71UserAppPrm)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+						AV48json = StringUtil.StringReplace( AV71UserAppPrm.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 						/* Execute user subroutine: S111 */
 						S111 ();
 						if ( returnInSub )
@@ -1951,7 +1951,7 @@ namespace GeneXus.Security.API
 				A2RoleId = P00J827_A2RoleId[0];
 				AV127GXLvl651 = 1;
 				AV59Role.Load(A1RepId, A2RoleId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV59Role)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV59Role.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -2007,7 +2007,7 @@ namespace GeneXus.Security.API
 				A18RoleMemRoleParent = P00J828_A18RoleMemRoleParent[0];
 				AV128GXLvl674 = 1;
 				AV63RoleMemRole.Load(A1RepId, A18RoleMemRoleParent, A19RoleMemRoleChild);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV63RoleMemRole)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV63RoleMemRole.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -2062,7 +2062,7 @@ namespace GeneXus.Security.API
 				n510CountryId = P00J829_n510CountryId[0];
 				AV129GXLvl696 = 1;
 				AV32Country.Load(A510CountryId);
-				AV48json = StringUtil.StringReplace( ((GxUserType)(AV32Country)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+				AV48json = StringUtil.StringReplace( AV32Country.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 				/* Execute user subroutine: S111 */
 				S111 ();
 				if ( returnInSub )
@@ -2118,7 +2118,7 @@ namespace GeneXus.Security.API
 					A1103EveSusId = P00J830_A1103EveSusId[0];
 					AV130GXLvl719 = 1;
 					AV91EventSuscription.Load(A1RepId, A1103EveSusId);
-					AV48json = StringUtil.StringReplace( ((GxUserType)(AV91EventSuscription)).ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
+					AV48json = StringUtil.StringReplace( AV91EventSuscription.ToJSonString(true, true), AV53REPLACE_MODE_OLD_STR, AV52REPLACE_MODE_NEW_STR);
 					/* Execute user subroutine: S111 */
 					S111 ();
 					if ( returnInSub )

@@ -20,7 +20,7 @@ namespace GeneXus.Security.API
 			// Returns an empty array, so callers get no cursors and this datastore helper runs no
 			// direct queries.
 			Cursor[] cursors = new Cursor[0];
-			return (Cursor[])cursors;
+			return cursors;
 		}
 		private void cursorDefinitions( )
 		{

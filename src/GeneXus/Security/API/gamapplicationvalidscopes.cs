@@ -59,7 +59,7 @@ namespace GeneXus.Security.API
          AV16i = 1;
          while ( AV16i <= AV14Scopes.Count )
          {
-            AV15OneScope = StringUtil.Trim( StringUtil.Lower( (string)(AV14Scopes.Item(AV16i))));
+            AV15OneScope = StringUtil.Trim( StringUtil.Lower( AV14Scopes.Item(AV16i)));
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15OneScope)) && ! new gamsearchscope(context).executeUdp( AV8CacheRepository, AV11Scope, AV15OneScope) )
             {
                AV11Scope += (String.IsNullOrEmpty(StringUtil.RTrim( AV11Scope)) ? "" : "+") + AV15OneScope;

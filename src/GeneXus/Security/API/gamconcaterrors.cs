@@ -60,7 +60,7 @@ namespace GeneXus.Security.API
 			AV12GXV1 = 1 ;
 			while ( AV12GXV1 <= AV11ErrorsConcat.Count )
 			{
-				AV10Error = ((SdtErrorSDT)AV11ErrorsConcat.Item(AV12GXV1));
+				AV10Error = AV11ErrorsConcat.Item(AV12GXV1);
 				// Adds the same error objects, not copies, so both lists then refer to them.
 				AV9Errors.Add(AV10Error, 0);
 				AV12GXV1 = AV12GXV1+1 ;

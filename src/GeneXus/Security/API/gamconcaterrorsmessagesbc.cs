@@ -67,7 +67,7 @@ namespace GeneXus.Security.API
          AV12GXV1 = 1;
          while ( AV12GXV1 <= AV10Messages.Count )
          {
-            AV11Message = ((GeneXus.Utils.SdtMessages_Message)AV10Messages.Item(AV12GXV1));
+            AV11Message = AV10Messages.Item(AV12GXV1);
             // Only messages of type 1 become errors; every other type is skipped.
             if ( AV11Message.gxTpr_Type == 1 )
             {

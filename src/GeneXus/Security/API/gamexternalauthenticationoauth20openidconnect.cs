@@ -215,14 +215,14 @@ namespace GeneXus.Security.API
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV36DiscoveryURL)) && ! AV44IsCertificateValid )
 			{
 				AV35HttpClient.Execute("GET", AV36DiscoveryURL);
-				((SdtDiscoveryOpenIDConnectSDT)AV37DiscoveryOpenIDConnectSDT).FromJSonString( ((GeneXus.Http.Client.GxHttpClient)AV35HttpClient).ToString(), null);
+				AV37DiscoveryOpenIDConnectSDT.FromJSonString( AV35HttpClient.ToString(), null);
 				AV47jwks_uri = AV37DiscoveryOpenIDConnectSDT.gxTpr_Jwks_uri;
 				if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 				{
 					context.StatusMessage( "GAMTrace-OIDC - jwks_uri: "+AV47jwks_uri) ;
 				}
 				AV35HttpClient.Execute("GET", AV47jwks_uri);
-				AV43JWKSjson = ((GeneXus.Http.Client.GxHttpClient)AV35HttpClient).ToString();
+				AV43JWKSjson = AV35HttpClient.ToString();
 				if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 				{
 					context.StatusMessage( "GAMTrace-OIDC - &JWKSjson: "+StringUtil.Trim( AV43JWKSjson)) ;
@@ -517,7 +517,7 @@ namespace GeneXus.Security.API
 						{
 							context.StatusMessage( "GAMTrace-OIDC - ID Token correctly verified.") ;
 						}
-						((SdtGAMOpenIDConnectUserSDT)AV13GAMOpenIDConnectUserSDT).FromJSonString(AV18jsonIDTokenPayload, null);
+						AV13GAMOpenIDConnectUserSDT.FromJSonString(AV18jsonIDTokenPayload, null);
 						// When the provider is set to allow only verified emails, an unverified
 						// email records 516 and the user is left as it was.
 						if ( AV8AuthenticationType.gxTpr_Oauth20.gxTpr_Authorize.gxTpr_Openidconnectauthentication.gxTpr_Allowonlyuseremailverified )

@@ -362,7 +362,7 @@ namespace GeneXus.Security.API
                   AV35GXV1 = 1;
                   while ( AV35GXV1 <= AV23jsonValues.Count )
                   {
-                     AV13ExternalRoleId = (string)(AV23jsonValues.Item(AV35GXV1));
+                     AV13ExternalRoleId = AV23jsonValues.Item(AV35GXV1);
                      AV16GAMExternalAuthenticationUserRoleSDT = new SdtGAMExternalAuthenticationUserRoleSDT(context);
                      AV16GAMExternalAuthenticationUserRoleSDT.gxTpr_External_id = AV13ExternalRoleId;
                      // Each role keeps the position of its id in the response, and that position
@@ -381,7 +381,7 @@ namespace GeneXus.Security.API
                         // Each configured property holds an id to copy onto the role and, in
                         // Value, the JSON label to search for; entries with a blank label are
                         // skipped.
-                        AV24PropertySimpleSDT = ((SdtPropertySimpleSDT)AV8AuthenticationExternalUserRoles.gxTpr_Responseroleproperties.Item(AV36GXV2));
+                        AV24PropertySimpleSDT = AV8AuthenticationExternalUserRoles.gxTpr_Responseroleproperties.Item(AV36GXV2);
                         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV24PropertySimpleSDT.gxTpr_Value)) )
                         {
                            if ( new gamsearchjsonlabelcollection(context).executeUdp(  AV9CacheRepository,  AV30TraceTXT,  AV25ResultHttpC,  AV24PropertySimpleSDT.gxTpr_Value, out  AV23jsonValues) )
@@ -393,7 +393,7 @@ namespace GeneXus.Security.API
                               AV37GXV3 = 1;
                               while ( AV37GXV3 <= AV23jsonValues.Count )
                               {
-                                 AV27RolePropValue = (string)(AV23jsonValues.Item(AV37GXV3));
+                                 AV27RolePropValue = AV23jsonValues.Item(AV37GXV3);
                                  AV18i = (short)(AV18i+1);
                                  if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
                                  {
@@ -413,7 +413,7 @@ namespace GeneXus.Security.API
                                     AV26RolePropertySimpleSDT = new SdtPropertySimpleSDT(context);
                                     AV26RolePropertySimpleSDT.gxTpr_Id = AV24PropertySimpleSDT.gxTpr_Id;
                                     AV26RolePropertySimpleSDT.gxTpr_Value = AV27RolePropValue;
-                                    ((SdtGAMExternalAuthenticationUserRoleSDT)AV15GAMExternalAuthenticationUserRoles.Item(AV18i)).gxTpr_Properties.Add(AV26RolePropertySimpleSDT, 0);
+                                    AV15GAMExternalAuthenticationUserRoles.Item(AV18i).gxTpr_Properties.Add(AV26RolePropertySimpleSDT, 0);
                                  }
                                  AV37GXV3 = AV37GXV3+1;
                               }

@@ -76,7 +76,7 @@ namespace GeneXus.Security.API
 				// Collection positions here start at 1, not 0.
 				while ( AV13GXV1 <= AV11CacheRepository.gxTpr_Authentications.Count )
 				{
-					AV12AuthenticationType = ((SdtCacheRepository_Authentication)AV11CacheRepository.gxTpr_Authentications.Item(AV13GXV1));
+					AV12AuthenticationType = AV11CacheRepository.gxTpr_Authentications.Item(AV13GXV1);
 					// The stored name is compared as is, while the requested name is trimmed and
 					// lowercased first, so a match needs the stored name to be lowercase already;
 					// "SAML" only finds an entry stored as "saml".

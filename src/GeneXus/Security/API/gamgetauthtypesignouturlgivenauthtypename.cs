@@ -75,7 +75,7 @@ namespace GeneXus.Security.API
 				AV13GXV1 = 1;
 				while ( AV13GXV1 <= AV11CacheRepository.gxTpr_Authentications.Count )
 				{
-					AV12AuthenticationType = ((SdtCacheRepository_Authentication)AV11CacheRepository.gxTpr_Authentications.Item(AV13GXV1));
+					AV12AuthenticationType = AV11CacheRepository.gxTpr_Authentications.Item(AV13GXV1);
 					// The input is trimmed and lowercased but the stored name is compared as is,
 					// so the lookup only matches names kept in lowercase.
 					if ( StringUtil.StrCmp(AV12AuthenticationType.gxTpr_Name, StringUtil.Trim( StringUtil.Lower( AV8UserAutTypeName))) == 0 )

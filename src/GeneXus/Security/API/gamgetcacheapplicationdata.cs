@@ -87,7 +87,7 @@ namespace GeneXus.Security.API
          }
          else
          {
-            pr_default.execute(AV13Cursor, new Object[] {AV8CacheRepository.gxTpr_Id, ( AV13Cursor == 0 ) ? (Object)AV9AppId : (Object)AV14Value});
+            pr_default.execute(AV13Cursor, new Object[] {AV8CacheRepository.gxTpr_Id, ( AV13Cursor == 0 ) ? AV9AppId : AV14Value});
             if ( pr_default.getStatus(AV13Cursor) != 101 )
             {
                AV12Application = new SdtApplicationSDT(context);

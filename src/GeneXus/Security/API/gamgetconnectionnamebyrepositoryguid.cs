@@ -95,7 +95,7 @@ namespace GeneXus.Security.API {
          AV23GXV1 = 1;
          while ( AV23GXV1 <= AV12Connections.Count )
          {
-            AV11Connection = ((SdtConnection)AV12Connections.Item(AV23GXV1));
+            AV11Connection = AV12Connections.Item(AV23GXV1);
             // The GUID comparison is exact and case-sensitive. The first match wins, so if
             // repository GUIDs repeat, the first connection in list order is used.
             if ( StringUtil.StrCmp(AV11Connection.gxTpr_Repository, AV10CacheRepository.gxTpr_Guid) == 0 )

@@ -54,7 +54,7 @@ namespace GeneXus.Security.API
             new gamgetcacheconnectiongam(context ).execute( AV12GAMGeneralSettingSDT, false, out  AV10Errors, out  AV13Connections) ;
             if ( AV13Connections.Count > 0 )
             {
-               new gamgetconnectiongam(context ).execute( ((SdtConnection)AV13Connections.Item(1)).gxTpr_Name, ((SdtConnection)AV13Connections.Item(1)).gxTpr_Repository, false, out  AV9CacheConnectionCli, out  AV10Errors) ;
+               new gamgetconnectiongam(context ).execute( AV13Connections.Item(1).gxTpr_Name, AV13Connections.Item(1).gxTpr_Repository, false, out  AV9CacheConnectionCli, out  AV10Errors) ;
             }
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV9CacheConnectionCli.gxTpr_Name)) )

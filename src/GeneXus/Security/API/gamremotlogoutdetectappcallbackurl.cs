@@ -92,7 +92,7 @@ namespace GeneXus.Security.API
 					{
 						// Returns the untrimmed, original-case entry rather than the trimmed value
 						// that was compared.
-						AV9AppCliCallbackURL = (string)(AV17aCallbackURL.Item(AV20i));
+						AV9AppCliCallbackURL = AV17aCallbackURL.Item(AV20i);
 						// The first matching entry wins, so the order of addresses in the list
 						// matters.
 						if (true) break;

@@ -73,7 +73,7 @@ namespace GeneXus.Security.API {
 			// GeneXus collections are 1-based, so the index runs from 1 to Count inclusive.
 			while ( AV14GXV1 <= AV12aEnableScopes.Count )
 			{
-				AV13Scope = (string)(AV12aEnableScopes.Item(AV14GXV1));
+				AV13Scope = AV12aEnableScopes.Item(AV14GXV1);
 				// Both sides are lowercased and trimmed before the compare, so " Read " matches
 				// "read".
 				if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV9ScopeSearch)), StringUtil.Trim( StringUtil.Lower( AV13Scope))) == 0 )

@@ -35,7 +35,7 @@ namespace GeneXus.Security.API
 			// incremented.
 			while ( AV177GXV2 <= AV39Session.gxTpr_Loginretries.Count )
 			{
-				AV25LoginAttempt = (SdtSessionSDT_LoginRetry)((SdtSessionSDT_LoginRetry)AV39Session.gxTpr_Loginretries.Item(AV177GXV2));
+				AV25LoginAttempt = AV39Session.gxTpr_Loginretries.Item(AV177GXV2);
 				if ( StringUtil.StrCmp(AV25LoginAttempt.gxTpr_Userlogin, AV52User.gxTpr_Login) == 0 )
 				{
 					AV19FoundUserLogin = true;
@@ -76,7 +76,7 @@ namespace GeneXus.Security.API
 				AV178GXV3 = 1;
 				while ( AV178GXV3 <= AV39Session.gxTpr_Loginretries.Count )
 				{
-					AV25LoginAttempt = (SdtSessionSDT_LoginRetry)((SdtSessionSDT_LoginRetry)AV39Session.gxTpr_Loginretries.Item(AV178GXV3));
+					AV25LoginAttempt = AV39Session.gxTpr_Loginretries.Item(AV178GXV3);
 					if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 					{
 						context.StatusMessage( "GAMTrace-INTO FOR IN");
@@ -177,7 +177,7 @@ namespace GeneXus.Security.API
 					if ( AV13CacheRepository.gxTpr_Enabletracing > 0 )
 					{
 						context.StatusMessage( "GAMTrace-UserIsBlk: True");
-						context.StatusMessage( "GAMTrace-User: " + ((GeneXus.Utils.GxUserType)(AV52User)).ToJSonString(false, true));
+						context.StatusMessage( "GAMTrace-User: " + AV52User.ToJSonString(false, true));
 						context.StatusMessage( "GAMTrace-UserBlkLastDate: " + AV27Now);
 					}
 				}

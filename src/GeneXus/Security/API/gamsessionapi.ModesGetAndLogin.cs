@@ -309,7 +309,7 @@ namespace GeneXus.Security.API {
          // GETANOSES, READ and LOGINFAILED, which must not replace the session on error.
          if ( AV15Errors.Count > 0 )
          {
-            if ( ( ((SdtErrorSDT)AV15Errors.Item(1)).gxTpr_Code == 400 ) || ( ((SdtErrorSDT)AV15Errors.Item(1)).gxTpr_Code == 410 ) )
+            if ( ( AV15Errors.Item(1).gxTpr_Code == 400 ) || ( AV15Errors.Item(1).gxTpr_Code == 410 ) )
             {
             }
             else

@@ -316,7 +316,7 @@ public partial class gamsessionapi : GXProcedure
 			// Error 13 is added at most once, even when this runs more than once in a request.
 			while ( AV176GXV1 <= AV15Errors.Count )
 			{
-				AV14Error = ((SdtErrorSDT)AV15Errors.Item(AV176GXV1));
+				AV14Error = AV15Errors.Item(AV176GXV1);
 				if ( AV14Error.gxTpr_Code == 13 )
 				{
 					AV76hasError = true;

@@ -276,7 +276,7 @@ namespace GeneXus.Security.API
          if ( (AV8CacheRepository.gxTpr_Enabletracing > 0) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled())
          {
             AV26GAMDictionary = new SdtGAMDictionary(context);
-            AV26GAMDictionary.set("Session.Token", (string)(AV17Session.gxTpr_Token));
+            AV26GAMDictionary.set("Session.Token", AV17Session.gxTpr_Token);
             AV26GAMDictionary.set("success", AV18success);
             new GeneXus.Core.genexus.common.SdtLog(context).write("End_Method", "$genexus.security.api." + AV28Pgmname, 5, AV26GAMDictionary.tojsonstring());
          }

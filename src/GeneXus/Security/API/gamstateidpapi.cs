@@ -136,7 +136,7 @@ namespace GeneXus.Security.API {
                if ( (pr_default.getStatus(0) == 1) )
                {
                   context.Gx_err = 1;
-                  Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+                  Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                   /* Using cursor P00FA3 */
                   pr_default.execute(1, new Object[] {AV23LoginTmpTokenState});
                   while ( (pr_default.getStatus(1) != 101) )

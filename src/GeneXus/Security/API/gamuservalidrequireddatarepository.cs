@@ -99,7 +99,7 @@ namespace GeneXus.Security.API
 			if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMUserValidRequiredDataRepository ====== START ---");
-				context.StatusMessage( "GAMTrace-Parm2:" + ((GxUserType)AV14ValidRequiredDataPar).ToJSonString(false, true));
+				context.StatusMessage( "GAMTrace-Parm2:" + AV14ValidRequiredDataPar.ToJSonString(false, true));
 			}
 			// Starts as true and is cleared only after every check, so one missing field is enough
 			// to make it false.

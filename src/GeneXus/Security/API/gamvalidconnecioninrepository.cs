@@ -75,7 +75,7 @@ namespace GeneXus.Security.API
 				// and "main" match, and the first match wins.
 				while ( AV20GXV1 <= AV19CacheRepository.gxTpr_Connections.Count )
 				{
-					AV18ConnectionSrv = ((SdtCacheConnectionSrv)AV19CacheRepository.gxTpr_Connections.Item(AV20GXV1));
+					AV18ConnectionSrv = AV19CacheRepository.gxTpr_Connections.Item(AV20GXV1);
 					if ( StringUtil.StrCmp(StringUtil.Lower( AV18ConnectionSrv.gxTpr_Name), StringUtil.Lower( AV17CacheConnectionCli.gxTpr_Name)) == 0 )
 					{
 						AV16CacheConnectionSrv = AV18ConnectionSrv;

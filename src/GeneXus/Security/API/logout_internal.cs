@@ -324,7 +324,7 @@ namespace GeneXus.Security.API
       AV65GXV1 = 1;
       while ( AV65GXV1 <= AV15CacheRepository.gxTpr_Authentications.Count )
       {
-         AV13AuthenticationType = ((SdtCacheRepository_Authentication)AV15CacheRepository.gxTpr_Authentications.Item(AV65GXV1));
+         AV13AuthenticationType = AV15CacheRepository.gxTpr_Authentications.Item(AV65GXV1);
          // If no name matches, the loop ends with AV13AuthenticationType holding the last entry.
          // With an empty list it keeps the blank object from initialize().
          if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV13AuthenticationType.gxTpr_Name)), StringUtil.Trim( StringUtil.Lower( AV41SessionPar.gxTpr_Authenticationtypename))) == 0 )
@@ -363,7 +363,7 @@ namespace GeneXus.Security.API
       AV66GXV2 = 1;
       while ( AV66GXV2 <= AV15CacheRepository.gxTpr_Authentications.Count )
       {
-         AV13AuthenticationType = ((SdtCacheRepository_Authentication)AV15CacheRepository.gxTpr_Authentications.Item(AV66GXV2));
+         AV13AuthenticationType = AV15CacheRepository.gxTpr_Authentications.Item(AV66GXV2);
          if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV13AuthenticationType.gxTpr_Name)), StringUtil.Trim( StringUtil.Lower( AV41SessionPar.gxTpr_Authenticationtypename))) == 0 )
          {
             if ( AV15CacheRepository.gxTpr_Enabletracing > 0 )
@@ -430,7 +430,7 @@ namespace GeneXus.Security.API
          AV67GXV3 = 1;
          while ( AV67GXV3 <= AV15CacheRepository.gxTpr_Authentications.Count )
          {
-            AV13AuthenticationType = ((SdtCacheRepository_Authentication)AV15CacheRepository.gxTpr_Authentications.Item(AV67GXV3));
+            AV13AuthenticationType = AV15CacheRepository.gxTpr_Authentications.Item(AV67GXV3);
             // Unlike S111, this match is exact and case-sensitive, and the entry must also be of
             // type GAMRemote.
             if ( ( StringUtil.StrCmp(AV13AuthenticationType.gxTpr_Name, AV41SessionPar.gxTpr_Authenticationtypename) == 0 ) && ( StringUtil.StrCmp(AV13AuthenticationType.gxTpr_Type, "GAMRemote") == 0 ) )

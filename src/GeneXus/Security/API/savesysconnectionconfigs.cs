@@ -66,7 +66,7 @@ namespace GeneXus.Security.API
 			// An empty collection skips the loop, so isOK stays false and no error is reported.
 			while ( AV13GXV1 <= AV11SysConnectionConfigSDTColl.Count )
 			{
-				AV10SysConnectionConfigSDT = ((SdtSysConnectionConfigSDT)AV11SysConnectionConfigSDTColl.Item(AV13GXV1));
+				AV10SysConnectionConfigSDT = AV11SysConnectionConfigSDTColl.Item(AV13GXV1);
 				// Each call overwrites isOK and Errors, so the caller sees only the result of the
 				// last item tried; with three items and a failure on the second, the third is
 				// never saved.

@@ -106,7 +106,7 @@ namespace GeneXus.Security.API
 
 		public GeneXus.Utils.GxContentInfo GetContentInfo( )
 		{
-			return (GeneXus.Utils.GxContentInfo)(null) ;
+			return null ;
 		}
 
 		public  bool Reindex( )
@@ -264,7 +264,7 @@ namespace GeneXus.Security.API
 					}
 					// The validated values and mode are written back to the SDT item so the caller
 					// can see per-row state.
-					VarsToRow186( ((SdtUserMemAppRole_Property)(bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx))) ) ;
+					VarsToRow186( bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx) ) ;
 				}
 			}
 		}
@@ -361,7 +361,7 @@ namespace GeneXus.Security.API
 							}
 						}
 					}
-					VarsToRow179( ((SdtUserMemAppRole_Rest)(bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx))) ) ;
+					VarsToRow179( bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx) ) ;
 				}
 			}
 		}
@@ -989,7 +989,7 @@ namespace GeneXus.Security.API
 				}
 				// The key is written back on every row, even one that failed, so the caller can
 				// match messages to rows.
-				KeyVarsToRow179( ((SdtUserMemAppRole_Rest)(bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx))) ) ;
+				KeyVarsToRow179( bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
@@ -1021,7 +1021,7 @@ namespace GeneXus.Security.API
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey13179( ) ;
-						VarsToRow179( ((SdtUserMemAppRole_Rest)(bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx))) ) ;
+						VarsToRow179( bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx) ) ;
 					}
 				}
 			}
@@ -1081,7 +1081,7 @@ namespace GeneXus.Security.API
 						}
 					}
 				}
-				KeyVarsToRow186( ((SdtUserMemAppRole_Property)(bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx))) ) ;
+				KeyVarsToRow186( bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
@@ -1111,7 +1111,7 @@ namespace GeneXus.Security.API
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey13186( ) ;
-						VarsToRow186( ((SdtUserMemAppRole_Property)(bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx))) ) ;
+						VarsToRow186( bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx) ) ;
 					}
 				}
 			}
@@ -2154,7 +2154,7 @@ namespace GeneXus.Security.API
 		protected void ReadRow13179( )
 		{
 			nGXsfl_179_idx = nGXsfl_179_idx+1;
-			RowToVars179( ((SdtUserMemAppRole_Rest)(bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx))), 1) ;
+			RowToVars179( bcUserMemAppRole.gxTpr_Rest.Item(nGXsfl_179_idx), 1) ;
 		}
 
 		/// <summary>
@@ -2173,7 +2173,7 @@ namespace GeneXus.Security.API
 		protected void ReadRow13186( )
 		{
 			nGXsfl_186_idx = nGXsfl_186_idx+1;
-			RowToVars186( ((SdtUserMemAppRole_Property)(bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx))), 1) ;
+			RowToVars186( bcUserMemAppRole.gxTpr_Prop.Item(nGXsfl_186_idx), 1) ;
 		}
 
 		/// <summary>
@@ -2300,19 +2300,19 @@ namespace GeneXus.Security.API
 			obj147.gxTpr_Repid = A1RepId;
 			obj147.gxTpr_Usermemapproleappid = A493UserMemAppRoleAppId;
 			obj147.gxTpr_Usermemapproleroleid = A494UserMemAppRoleRoleId;
-			obj147.gxTpr_Userguid_Z = (string)(Z286UserGUID);
+			obj147.gxTpr_Userguid_Z = Z286UserGUID;
 			obj147.gxTpr_Repid_Z = Z1RepId;
 			obj147.gxTpr_Usermemapproleappid_Z = Z493UserMemAppRoleAppId;
 			obj147.gxTpr_Usermemapproleroleid_Z = Z494UserMemAppRoleRoleId;
-			obj147.gxTpr_Usermemapproleroleguid_Z = (string)(Z1057UserMemAppRoleRoleGUID);
-			obj147.gxTpr_Usermemapproleroleextid_Z = (string)(Z1058UserMemAppRoleRoleExtId);
-			obj147.gxTpr_Usermemapprolerolename_Z = (string)(Z1059UserMemAppRoleRoleName);
-			obj147.gxTpr_Usermemapproleroledsc_Z = (string)(Z1060UserMemAppRoleRoleDsc);
+			obj147.gxTpr_Usermemapproleroleguid_Z = Z1057UserMemAppRoleRoleGUID;
+			obj147.gxTpr_Usermemapproleroleextid_Z = Z1058UserMemAppRoleRoleExtId;
+			obj147.gxTpr_Usermemapprolerolename_Z = Z1059UserMemAppRoleRoleName;
+			obj147.gxTpr_Usermemapproleroledsc_Z = Z1060UserMemAppRoleRoleDsc;
 			obj147.gxTpr_Usermemapprolerolesecpolid_Z = Z1061UserMemAppRoleRoleSecPolId;
 			obj147.gxTpr_Usermemapprolecredate_Z = Z948UserMemAppRoleCreDate;
-			obj147.gxTpr_Usermemapprolecreuser_Z = (string)(Z949UserMemAppRoleCreUser);
+			obj147.gxTpr_Usermemapprolecreuser_Z = Z949UserMemAppRoleCreUser;
 			obj147.gxTpr_Usermemapproleupddate_Z = Z950UserMemAppRoleUpdDate;
-			obj147.gxTpr_Usermemapproleupduser_Z = (string)(Z951UserMemAppRoleUpdUser);
+			obj147.gxTpr_Usermemapproleupduser_Z = Z951UserMemAppRoleUpdUser;
 			obj147.gxTpr_Usermemapproleroleextid_N = Convert.ToInt16(n1058UserMemAppRoleRoleExtId);
 			obj147.gxTpr_Usermemapprolerolename_N = Convert.ToInt16(n1059UserMemAppRoleRoleName);
 			obj147.gxTpr_Usermemapproleroledsc_N = Convert.ToInt16(n1060UserMemAppRoleRoleDsc);
@@ -2340,12 +2340,12 @@ namespace GeneXus.Security.API
 		                          int forceLoad )
 		{
 			Gx_mode = obj147.gxTpr_Mode;
-			A1057UserMemAppRoleRoleGUID = (string)(obj147.gxTpr_Usermemapproleroleguid);
-			A1058UserMemAppRoleRoleExtId = (string)(obj147.gxTpr_Usermemapproleroleextid);
+			A1057UserMemAppRoleRoleGUID = obj147.gxTpr_Usermemapproleroleguid;
+			A1058UserMemAppRoleRoleExtId = obj147.gxTpr_Usermemapproleroleextid;
 			n1058UserMemAppRoleRoleExtId = false;
-			A1059UserMemAppRoleRoleName = (string)(obj147.gxTpr_Usermemapprolerolename);
+			A1059UserMemAppRoleRoleName = obj147.gxTpr_Usermemapprolerolename;
 			n1059UserMemAppRoleRoleName = false;
-			A1060UserMemAppRoleRoleDsc = (string)(obj147.gxTpr_Usermemapproleroledsc);
+			A1060UserMemAppRoleRoleDsc = obj147.gxTpr_Usermemapproleroledsc;
 			n1060UserMemAppRoleRoleDsc = false;
 			A1061UserMemAppRoleRoleSecPolId = obj147.gxTpr_Usermemapprolerolesecpolid;
 			n1061UserMemAppRoleRoleSecPolId = false;
@@ -2356,7 +2356,7 @@ namespace GeneXus.Security.API
 			}
 			if ( (forceLoad == 1) )
 			{
-				A951UserMemAppRoleUpdUser = (string)(obj147.gxTpr_Usermemapproleupduser);
+				A951UserMemAppRoleUpdUser = obj147.gxTpr_Usermemapproleupduser;
 				n951UserMemAppRoleUpdUser = false;
 			}
 			if ( (forceLoad == 1) )
@@ -2366,26 +2366,26 @@ namespace GeneXus.Security.API
 			}
 			if ( (forceLoad == 1) )
 			{
-				A949UserMemAppRoleCreUser = (string)(obj147.gxTpr_Usermemapprolecreuser);
+				A949UserMemAppRoleCreUser = obj147.gxTpr_Usermemapprolecreuser;
 				n949UserMemAppRoleCreUser = false;
 			}
-			A286UserGUID = (string)(obj147.gxTpr_Userguid);
+			A286UserGUID = obj147.gxTpr_Userguid;
 			A1RepId = obj147.gxTpr_Repid;
 			A493UserMemAppRoleAppId = obj147.gxTpr_Usermemapproleappid;
 			A494UserMemAppRoleRoleId = obj147.gxTpr_Usermemapproleroleid;
-			Z286UserGUID = (string)(obj147.gxTpr_Userguid_Z);
+			Z286UserGUID = obj147.gxTpr_Userguid_Z;
 			Z1RepId = obj147.gxTpr_Repid_Z;
 			Z493UserMemAppRoleAppId = obj147.gxTpr_Usermemapproleappid_Z;
 			Z494UserMemAppRoleRoleId = obj147.gxTpr_Usermemapproleroleid_Z;
-			Z1057UserMemAppRoleRoleGUID = (string)(obj147.gxTpr_Usermemapproleroleguid_Z);
-			Z1058UserMemAppRoleRoleExtId = (string)(obj147.gxTpr_Usermemapproleroleextid_Z);
-			Z1059UserMemAppRoleRoleName = (string)(obj147.gxTpr_Usermemapprolerolename_Z);
-			Z1060UserMemAppRoleRoleDsc = (string)(obj147.gxTpr_Usermemapproleroledsc_Z);
+			Z1057UserMemAppRoleRoleGUID = obj147.gxTpr_Usermemapproleroleguid_Z;
+			Z1058UserMemAppRoleRoleExtId = obj147.gxTpr_Usermemapproleroleextid_Z;
+			Z1059UserMemAppRoleRoleName = obj147.gxTpr_Usermemapprolerolename_Z;
+			Z1060UserMemAppRoleRoleDsc = obj147.gxTpr_Usermemapproleroledsc_Z;
 			Z1061UserMemAppRoleRoleSecPolId = obj147.gxTpr_Usermemapprolerolesecpolid_Z;
 			Z948UserMemAppRoleCreDate = obj147.gxTpr_Usermemapprolecredate_Z;
-			Z949UserMemAppRoleCreUser = (string)(obj147.gxTpr_Usermemapprolecreuser_Z);
+			Z949UserMemAppRoleCreUser = obj147.gxTpr_Usermemapprolecreuser_Z;
 			Z950UserMemAppRoleUpdDate = obj147.gxTpr_Usermemapproleupddate_Z;
-			Z951UserMemAppRoleUpdUser = (string)(obj147.gxTpr_Usermemapproleupduser_Z);
+			Z951UserMemAppRoleUpdUser = obj147.gxTpr_Usermemapproleupduser_Z;
 			// The null flags are set to false above and then overwritten here from the SDT's _N
 			// values. The SDT decides which fields are null.
 			n1058UserMemAppRoleRoleExtId = Convert.ToBoolean(obj147.gxTpr_Usermemapproleroleextid_N);
@@ -2403,7 +2403,7 @@ namespace GeneXus.Security.API
 		{
 			obj179.gxTpr_Mode = Gx_mode;
 			obj179.gxTpr_Usermemapproleresttoken = A1001UserMemAppRoleRestToken;
-			obj179.gxTpr_Usermemapproleresttoken_Z = (string)(Z1001UserMemAppRoleRestToken);
+			obj179.gxTpr_Usermemapproleresttoken_Z = Z1001UserMemAppRoleRestToken;
 			obj179.gxTpr_Modified = nIsMod_179;
 		}
 
@@ -2420,8 +2420,8 @@ namespace GeneXus.Security.API
 		                          int forceLoad )
 		{
 			Gx_mode = obj179.gxTpr_Mode;
-			A1001UserMemAppRoleRestToken = (string)(obj179.gxTpr_Usermemapproleresttoken);
-			Z1001UserMemAppRoleRestToken = (string)(obj179.gxTpr_Usermemapproleresttoken_Z);
+			A1001UserMemAppRoleRestToken = obj179.gxTpr_Usermemapproleresttoken;
+			Z1001UserMemAppRoleRestToken = obj179.gxTpr_Usermemapproleresttoken_Z;
 			nIsMod_179 = obj179.gxTpr_Modified;
 		}
 
@@ -2431,9 +2431,9 @@ namespace GeneXus.Security.API
 			obj186.gxTpr_Usermemapprolepropvalue = A1074UserMemAppRolePropValue;
 			obj186.gxTpr_Usermemapprolepropid = A1072UserMemAppRolePropId;
 			obj186.gxTpr_Usermemapproleproptoken = A1073UserMemAppRolePropToken;
-			obj186.gxTpr_Usermemapprolepropid_Z = (string)(Z1072UserMemAppRolePropId);
-			obj186.gxTpr_Usermemapproleproptoken_Z = (string)(Z1073UserMemAppRolePropToken);
-			obj186.gxTpr_Usermemapprolepropvalue_Z = (string)(Z1074UserMemAppRolePropValue);
+			obj186.gxTpr_Usermemapprolepropid_Z = Z1072UserMemAppRolePropId;
+			obj186.gxTpr_Usermemapproleproptoken_Z = Z1073UserMemAppRolePropToken;
+			obj186.gxTpr_Usermemapprolepropvalue_Z = Z1074UserMemAppRolePropValue;
 			obj186.gxTpr_Modified = nIsMod_186;
 		}
 
@@ -2447,12 +2447,12 @@ namespace GeneXus.Security.API
 		                          int forceLoad )
 		{
 			Gx_mode = obj186.gxTpr_Mode;
-			A1074UserMemAppRolePropValue = (string)(obj186.gxTpr_Usermemapprolepropvalue);
-			A1072UserMemAppRolePropId = (string)(obj186.gxTpr_Usermemapprolepropid);
-			A1073UserMemAppRolePropToken = (string)(obj186.gxTpr_Usermemapproleproptoken);
-			Z1072UserMemAppRolePropId = (string)(obj186.gxTpr_Usermemapprolepropid_Z);
-			Z1073UserMemAppRolePropToken = (string)(obj186.gxTpr_Usermemapproleproptoken_Z);
-			Z1074UserMemAppRolePropValue = (string)(obj186.gxTpr_Usermemapprolepropvalue_Z);
+			A1074UserMemAppRolePropValue = obj186.gxTpr_Usermemapprolepropvalue;
+			A1072UserMemAppRolePropId = obj186.gxTpr_Usermemapprolepropid;
+			A1073UserMemAppRolePropToken = obj186.gxTpr_Usermemapproleproptoken;
+			Z1072UserMemAppRolePropId = obj186.gxTpr_Usermemapprolepropid_Z;
+			Z1073UserMemAppRolePropToken = obj186.gxTpr_Usermemapproleproptoken_Z;
+			Z1074UserMemAppRolePropValue = obj186.gxTpr_Usermemapprolepropvalue_Z;
 			nIsMod_186 = obj186.gxTpr_Modified;
 		}
 
@@ -2846,7 +2846,7 @@ namespace GeneXus.Security.API
 				{
 					auxBC.UpdateDirties(bcUserMemAppRole);
 					auxBC.Save();
-					bcUserMemAppRole.Copy((GxUserType)(auxBC));
+					bcUserMemAppRole.Copy(auxBC);
 				}
 				// The messages and error state come from the helper component, so the caller sees
 				// its outcome.
