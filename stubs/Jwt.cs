@@ -61,7 +61,7 @@ namespace GeneXus.Programs.securityapicommons
 
       public DateTime gxTpr_Notafter => certificate?.NotAfter ?? DateTime.MinValue;
 
-      public RSAParameters? Parameters => certificate == null ? (RSAParameters?)null : certificate.GetRSAPublicKey()?.ExportParameters(false);
+      public RSAParameters? Parameters => certificate == null ? null : certificate.GetRSAPublicKey()?.ExportParameters(false);
 
       public bool load(string path)
       {
