@@ -92,11 +92,9 @@ namespace GeneXus.Security.API {
          }
          AV10AppId = 0 ;
          AV9AppGUID = "" ;
-         GXt_boolean1 = AV15isFromDevice;
          // Device access supplies both a header token and a header client id; which one is present
          // decides the path below.
-         new gamaccessfromdevice(context ).execute( out  AV14HeaderToken, out  AV13HeaderAppClientID, out  GXt_boolean1) ;
-         AV15isFromDevice = GXt_boolean1;
+         new gamaccessfromdevice(context ).execute( out  AV14HeaderToken, out  AV13HeaderAppClientID, out  AV15isFromDevice) ;
          if ( ( AV11CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled() )
          {
             AV12GAMDictionary = new SdtGAMDictionary(context);
@@ -219,7 +217,6 @@ namespace GeneXus.Security.API {
       private string AV20Sessions_2_token ;
       private string A276SesToken ;
       private bool AV15isFromDevice ;
-      private bool GXt_boolean1 ;
       private bool n1031SesAppId ;
       private string AV14HeaderToken ;
       private GeneXus.Data.IGxDataStore dsGAM ;

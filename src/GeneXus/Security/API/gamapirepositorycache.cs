@@ -127,11 +127,9 @@ namespace GeneXus.Security.API
          {
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14CacheRepository.gxTpr_Guid)) )
             {
-               GXt_char1 = AV26GAMCacheValue;
                // The value read here is overwritten two lines below; the call is kept because it
                // fills AV24Cache, which gamsetcache then uses.
-               new gamgetcache(context ).execute( AV14CacheRepository, "com.genexus.gam.repositories", AV28GAMCacheAdditionalName, ref AV25GAMCacheKey, out AV24Cache, out  GXt_char1) ;
-               AV26GAMCacheValue = GXt_char1;
+               new gamgetcache(context ).execute( AV14CacheRepository, "com.genexus.gam.repositories", AV28GAMCacheAdditionalName, ref AV25GAMCacheKey, out AV24Cache, out  AV26GAMCacheValue) ;
                AV23Now = DateTimeUtil.Now( context);
                // The load time is set before serialising so the stored JSON carries when it was
                // cached.
@@ -173,13 +171,11 @@ namespace GeneXus.Security.API
          AV28GAMCacheAdditionalName = "";
          AV24Cache = new GeneXus.Utils.CacheAPI();
          AV9Error = new SdtErrorSDT(context);
-         GXt_char1 = "";
          AV23Now = DateTime.MinValue;
       }
 
       private string AV8GAMMode ;
       private string AV25GAMCacheKey ;
-      private string GXt_char1 ;
       private DateTime AV23Now ;
       private string AV26GAMCacheValue ;
       private string AV28GAMCacheAdditionalName ;

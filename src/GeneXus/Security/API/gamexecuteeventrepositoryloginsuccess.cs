@@ -92,12 +92,10 @@ namespace GeneXus.Security.API
 			// Subscribers receive the whole session serialized as JSON, so anything they judge
 			// must already be set on the session before this call.
 			AV12ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV17Session.ToJSonString(false, true);
-			GXt_boolean1 = AV14isEventOK;
 			// The boolean output is whether the subscriptions ran; the string output is what a
 			// handler returned. When the run fails, isEventLogin stays false and no error is
 			// added.
-			new executeeventsubscriptions(context ).execute( AV8CacheRepository, AV12ExecuteEventSubscriptions_IN, out  AV11EventOutput, out  GXt_boolean1) ;
-			AV14isEventOK = GXt_boolean1;
+			new executeeventsubscriptions(context ).execute( AV8CacheRepository, AV12ExecuteEventSubscriptions_IN, out  AV11EventOutput, out  AV14isEventOK) ;
 			if ( AV14isEventOK )
 			{
 				// Commits whatever the subscribed handlers wrote before any rejection is acted on,
@@ -224,7 +222,6 @@ namespace GeneXus.Security.API
 		private DateTime A87SesLastAcc ;
 		private bool AV13isEventLogin ;
 		private bool AV14isEventOK ;
-		private bool GXt_boolean1 ;
 		private GeneXus.Data.IGxDataStore dsGAM ;
 		private GeneXus.Data.IGxDataStore dsDefault ;
 		private SdtCacheRepository AV8CacheRepository ;

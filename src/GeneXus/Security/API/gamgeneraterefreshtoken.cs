@@ -64,13 +64,9 @@ namespace GeneXus.Security.API
 
 		protected override void ExecutePrivate( )
 		{
-			GXt_char1 = AV10Token;
-			GXt_dtime2 = AV12Now;
 			// The 40 passed here is forwarded to gamgeneratetoken as is; AV12Now is passed by ref,
 			// so whatever it writes back is kept.
-			new gamgeneratetoken(context ).execute(  AV11CacheRepository, 40, ref  GXt_dtime2, out  GXt_char1) ;
-			AV12Now = GXt_dtime2;
-			AV10Token = GXt_char1;
+			new gamgeneratetoken(context ).execute(  AV11CacheRepository, 40, ref  AV12Now, out  AV10Token) ;
 			// The renewal number is trimmed and padded to the 3 digits the reader takes back: for 7
 			// the prefix is "007" and the token part follows. A token shorter than 36 characters
 			// gives a shorter result.
@@ -91,17 +87,13 @@ namespace GeneXus.Security.API
 		{
 			AV9RefreshToken = "";
 			AV10Token = "";
-			GXt_char1 = "";
 			AV12Now = DateTime.MinValue;
-			GXt_dtime2 = DateTime.MinValue;
 		}
 
 		private short AV8RefreshNro ;
 		private string AV9RefreshToken ;
 		private string AV10Token ;
-		private string GXt_char1 ;
 		private DateTime AV12Now ;
-		private DateTime GXt_dtime2 ;
 		private SdtCacheRepository AV11CacheRepository ;
 		private string aP2_RefreshToken ;
 	}

@@ -95,12 +95,10 @@ namespace GeneXus.Security.API
 			}
 			else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9ExternalToken)) )
 			{
-				GXt_boolean1 = AV11isSSORest;
 				// The special-token check also writes the result as an out value; anything it sets
 				// is kept only when the token is not SSO-REST, because a match overwrites it
 				// below.
-				new gamspecialtokenisssorest(context ).execute( AV9ExternalToken, out  AV13ServerToken, out  AV14SSORestToken, out  AV10GAMArraySpecialToken, out  GXt_boolean1) ;
-				AV11isSSORest = GXt_boolean1;
+				new gamspecialtokenisssorest(context ).execute( AV9ExternalToken, out  AV13ServerToken, out  AV14SSORestToken, out  AV10GAMArraySpecialToken, out  AV11isSSORest) ;
 				if ( AV11isSSORest )
 				{
 					// An external token that already is an SSO-REST token is returned unchanged
@@ -146,7 +144,6 @@ namespace GeneXus.Security.API
 		private string AV12ParentToken ;
 		private string AV18Pgmname ;
 		private bool AV11isSSORest ;
-		private bool GXt_boolean1 ;
 		private string AV9ExternalToken ;
 		private string AV13ServerToken ;
 		private string AV16TokenServerSSORest ;

@@ -84,11 +84,9 @@ namespace GeneXus.Security.API {
             ;
             new GeneXus.Core.genexus.common.SdtLog(context).write("Start_Method", "$genexus.security.api."+AV22Pgmname, 5, AV20GAMDictionary.tojsonstring());
          }
-         GXt_objcol_SdtConnection1 = AV12Connections;
          // The error collection is overwritten by this call and checked nowhere here. A failed
          // load leaves an empty list and ends in error 30.
-         new gamgetcacheconnectiongam(context ).execute( AV18GAMGeneralSettingSDT, false, out  AV14Errors, out  GXt_objcol_SdtConnection1) ;
-         AV12Connections = GXt_objcol_SdtConnection1;
+         new gamgetcacheconnectiongam(context ).execute( AV18GAMGeneralSettingSDT, false, out  AV14Errors, out  AV12Connections) ;
          // The name is cleared again right before the search, so an empty name always means no
          // match was found.
          AV16GAMConnectionName = "";
@@ -160,7 +158,6 @@ namespace GeneXus.Security.API {
          AV20GAMDictionary = new SdtGAMDictionary(context);
          AV22Pgmname = "";
          AV12Connections = new GXBaseCollection<SdtConnection>( context, "Connection", "");
-         GXt_objcol_SdtConnection1 = new GXBaseCollection<SdtConnection>( context, "Connection", "");
          AV11Connection = new SdtConnection(context);
          AV19CacheConnectionCli = new SdtCacheConnectionCli(context);
          AV13Error = new SdtErrorSDT(context);
@@ -178,7 +175,6 @@ namespace GeneXus.Security.API {
       private SdtCacheRepository AV10CacheRepository ;
       private GXBaseCollection<SdtErrorSDT> AV14Errors ;
       private GXBaseCollection<SdtConnection> AV12Connections ;
-      private GXBaseCollection<SdtConnection> GXt_objcol_SdtConnection1 ;
       private SdtGAMGeneralSettingSDT AV18GAMGeneralSettingSDT ;
       private SdtGAMDictionary AV20GAMDictionary ;
       private SdtConnection AV11Connection ;

@@ -303,7 +303,6 @@ namespace GeneXus.Security.API
 			);
 		}
 
-		private short GXt_int1 ;
 		private short AV51EnvironmentLogLevel ;
 		private short AV52GXLvl2 ;
 		private int GXt_int2 ;

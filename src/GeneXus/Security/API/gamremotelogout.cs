@@ -689,8 +689,7 @@ namespace GeneXus.Security.API {
             // With a key the receiver gets only key=<encoded cipher text>, and must hold the same
             // key to read redirect_uri, token and state.
             AV28GAMRemoteParam = Encrypt64( AV28GAMRemoteParam, AV9AppCliEncKey);
-            new GeneXus.Security.API.gamurlencode(context ).execute(  AV28GAMRemoteParam, out  GXt_char3) ;
-            AV28GAMRemoteParam = GXt_char3;
+            new GeneXus.Security.API.gamurlencode(context ).execute(  AV28GAMRemoteParam, out  AV28GAMRemoteParam) ;
             AV28GAMRemoteParam = "key=" + AV28GAMRemoteParam;
          }
          // Uses & when the base URL already carries a query string, otherwise ?, so the parameters

@@ -338,11 +338,9 @@ namespace GeneXus.Security.API
 		{
 			/* 'CREATESESSION' Routine */
 			returnInSub = false;
-			GXt_char1 = AV49Token;
 			// The value 115 is passed to the token generator unchanged; Now is passed by ref and
 			// can be changed by the call.
-			new gamgeneratetoken(context ).execute( AV13CacheRepository,  115, ref  AV27Now, out  GXt_char1) ;
-			AV49Token = GXt_char1;
+			new gamgeneratetoken(context ).execute( AV13CacheRepository,  115, ref  AV27Now, out  AV49Token) ;
 			AV39Session.gxTpr_Loginretrycount = 0;
 			AV139SesSharedData = AV43SessionPar.gxTpr_Shareddata;
 			AV52User = AV43SessionPar.gxTpr_User;
@@ -499,11 +497,9 @@ namespace GeneXus.Security.API
 			}
 			else if ( StringUtil.StrCmp(AV39Session.gxTpr_Status, "P") == 0 )
 			{
-				GXt_boolean3 = AV102CompleteUserDataOK;
 				// This call replaces the Errors list through its out parameter, so any earlier
 				// errors are not kept.
-				new gamuservalidrequireddata(context ).execute( AV13CacheRepository,  AV39Session.gxTpr_User.gxTpr_Guid, out  AV15Errors, out  GXt_boolean3) ;
-				AV102CompleteUserDataOK = GXt_boolean3;
+				new gamuservalidrequireddata(context ).execute( AV13CacheRepository,  AV39Session.gxTpr_User.gxTpr_Guid, out  AV15Errors, out  AV102CompleteUserDataOK) ;
 				if ( ! AV102CompleteUserDataOK )
 				{
 					AV39Session.gxTpr_Status = "D";

@@ -240,7 +240,6 @@ namespace GeneXus.Security.API {
 			AV157UserLastFailedLoginAttempt = DateTime.MinValue;
 			AV159UserIsBlk = false;
 			AV158UserBlkLastDate = DateTime.MinValue;
-			GXt_SdtSessionSDT4 = new GeneXus.Security.API.SdtSessionSDT(context);
 			AV104PasswordTimeOut = DateTime.MinValue;
 			AV149GAMGetSessionFromDBValid_SDT = new SdtGAMGetSessionFromDBValid_SDT(context);
 			AV148GAMGetSessionFromDBForeach_SDT = new SdtGAMGetSessionFromDBForeach_SDT(context);
@@ -257,7 +256,6 @@ namespace GeneXus.Security.API {
 			P000A21_A276SesToken = new string[] {""} ;
 			AV94GAMGetRememberUser_Out = new SdtGAMGetRememberUser_Out(context);
 			AV46String = "";
-			GXt_SdtAuthenticationTypeGenericSDT6 = new SdtAuthenticationTypeGenericSDT(context);
 			P000A22_A259SesType = new short[1] ;
 			P000A22_A82SesSts = new string[] {""} ;
 			P000A22_A286UserGUID = new string[] {""} ;

@@ -194,11 +194,9 @@ namespace GeneXus.Security.API
 							// Marks the old row for deletion. This happens only after the copy and
 							// the moved child rows below succeed without errors.
 							AV110isDeleteSession = true;
-							GXt_char1 = AV49Token;
 							// AV27Now is passed by ref and may be changed by the generator. The
 							// last-access and expiry values below use the value it returns.
-							new gamgeneratetoken(context ).execute(  AV13CacheRepository,  115, ref  AV27Now, out  GXt_char1) ;
-							AV49Token = GXt_char1;
+							new gamgeneratetoken(context ).execute(  AV13CacheRepository,  115, ref  AV27Now, out  AV49Token) ;
 							// Every field of the current row is saved in W* variables. The A*
 							// fields are then set to the new-session values, inserted as a new
 							// row, and restored afterward so the cursor's row stays consistent for

@@ -104,11 +104,9 @@ public partial class gamsessionapi : GXProcedure
 				AV52User = new SdtUserSDT(context);
 				AV52User.gxTpr_Guid = AV13CacheRepository.gxTpr_Anonymoususerguid;
 			}
-			GXt_char1 = AV49Token;
 			// AV27Now is passed by ref, and the value it holds afterwards stamps Date, Lastaccess
 			// and Logindate.
-			new gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  GXt_char1) ;
-			AV49Token = GXt_char1;
+			new gamgeneratetoken(context ).execute(  AV13CacheRepository, 115, ref  AV27Now, out  AV49Token) ;
 			AV39Session.gxTpr_Isended = false;
 			AV39Session.gxTpr_Token = AV49Token;
 			AV39Session.gxTpr_Date = AV27Now;

@@ -31,11 +31,9 @@ namespace GeneXus.Security.API {
             }
             if ( AV15Errors.Count == 0 )
             {
-               GXt_char1 = AV49Token;
                // The new token is made with generator argument 115 and the shared current time,
                // which is passed by reference.
-               new gamgeneratetoken(context ).execute(  AV13CacheRepository,  115,  ref  AV27Now, out  GXt_char1) ;
-               AV49Token = GXt_char1;
+               new gamgeneratetoken(context ).execute(  AV13CacheRepository,  115,  ref  AV27Now, out  AV49Token) ;
                AV139SesSharedData = AV43SessionPar.gxTpr_Shareddata;
                AV39Session.gxTpr_Scope = AV43SessionPar.gxTpr_Scope;
                AV39Session.gxTpr_Status = "T";

@@ -14,7 +14,6 @@ namespace GeneXus.Security.API {
       /// each A field of matching name and type.
       /// </summary>
       private short AV12BrowserId ;
-      private short GXt_int2 ;
       private short AV29OpeSystemId ;
       private short AV66SessionType ;
       private short AV165GXLvl390 ;
@@ -342,7 +341,6 @@ namespace GeneXus.Security.API {
       private bool[] P000A18_n1141UserFailedLoginAttempts ;
       private DateTime[] P000A18_A1155UserLastFailedLoginAttempt ;
       private bool[] P000A18_n1155UserLastFailedLoginAttempt ;
-      private SdtSessionSDT GXt_SdtSessionSDT4 ;
       private SdtGAMGetSessionFromDBValid_SDT AV149GAMGetSessionFromDBValid_SDT ;
       private SdtGAMGetSessionFromDBForeach_SDT AV148GAMGetSessionFromDBForeach_SDT ;
       private SdtGAMGetSessionFromDBOutput_SDT AV150GAMGetSessionFromDBOutput_SDT ;
@@ -356,7 +354,6 @@ namespace GeneXus.Security.API {
       private int[] P000A21_A1RepId ;
       private string[] P000A21_A276SesToken ;
       private SdtGAMGetRememberUser_Out AV94GAMGetRememberUser_Out ;
-      private SdtAuthenticationTypeGenericSDT GXt_SdtAuthenticationTypeGenericSDT6 ;
       private short[] P000A22_A259SesType ;
       private string[] P000A22_A82SesSts ;
       private string[] P000A22_A286UserGUID ;

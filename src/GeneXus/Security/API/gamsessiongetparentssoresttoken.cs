@@ -110,20 +110,16 @@ namespace GeneXus.Security.API
 					// SesExtToken is read as fixed-width text (120), so it is trimmed before being
 					// passed on as the parent token.
 					AV11ParentToken = StringUtil.Trim( A534SesExtToken);
-					GXt_char1 = AV9ExternalToken;
 					// The external token is rebuilt from the two stored parts SesExtToken2 and
 					// SesExtToken3.
-					new gamexternaltokencompose(context ).execute( A1067SesExtToken2, A1127SesExtToken3, out  GXt_char1) ;
-					AV9ExternalToken = GXt_char1;
+					new gamexternaltokencompose(context ).execute( A1067SesExtToken2, A1127SesExtToken3, out  AV9ExternalToken) ;
 					AV10GAMSessionJSON_SDT.FromJSonString(A1138SesJson, null);
 					break;
 				}
 				pr_default.close(0);
-				GXt_char1 = AV12SSORestToken;
 				// Runs even when no session row matched. The parent token and external token then
 				// stay "" and the session JSON stays as initialized.
-				new gamgeneratetokenssorestsession(context ).execute(  AV8CacheRepository,  AV13Token,  AV11ParentToken,  AV10GAMSessionJSON_SDT.gxTpr_Tokenssorest,  AV9ExternalToken, out  GXt_char1) ;
-				AV12SSORestToken = GXt_char1;
+				new gamgeneratetokenssorestsession(context ).execute(  AV8CacheRepository,  AV13Token,  AV11ParentToken,  AV10GAMSessionJSON_SDT.gxTpr_Tokenssorest,  AV9ExternalToken, out  AV12SSORestToken) ;
 			}
 			this.cleanup();
 		}
@@ -161,7 +157,6 @@ namespace GeneXus.Security.API
 			AV11ParentToken = "";
 			AV9ExternalToken = "";
 			AV10GAMSessionJSON_SDT = new SdtGAMSessionJSON_SDT(context);
-			GXt_char1 = "";
 			pr_default = new DataStoreProvider(context, new gamsessiongetparentssoresttoken__default(),
 				new Object[][] {
 					new Object[] {
@@ -182,7 +177,6 @@ namespace GeneXus.Security.API
 		private string A276SesToken ;
 		private string A534SesExtToken ;
 		private string AV11ParentToken ;
-		private string GXt_char1 ;
 		private bool n1067SesExtToken2 ;
 		private bool n1127SesExtToken3 ;
 		private bool n1138SesJson ;

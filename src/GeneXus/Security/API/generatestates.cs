@@ -55,12 +55,8 @@ namespace GeneXus.Security.API
 
 		protected override void ExecutePrivate( )
 		{
-			GXt_char1 = AV9State;
-			GXt_dtime2 = AV12Now;
 			// Asks for an 80-character token; only its first 44 or 50 characters are used below.
-			new GeneXus.Security.API.gamgeneratetoken(context ).execute( AV11CacheRepository, 80, ref  GXt_dtime2, out  GXt_char1) ;
-			AV12Now = GXt_dtime2;
-			AV9State = GXt_char1;
+			new GeneXus.Security.API.gamgeneratetoken(context ).execute( AV11CacheRepository, 80, ref  AV12Now, out  AV9State) ;
 			// Type 1 and 2 add a six-character prefix plus 44 token characters, so every result is
 			// 50 characters; for example "SLOInt" + 44 gives 50.
 			if ( AV8Type == 1 )
@@ -93,17 +89,13 @@ namespace GeneXus.Security.API
 		{
 			AV10GAMState = "";
 			AV9State = "";
-			GXt_char1 = "";
 			AV11CacheRepository = new SdtCacheRepository(context);
 			AV12Now = DateTime.MinValue;
-			GXt_dtime2 = DateTime.MinValue;
 		}
 
 		private short AV8Type ;
 		private string AV10GAMState ;
-		private string GXt_char1 ;
 		private DateTime AV12Now ;
-		private DateTime GXt_dtime2 ;
 		private string AV9State ;
 		private SdtCacheRepository AV11CacheRepository ;
 		private string aP1_GAMState ;

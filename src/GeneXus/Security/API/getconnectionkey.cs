@@ -67,8 +67,7 @@ namespace GeneXus.Security.API
          // When neither source gives a key, the migration procedure runs and gives the key.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8SysConnCfgKey)) )
          {
-            new migraconnectiongamfileto405(context ).execute( out  GXt_char1) ;
-            AV8SysConnCfgKey = GXt_char1;
+            new migraconnectiongamfileto405(context ).execute( out  AV8SysConnCfgKey) ;
          }
          cleanup();
       }
@@ -86,11 +85,9 @@ namespace GeneXus.Security.API
       public override void initialize( )
       {
          AV8SysConnCfgKey = "";
-         GXt_char1 = "";
       }
 
       private string AV8SysConnCfgKey ;
-      private string GXt_char1 ;
       private string aP0_SysConnCfgKey ;
    }
 

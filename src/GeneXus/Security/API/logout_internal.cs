@@ -540,8 +540,7 @@ namespace GeneXus.Security.API
          // string is encrypted and then encoded, so the URI is not encoded on its own.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV34RedirAfterLogoutURL)) && String.IsNullOrEmpty(StringUtil.RTrim( AV35Remoteencriptionkey)) )
          {
-            new gamurlencode(context ).execute( AV34RedirAfterLogoutURL, out  GXt_char2) ;
-            AV34RedirAfterLogoutURL = GXt_char2;
+            new gamurlencode(context ).execute( AV34RedirAfterLogoutURL, out  AV34RedirAfterLogoutURL) ;
          }
          // first_call is 1 in both branches and is formatted as the trimmed string "1".
          AV22GAMRemoteParam = StringUtil.Format( "state=%1&token=%2&first_call=%3&redirect_uri=%4", AV54APIStateClientPar.gxTpr_Gamtokenstate, StringUtil.Trim( AV58SesExtTokenIDP), StringUtil.Trim( StringUtil.Str( AV21first_call, 4, 0)), AV34RedirAfterLogoutURL, "", "", "", "", "");
@@ -550,8 +549,7 @@ namespace GeneXus.Security.API
             // The encrypted text is URL-encoded and sent as a single "key=" parameter in place of
             // the plain parameters.
             AV22GAMRemoteParam = Encrypt64( AV22GAMRemoteParam, AV35Remoteencriptionkey);
-            new gamurlencode(context ).execute( AV22GAMRemoteParam, out  GXt_char2) ;
-            AV22GAMRemoteParam = GXt_char2;
+            new gamurlencode(context ).execute( AV22GAMRemoteParam, out  AV22GAMRemoteParam) ;
             AV22GAMRemoteParam = "key=" + AV22GAMRemoteParam;
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV24GUIDRepServer)) )

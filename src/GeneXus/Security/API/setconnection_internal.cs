@@ -447,8 +447,7 @@ namespace GeneXus.Security.API
          AV25GenNewSession = false;
          // Finds which repository issued the session's token. If that is the current repository,
          // nothing more is needed.
-         new gamgetrepositoryguidgiventoken(context ).execute( AV44Session.gxTpr_Token, out  GXt_char4) ;
-         AV48SessionRepGUID = GXt_char4;
+         new gamgetrepositoryguidgiventoken(context ).execute( AV44Session.gxTpr_Token, out  AV48SessionRepGUID) ;
          if ( ( AV14CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()
           || ( AV18GAMGeneralSettingSDT.gxTpr_Enabletracing > 0 ) )
          {
@@ -461,8 +460,7 @@ namespace GeneXus.Security.API
          }
          else
          {
-            new gamgetrepositoryguidgiventoken(context ).execute( AV44Session.gxTpr_Parenttoken, out  GXt_char4) ;
-            AV39ParentRepGUID = GXt_char4;
+            new gamgetrepositoryguidgiventoken(context ).execute( AV44Session.gxTpr_Parenttoken, out  AV39ParentRepGUID) ;
             if ( ( AV14CacheRepository.gxTpr_Enabletracing > 0 ) && new GeneXus.Core.genexus.common.SdtLog(context).isdebugenabled()
              || ( AV18GAMGeneralSettingSDT.gxTpr_Enabletracing > 0 ) )
             {
@@ -793,7 +791,6 @@ namespace GeneXus.Security.API
          AV9AppClientID = "";
          AV53Token = "";
          AV44Session = new SdtSessionSDT(context);
-         GXt_SdtSessionSDT2 = new SdtSessionSDT(context);
          P00L62_A1RepId = new int[1] ;
          P00L62_A286UserGUID = new string[] {""} ;
          P00L62_n286UserGUID = new bool[] {false} ;
@@ -816,7 +813,6 @@ namespace GeneXus.Security.API
          AV47MasterSession = new SdtSessionSDT(context);
          AV48SessionRepGUID = "";
          AV39ParentRepGUID = "";
-         GXt_char4 = "";
          P00L64_A1RepId = new int[1] ;
          P00L64_A131AppId = new long[1] ;
          AV10Application = new SdtApplicationSDT(context);
@@ -860,7 +856,6 @@ namespace GeneXus.Security.API
       private string A285RepGUID ;
       private string AV48SessionRepGUID ;
       private string AV39ParentRepGUID ;
-      private string GXt_char4 ;
       private bool AV59ValidCurrentSession ;
       private bool AV30isOK ;
       private bool AV29isFromDevice ;
@@ -905,7 +900,6 @@ namespace GeneXus.Security.API
       private SdtSessionSDT AV47MasterSession ;
       private SdtApplicationSDT AV10Application ;
       private SdtGAMSessionJSON_SDT AV24GAMSessionJSON_SDT ;
-      private SdtSessionSDT GXt_SdtSessionSDT2 ;
       private SdtUserSDT GXt_SdtUserSDT3 ;
    }
 

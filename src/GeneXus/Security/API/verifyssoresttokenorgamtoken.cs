@@ -77,11 +77,9 @@ namespace GeneXus.Security.API
 				}
 				else
 				{
-					GXt_boolean1 = AV11isOK;
 					// Only the boolean result is used; the server token and token parts it outputs
 					// are discarded.
-					new gamspecialtokenisssorest(context ).execute( AV9ExternalToken, out  AV12ServerToken, out  AV13TokenSSORest, out  AV10GAMArraySpecialToken, out  GXt_boolean1) ;
-					AV11isOK = GXt_boolean1;
+					new gamspecialtokenisssorest(context ).execute( AV9ExternalToken, out  AV12ServerToken, out  AV13TokenSSORest, out  AV10GAMArraySpecialToken, out  AV11isOK) ;
 				}
 			}
 			// Only the final result is traced, never the token itself.
@@ -119,7 +117,6 @@ namespace GeneXus.Security.API
 
 		private string AV15Pgmname ;
 		private bool AV11isOK ;
-		private bool GXt_boolean1 ;
 		private string AV9ExternalToken ;
 		private string AV12ServerToken ;
 		private string AV13TokenSSORest ;
