@@ -30,6 +30,14 @@ namespace Security.Tests
          loaded.Save();
          Assert.Equal("República Oriental", TestDatabase.Scalar("SELECT CountryName FROM Country WHERE CountryId='UY'"));
 
+         SdtCountry reloaded = new SdtCountry(context);
+         reloaded.Load("XX");
+         context.GX_msglist.addItem("caller", "Caller", 0, "");
+         reloaded.gxTpr_Countryid = "UY";
+         ((country_bc)reloaded.getTransaction()).Load();
+         Assert.Equal("Caller", context.GX_msglist.getItemValue(1));
+         Assert.Equal("", reloaded.getTransaction().GetMessages().getItemValue(1));
+
          country_bc transaction = (country_bc)loaded.getTransaction();
          transaction.SetMode("DLT");
          transaction.Save();

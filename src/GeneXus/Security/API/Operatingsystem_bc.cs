@@ -948,11 +948,9 @@ namespace GeneXus.Security.API {
       public void Load( )
       {
          AnyError = 0;
-         // Unlike the other entry points, this clears the caller's list before swapping it for the
-         // local one.
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars96( bcOperatingSystem, 0) ;
          ScanKeyStart1596( ) ;
          if ( RcdFound96 == 0 )

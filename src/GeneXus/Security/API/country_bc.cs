@@ -1497,12 +1497,10 @@ namespace GeneXus.Security.API {
 
 		public void Load( )
 		{
-			// Unlike LoadKey, the caller's list is cleared first and only then swapped out, so
-			// Load also empties the caller's messages.
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			// With forceLoad 0, the audit dates and users are not taken from the object; only the
 			// key and the plain fields are read.
 			RowToVars149( bcCountry, 0) ;

@@ -2583,16 +2583,15 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// Same as LoadKey, but the key comes from the current SDT. Messages from the start of this
-		/// call are cleared from the caller's list before the swap to the local list.
+		/// Same as LoadKey, but the key comes from the current SDT.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			/* Load key exists check */
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars147( bcUserMemAppRole, 0) ;
 			ScanKeyStart13147( ) ;
 			if ( RcdFound147 == 0 )
