@@ -80,6 +80,18 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ExternalTokenOfTheSessionIsStored()
+      {
+         CreateDatabase();
+         IGxContext context = new GxContext();
+         SdtSessionSDT session = new SdtSessionSDT();
+         Run(context, Repository(), "LOGIN", ref session);
+         session.gxTpr_Externalrefreshtoken = "refresh-1";
+         new gamupdateexternaltoken(context).executeUdp(Repository(), session);
+         Assert.Equal("refresh-1", TestDatabase.Scalar("SELECT SesExtTokenRefresh FROM \"Session\" WHERE SesToken = '" + session.gxTpr_Token + "'"));
+      }
+
+      [Fact]
       public void FinishOfASessionWithAClientSessionAsksForTheRemoteSignOut()
       {
          CreateDatabase();

@@ -56,10 +56,9 @@ namespace GeneXus.Security.API
 			aP1_Session=this.AV12Session;
 		}
 
-		public SdtSessionSDT executeUdp( SdtCacheRepository aP0_CacheRepository )
+		public SdtSessionSDT executeUdp( SdtCacheRepository aP0_CacheRepository ,
+                                       SdtSessionSDT aP1_Session )
 		{
-			// Passes the aP1_Session field, which is never assigned here, so the session set in
-			// AV12Session comes from that field rather than from the caller.
 			execute(aP0_CacheRepository, ref aP1_Session);
 			return AV12Session ;
 		}
@@ -148,7 +147,6 @@ namespace GeneXus.Security.API
 		private IGxDataStore dsDefault ;
 		private SdtCacheRepository AV8CacheRepository ;
 		private SdtSessionSDT AV12Session ;
-		private SdtSessionSDT aP1_Session ;
 }
 
 public class gamupdateexternaltoken__default : DataStoreHelperBase, IDataStoreHelper
